@@ -4,8 +4,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using Tao.Platform.Windows;
-using OpenTK_subclases;
-using Capterik;
 using DRAVEZA;
 
 namespace DRAVEZA

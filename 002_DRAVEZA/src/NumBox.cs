@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 
 namespace DRAVEZA {
-	public delegate void Evento_NumBox_Validar(object sender);
-
 	/// <summary>
 	/// Descripción breve de NumBox.
 	/// </summary>

@@ -98,7 +98,7 @@ namespace DRAVEZA {
 
                 // Reapplies Angular through its setter so the box visibility is recomputed for the
                 // new plane mode.
-                angular = Angular;
+                Angular = angular;
             }
         }
 

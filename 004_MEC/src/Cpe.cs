@@ -83,26 +83,6 @@ namespace MEC
         private static double stma_angulo_perpen_aux;
         private static Vec [ ] mod_coord_rel_o , mod_coord_rel_z      , mod_coord_rel_x;
 
-        /// <summary>Evento de aceptación de los datos del diálogo del punto que se
-        ///estaba modiciando</summary>
-        /// <param name="pto">Punto base</param>
-        public delegate void Evento_procesar( Punto pto );
-
-        /// <summary>Evento de aceptación de las orientaciones exactas existentes</summary>
-        /// <param name="pto">Punto base</param>
-        /// <returns>Vector de parámetros de las basculaciones exactas</returns>
-        public delegate Vec[][] Evento_orient_exat( Punto pto );
-
-        /// <summary>Evento de aceptación de para la orientación de perpendicularidad simple</summary>
-        /// <param name="pto">Punto base</param>
-        /// <returns> Orientación</returns>
-        public delegate Vec Evento_orient_perpen_z( Punto pto );
-
-        /// <summary>Evento de aceptación de para la orientación de perpendicularidad de los ejes X' e Y'</summary>
-        /// <param name="pto">Punto base</param>
-        /// <returns>Orientaciones</returns>
-        public delegate Vec[] Evento_orient_perpen_xy( Punto pto );
-
         /// <summary>Evento de procesado del punto modificado</summary>
         public event Evento_procesar Procesar;
 

@@ -318,7 +318,7 @@ namespace MEC
 
     /// <summary>
     /// Draws a ground symbol instead of a link when ground display is on. The link must have two
-    /// fixed revolute ends, or either end must be a fixed N-type point. The line is extended to
+    /// fixed revolute ends, or either end must be a fixed point with no joint (Par.None). The line is extended to
     /// three times the link length, centred on the link.
     /// </summary>
     private bool draveza_suelo(double f)
@@ -328,8 +328,8 @@ namespace MEC
       {
         if (Mec.puntos[ptos[0]].fijo && Mec.puntos[ptos[0]].par == Par.R
           && Mec.puntos[ptos[1]].fijo && Mec.puntos[ptos[1]].par == Par.R
-          || (Mec.puntos[ptos[0]].fijo && Mec.puntos[ptos[0]].par == Par.N)
-          || (Mec.puntos[ptos[1]].fijo && Mec.puntos[ptos[1]].par == Par.N))
+          || (Mec.puntos[ptos[0]].fijo && Mec.puntos[ptos[0]].par == Par.None)
+          || (Mec.puntos[ptos[1]].fijo && Mec.puntos[ptos[1]].par == Par.None))
         {
           Vec c1 = coord(0);
           Vec c2 = coord(1);
@@ -436,7 +436,7 @@ namespace MEC
             else col = color_emb_2;
           }
           Punto p = Mec.puntos[ptos[i]];
-          if (p.par == Par.N && p.Libre && !Rectangulo)
+          if (p.par == Par.None && p.Libre && !Rectangulo)
           {
             // For a disc with two points, point 1 only sets the radius and gets no circle.
             if (!disco || (disco && (i != 1 || ptos.Length > 2)))

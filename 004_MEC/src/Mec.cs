@@ -19,6 +19,11 @@ namespace MEC {
 
   public delegate void Evento_procesar(Punto p);
 
+  public static class Constantes {
+    public const double pi = Math.PI;
+    public const double pi2 = 2 * Math.PI;
+  }
+
   public class Mec : Form {
     #region Propiedades estáticas
     //estáticas públicas
@@ -67,6 +72,8 @@ namespace MEC {
     public static double Offset_z     { get { return Punto.dim_ref * 10; } }
     public static string[] sub;
     public static char sep = ':';
+    public const double PI_2 = Math.PI / 2;
+    public const double PI3_2 = 3 * Math.PI / 2;
     #endregion
     #region Métodos
     //- propios -

@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using MEC;
+
+namespace Mecanismos
+{
+    /// <summary>
+    /// Main window: hosts the module forms one at a time and offers New, Open, Save, switching
+    /// modules, grid, spherical coordinates and fit through the modules' own calls.
+    /// </summary>
+    public class Principal : Form
+    {
+        /// <summary>The modules in the order of their sections in a file (Mec.modulo_activo indexes it).</summary>
+        public readonly Mec[] modulos;
+        /// <summary>Modules whose data follow the model: after it changes they start anew.</summary>
+        readonly Mec[] dependientes;
+        public Mec activo;
+        readonly MenuStrip menu = new MenuStrip();
+        readonly ToolStripMenuItem m_rejilla, m_esfericas;
+
+        public Principal()
+        {
+            modulos = new Mec[] { new Mec() };
+            dependientes = new Mec[0];
+            Text = "Mechanisms";
+            Width = 1100;
+            Height = 800;
+            foreach (Mec m in modulos)
+            {
+                m.TopLevel = false;
+                m.FormBorderStyle = FormBorderStyle.None;
+                m.Dock = DockStyle.Fill;
+                Controls.Add(m);
+            }
+            ToolStripMenuItem archivo = new ToolStripMenuItem("File");
+            archivo.DropDownItems.Add("New planar", null, delegate { nuevo(true); });
+            archivo.DropDownItems.Add("New spatial", null, delegate { nuevo(false); });
+            archivo.DropDownItems.Add("Open...", null, delegate {
+                OpenFileDialog d = new OpenFileDialog();
+                if (d.ShowDialog() == DialogResult.OK) abrir(d.FileName);
+            });
+            archivo.DropDownItems.Add("Save...", null, delegate {
+                SaveFileDialog d = new SaveFileDialog();
+                if (d.ShowDialog() == DialogResult.OK) guardar(d.FileName);
+            });
+            ToolStripMenuItem ver = new ToolStripMenuItem("View");
+            m_rejilla = new ToolStripMenuItem("Grid") { CheckOnClick = true };
+            m_rejilla.CheckedChanged += delegate { foreach (Mec m in modulos) m.rejilla_Changed(m_rejilla.Checked); };
+            m_esfericas = new ToolStripMenuItem("Spherical coordinates") { CheckOnClick = true };
+            m_esfericas.CheckedChanged += delegate { foreach (Mec m in modulos) m.coord_esf_Changed(m_esfericas.Checked); };
+            ver.DropDownItems.Add(m_rejilla);
+            ver.DropDownItems.Add(m_esfericas);
+            ver.DropDownItems.Add("Fit", null, delegate { activo.ajustar(); });
+            ToolStripMenuItem modulo = new ToolStripMenuItem("Module");
+            for (int i = 0; i < modulos.Length; i++)
+            {
+                int n = i;
+                modulo.DropDownItems.Add(modulos[i].Text, null, delegate { mostrar(n); });
+            }
+            menu.Items.AddRange(new ToolStripItem[] { archivo, ver, modulo });
+            MainMenuStrip = menu;
+            Controls.Add(menu);
+            modulos[0].escena(false);
+            nuevo(true);
+        }
+
+        public void nuevo(bool plano)
+        {
+            Mec.plano = plano;
+            foreach (Mec m in modulos) m.nuevo();
+            activo = null;
+            mostrar(0);
+        }
+
+        /// <summary>Reads the sections in the file's order; the last ones may be absent.</summary>
+        public void abrir(string archivo)
+        {
+            foreach (Mec m in modulos) m.nuevo();
+            using (StreamReader sr = new StreamReader(archivo))
+                foreach (Mec m in modulos)
+                    if (!sr.EndOfStream) m.abrir(sr);
+            activo = null;
+            mostrar(Mec.modulo_activo);
+        }
+
+        public void guardar(string archivo)
+        {
+            activo.escena(false);
+            Mec.modulo_activo = Array.IndexOf(modulos, activo);
+            using (StreamWriter sw = new StreamWriter(archivo))
+                foreach (Mec m in modulos) m.guardar(sw);
+        }
+
+        public void mostrar(int i)
+        {
+            if (activo != null)
+            {
+                activo.liberar(null, "");
+                activo.escena(false);
+                activo.Hide();
+                // Kinematics and statics keep data built on the model: a changed model starts them anew.
+                if (Mec.modificado)
+                    foreach (Mec m in dependientes) m.nuevo();
+            }
+            activo = modulos[i];
+            activo.Show();
+            activo.BringToFront();
+            activo.escena(true);
+            activo.iniciar_modulo();
+        }
+    }
+}

@@ -1,0 +1,225 @@
+// Stand-in for System.Windows.Forms.DataVisualization.Charting (the Chart members Graf uses): Mono's
+// Chart throws NotImplementedException. The chart model is kept here and each paint hands it on to
+// ZedGraph (NuGet), which computes the scales and draws.
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using ZedGraph;
+
+namespace System.Windows.Forms.DataVisualization.Charting
+{
+    public enum SeriesChartType { Line }
+    public enum MarkerStyle { None, Circle }
+    public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
+
+    public class Grid
+    {
+        public Color LineColor { get; set; }
+        public ChartDashStyle LineDashStyle { get; set; }
+    }
+
+    public class Axis
+    {
+        double min = double.NaN, max = double.NaN, min_calc, max_calc;
+        public Grid MajorGrid { get; } = new Grid();
+        public Grid MinorGrid { get; } = new Grid();
+        public double Crossing { get; set; }
+        public bool IsLabelAutoFit { get; set; }
+        public bool IsMarginVisible { get; set; }
+        /// <summary>NaN makes the limit automatic; it then reads as the last computed value.</summary>
+        public double Minimum { get { return double.IsNaN(min) ? min_calc : min; } set { min = value; } }
+        public double Maximum { get { return double.IsNaN(max) ? max_calc : max; } set { max = value; } }
+
+        internal void aplicar(ZedGraph.Axis eje)
+        {
+            eje.Scale.MinAuto = double.IsNaN(min);
+            eje.Scale.MaxAuto = double.IsNaN(max);
+            if (!eje.Scale.MinAuto) eje.Scale.Min = min;
+            if (!eje.Scale.MaxAuto) eje.Scale.Max = max;
+            eje.MajorGrid.IsVisible = eje.MinorGrid.IsVisible = true;
+            eje.MajorGrid.Color = MajorGrid.LineColor;
+            eje.MinorGrid.Color = MinorGrid.LineColor;
+        }
+
+        internal void leer(ZedGraph.Axis eje)
+        {
+            min_calc = eje.Scale.Min;
+            max_calc = eje.Scale.Max;
+        }
+    }
+
+    public class ElementPosition
+    {
+        public bool Auto { get; set; } = true;
+        public float Height { get; set; }
+        public float Width { get; set; }
+        public float X { get; set; }
+    }
+
+    public class ChartArea
+    {
+        internal Chart chart;
+        public string Name { get; set; }
+        public Axis AxisX { get; } = new Axis();
+        public Axis AxisY { get; } = new Axis();
+        public ChartDashStyle BorderDashStyle { get; set; }
+        public ElementPosition InnerPlotPosition { get; } = new ElementPosition();
+
+        public void RecalculateAxesScale()
+        {
+            if (chart != null) chart.actualizar();
+        }
+    }
+
+    public class DataPoint
+    {
+        public double XValue { get; set; }
+        public double[] YValues { get; set; }
+        public bool IsEmpty { get; set; }
+    }
+
+    public class DataPointCollection : Collection<DataPoint>
+    {
+        public void AddXY(double x, double y)
+        {
+            Add(new DataPoint { XValue = x, YValues = new[] { y } });
+        }
+    }
+
+    public class DataPointCustomProperties
+    {
+        public Color Color { get; set; }
+    }
+
+    public class Series
+    {
+        public string Name { get; set; }
+        public string ChartArea { get; set; }
+        public SeriesChartType ChartType { get; set; }
+        public Color Color { get; set; }
+        public int BorderWidth { get; set; } = 1;
+        public Color MarkerBorderColor { get; set; }
+        public Color MarkerColor { get; set; }
+        public int MarkerSize { get; set; } = 5;
+        public MarkerStyle MarkerStyle { get; set; }
+        public DataPointCustomProperties EmptyPointStyle { get; } = new DataPointCustomProperties();
+        public DataPointCollection Points { get; } = new DataPointCollection();
+    }
+
+    public class Annotation
+    {
+        public string Name { get; set; }
+        public bool Visible { get; set; } = true;
+        public DataPoint AnchorDataPoint { get; set; }
+        public double Y { get; set; } = double.NaN;
+        public string ClipToChartArea { get; set; }
+        public Color LineColor { get; set; }
+        public Color ForeColor { get; set; }
+        public ContentAlignment Alignment { get; set; }
+        public ContentAlignment AnchorAlignment { get; set; }
+    }
+
+    public class VerticalLineAnnotation : Annotation
+    {
+        public bool IsInfinitive { get; set; }
+    }
+
+    public class TextAnnotation : Annotation
+    {
+        public string Text { get; set; }
+    }
+
+    public class Title
+    {
+        public string Name { get; set; }
+        public string Text { get; set; } = "";
+        public bool Visible { get; set; } = true;
+        public Font Font { get; set; }
+    }
+
+    public class ChartAreaCollection : Collection<ChartArea>
+    {
+        readonly Chart chart;
+        internal ChartAreaCollection(Chart chart) { this.chart = chart; }
+        protected override void InsertItem(int index, ChartArea item)
+        {
+            item.chart = chart;
+            base.InsertItem(index, item);
+        }
+    }
+
+    public class Chart : ZedGraphControl, ISupportInitialize
+    {
+        public Chart()
+        {
+            ChartAreas = new ChartAreaCollection(this);
+            GraphPane.Legend.IsVisible = false;
+            GraphPane.XAxis.Title.IsVisible = GraphPane.YAxis.Title.IsVisible = false;
+        }
+
+        public Collection<Series> Series { get; } = new Collection<Series>();
+        public ChartAreaCollection ChartAreas { get; }
+        public Collection<Annotation> Annotations { get; } = new Collection<Annotation>();
+        public Collection<Title> Titles { get; } = new Collection<Title>();
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        /// <summary>Rebuilds ZedGraph's pane from the series, axes, titles and annotations, and rescales it.</summary>
+        internal void actualizar()
+        {
+            GraphPane p = GraphPane;
+            p.CurveList.Clear();
+            p.GraphObjList.Clear();
+            p.Title.IsVisible = Titles.Count > 0 && Titles[0].Visible;
+            if (p.Title.IsVisible) p.Title.Text = Titles[0].Text;
+            foreach (Series s in Series)
+            {
+                PointPairList puntos = new PointPairList();
+                foreach (DataPoint d in s.Points)
+                    puntos.Add(d.XValue, d.IsEmpty ? PointPair.Missing : d.YValues[0]);
+                LineItem curva = p.AddCurve(s.Name, puntos, s.Color, s.MarkerStyle == MarkerStyle.Circle ? SymbolType.Circle : SymbolType.None);
+                curva.Line.Width = s.BorderWidth;
+                curva.Symbol.Size = s.MarkerSize;
+                curva.Symbol.Fill = new Fill(s.MarkerColor);
+                curva.Symbol.Border.Color = s.MarkerBorderColor;
+            }
+            if (ChartAreas.Count > 0)
+            {
+                ChartAreas[0].AxisX.aplicar(p.XAxis);
+                ChartAreas[0].AxisY.aplicar(p.YAxis);
+            }
+            p.AxisChange();
+            if (ChartAreas.Count > 0)
+            {
+                ChartAreas[0].AxisX.leer(p.XAxis);
+                ChartAreas[0].AxisY.leer(p.YAxis);
+            }
+            foreach (Annotation a in Annotations)
+            {
+                if (!a.Visible || a.AnchorDataPoint == null) continue;
+                double x = a.AnchorDataPoint.XValue;
+                if (a is TextAnnotation)
+                {
+                    TextObj texto = new TextObj(((TextAnnotation)a).Text, x, double.IsNaN(a.Y) ? a.AnchorDataPoint.YValues[0] : a.Y);
+                    texto.FontSpec.FontColor = a.ForeColor;
+                    texto.FontSpec.Border.IsVisible = false;
+                    texto.Location.AlignH = AlignH.Left;
+                    p.GraphObjList.Add(texto);
+                }
+                else
+                {
+                    LineObj linea = new LineObj(a.LineColor, x, 0, x, 1);
+                    linea.Location.CoordinateFrame = CoordType.XScaleYChartFraction;
+                    p.GraphObjList.Add(linea);
+                }
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            actualizar();
+            base.OnPaint(e);
+        }
+    }
+}

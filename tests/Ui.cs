@@ -1,0 +1,73 @@
+using System;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>Runs every test's window code on one thread with a message loop, as the program does.</summary>
+    static class Ui
+    {
+        static Control invocador;
+
+        static Ui()
+        {
+            // The thread must not touch this class's statics while this constructor runs.
+            ManualResetEvent listo = new ManualResetEvent(false);
+            Control control = null;
+            Thread hilo = new Thread(() => {
+                control = new Control();
+                IntPtr h = control.Handle;
+                listo.Set();
+                Application.Run();
+            });
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.IsBackground = true;
+            hilo.Start();
+            listo.WaitOne();
+            invocador = control;
+        }
+
+        public static void Run(Action accion)
+        {
+            Exception fallo = null;
+            invocador.Invoke((MethodInvoker)delegate {
+                try { accion(); } catch (Exception e) { fallo = e; }
+            });
+            if (fallo != null) ExceptionDispatchInfo.Capture(fallo).Throw();
+        }
+
+        /// <summary>Lets the window messages of the given time run.</summary>
+        public static void Esperar(int ms)
+        {
+            DateTime fin = DateTime.Now.AddMilliseconds(ms);
+            do { Application.DoEvents(); Thread.Sleep(10); } while (DateTime.Now < fin);
+        }
+
+        const BindingFlags Todo = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>A member the window's own controls reach: a private field or handler.</summary>
+        public static T Campo<T>(object o, string nombre)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType) {
+                FieldInfo f = t.GetField(nombre, Todo);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, nombre);
+        }
+
+        public static object Llamar(object o, string nombre, params object[] args)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType) {
+                foreach (MethodInfo m in t.GetMethods(Todo))
+                    if (m.Name == nombre && m.GetParameters().Length == args.Length)
+                        try { return m.Invoke(o, args); }
+                        catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+            }
+            throw new MissingMethodException(o.GetType().Name, nombre);
+        }
+    }
+}
