@@ -1,4 +1,7 @@
 using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -45,6 +48,33 @@ namespace Tests
         {
             DateTime fin = DateTime.Now.AddMilliseconds(ms);
             do { Application.DoEvents(); Thread.Sleep(10); } while (DateTime.Now < fin);
+        }
+
+        /// <summary>
+        /// Accepts the next modal file dialog with the given file, as the user's OK would: the
+        /// dialog takes the name, raises FileOk and closes.
+        /// </summary>
+        public static void Aceptar(FileDialog dialogo, string archivo)
+        {
+            // Mono's dialog deadlocks on closing while it makes thumbnails of the pictures it
+            // lists: it is opened on the file's folder, which must hold no picture when it opens.
+            dialogo.InitialDirectory = Path.GetDirectoryName(archivo);
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += delegate {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                if (f == null) return;
+                t.Stop();
+                dialogo.FileName = archivo;
+                Llamar(dialogo, "OnFileOk", new CancelEventArgs());
+                f.DialogResult = DialogResult.OK;
+            };
+            t.Start();
+        }
+
+        /// <summary>A file name in a new empty folder.</summary>
+        public static string Temporal(string nombre)
+        {
+            return Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName, nombre);
         }
 
         const BindingFlags Todo = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
