@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using MEC;
+using SYN;
 
 namespace Mecanismos
 {
@@ -11,7 +12,11 @@ namespace Mecanismos
     /// </summary>
     public class Principal : Form
     {
-        /// <summary>The modules in the order of their sections in a file (Mec.modulo_activo indexes it).</summary>
+        /// <summary>
+        /// The modules in the order of their sections in a file, which Mec.modulo_activo indexes:
+        /// 0 Geometry, 1 Kinematics, 2 Statics, 3 Synthesis. A part not yet built leaves its place
+        /// empty (null), and a plain Mec stands for Geometry.
+        /// </summary>
         public readonly Mec[] modulos;
         /// <summary>Modules whose data follow the model: after it changes they start anew.</summary>
         readonly Mec[] dependientes;
@@ -21,12 +26,12 @@ namespace Mecanismos
 
         public Principal()
         {
-            modulos = new Mec[] { new Mec() };
+            modulos = new Mec[] { new Mec(), null, null, new Syn() };
             dependientes = new Mec[0];
             Text = "Mechanisms";
             Width = 1100;
             Height = 800;
-            foreach (Mec m in modulos)
+            foreach (Mec m in Presentes)
             {
                 m.TopLevel = false;
                 m.FormBorderStyle = FormBorderStyle.None;
@@ -46,15 +51,16 @@ namespace Mecanismos
             });
             ToolStripMenuItem ver = new ToolStripMenuItem("View");
             m_rejilla = new ToolStripMenuItem("Grid") { CheckOnClick = true };
-            m_rejilla.CheckedChanged += delegate { foreach (Mec m in modulos) m.rejilla_Changed(m_rejilla.Checked); };
+            m_rejilla.CheckedChanged += delegate { foreach (Mec m in Presentes) m.rejilla_Changed(m_rejilla.Checked); };
             m_esfericas = new ToolStripMenuItem("Spherical coordinates") { CheckOnClick = true };
-            m_esfericas.CheckedChanged += delegate { foreach (Mec m in modulos) m.coord_esf_Changed(m_esfericas.Checked); };
+            m_esfericas.CheckedChanged += delegate { foreach (Mec m in Presentes) m.coord_esf_Changed(m_esfericas.Checked); };
             ver.DropDownItems.Add(m_rejilla);
             ver.DropDownItems.Add(m_esfericas);
             ver.DropDownItems.Add("Fit", null, delegate { activo.ajustar(); });
             ToolStripMenuItem modulo = new ToolStripMenuItem("Module");
             for (int i = 0; i < modulos.Length; i++)
             {
+                if (modulos[i] == null) continue;
                 int n = i;
                 modulo.DropDownItems.Add(modulos[i].Text, null, delegate { mostrar(n); });
             }
@@ -65,10 +71,15 @@ namespace Mecanismos
             nuevo(true);
         }
 
+        System.Collections.Generic.IEnumerable<Mec> Presentes
+        {
+            get { foreach (Mec m in modulos) if (m != null) yield return m; }
+        }
+
         public void nuevo(bool plano)
         {
             Mec.plano = plano;
-            foreach (Mec m in modulos) m.nuevo();
+            foreach (Mec m in Presentes) m.nuevo();
             activo = null;
             mostrar(0);
         }
@@ -76,9 +87,9 @@ namespace Mecanismos
         /// <summary>Reads the sections in the file's order; the last ones may be absent.</summary>
         public void abrir(string archivo)
         {
-            foreach (Mec m in modulos) m.nuevo();
+            foreach (Mec m in Presentes) m.nuevo();
             using (StreamReader sr = new StreamReader(archivo))
-                foreach (Mec m in modulos)
+                foreach (Mec m in Presentes)
                     if (!sr.EndOfStream) m.abrir(sr);
             activo = null;
             mostrar(Mec.modulo_activo);
@@ -89,7 +100,7 @@ namespace Mecanismos
             activo.escena(false);
             Mec.modulo_activo = Array.IndexOf(modulos, activo);
             using (StreamWriter sw = new StreamWriter(archivo))
-                foreach (Mec m in modulos) m.guardar(sw);
+                foreach (Mec m in Presentes) m.guardar(sw);
         }
 
         public void mostrar(int i)
@@ -99,8 +110,9 @@ namespace Mecanismos
                 activo.liberar(null, "");
                 activo.escena(false);
                 activo.Hide();
-                // Kinematics and statics keep data built on the model: a changed model starts them anew.
-                if (Mec.modificado)
+                // Kinematics and statics keep data built on the model: a changed model starts them
+                // anew. Synthesis writes its own linkage into the model.
+                if (Mec.modificado || activo is Syn)
                     foreach (Mec m in dependientes) m.nuevo();
             }
             activo = modulos[i];

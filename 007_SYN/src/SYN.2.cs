@@ -5,7 +5,6 @@ namespace SYN {
 	using System.Collections.Generic;
 	using MEC;
 	using DRAVEZA;
-	using Modos_Sintesis;
 
 	/// <summary>
 	/// Summary description for Syn.

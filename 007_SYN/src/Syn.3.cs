@@ -182,6 +182,59 @@ namespace SYN
 			Mec.modificado = false;
 		}
 
+		/// <summary>
+		/// Writes the design line by line in the order abrir reads it. A module never set up writes
+		/// only its mode line, with mode -1.
+		/// </summary>
+		public override void guardar(System.IO.StreamWriter sw)
+		{
+			sw.WriteLine("Modo y submodo: " + p_modo.SelectedIndex + ": " + p_submodo.SelectedIndex);
+			if (p_modo.SelectedIndex < 0) return;
+			sw.WriteLine("Incremento y sentido positivo: " + n_incr.Grados + ": " + p_incr_pos.Checked);
+			sw.WriteLine("Visualización");
+			sw.WriteLine("Construcciones, editables, leyenda, velocidades: " + ver_construcciones.Checked + ": " + ver_editables.Checked + ": " + ver_leyenda.Checked + ": " + ver_vel.Checked);
+			sw.WriteLine("Cruzado y su trayectoria: " + ver_cruzado.Checked + ": " + ver_tray_cruz.Checked);
+			sw.WriteLine("Trayectoria, rangos, circunferencias focales: " + ver_tray.Checked + ": " + ver_rangos.Checked + ": " + ver_circ_focos.Checked);
+			sw.WriteLine("CIR, base, ruleta, tangente polar: " + ver_cir.Checked + ": " + ver_base.Checked + ": " + ver_ruleta.Checked + ": " + ver_tang_polar.Checked);
+			sw.WriteLine("CIR, base y ruleta 2: " + ver_cir_2.Checked + ": " + ver_base_2.Checked + ": " + ver_ruleta_2.Checked);
+			sw.WriteLine("Inflexiones, retroceso, envolvente: " + ver_inflex.Checked + ": " + ver_retroc.Checked + ": " + ver_envolvente.Checked);
+			sw.WriteLine("Curvatura y su lugar: " + ver_curvatura.Checked + ": " + ver_curv_locus.Checked);
+			sw.WriteLine("Barrido y posición: " + ver_barrido.Checked + ": " + n_pos_elem.Val);
+			sw.WriteLine("Cúbica, cúbica de curvatura estacionaria, Ball: " + ver_cce.Checked + ": " + ver_ccce.Checked + ": " + ver_ball.Checked);
+			sw.WriteLine("Cognados: " + ver_cognado_1.Checked + ": " + ver_cognado_2.Checked);
+			sw.WriteLine("Trasladar y desde C1: " + (int)ver_mec_trasl.CheckState + ": " + p_trans_1.Checked);
+			sw.WriteLine("Cúbicas, tramos y puntos: " + n_cubicas_num_tramos.Val + ": " + n_cubicas_num_puntos.Val);
+			sw.WriteLine();
+			// Each precision point and each orientation takes a line of its own, with no label.
+			sw.WriteLine("Puntos de precisión: " + puntos_prec.Length);
+			foreach (Vec p in puntos_prec)
+				sw.WriteLine(p.x + ": " + p.y);
+			sw.WriteLine();
+			sw.WriteLine("Orientaciones: " + orientaciones.Length);
+			foreach (double o in orientaciones)
+				sw.WriteLine(o);
+			sw.WriteLine();
+			sw.WriteLine("Generación de función");
+			sw.WriteLine(n_gf_01.Grados + ": " + n_gf_02.Grados);
+			sw.WriteLine(n_gf_11.Grados + ": " + n_gf_12.Grados);
+			sw.WriteLine(n_gf_21.Grados + ": " + n_gf_22.Grados);
+			sw.WriteLine(n_gf_31.Grados + ": " + n_gf_32.Grados);
+			sw.WriteLine();
+			sw.WriteLine("Ramas positivas: " + p_prec_1p.Checked + ": " + p_prec_2p.Checked + ": " + p_prec_3p.Checked + ": " + p_prec_4p.Checked);
+			// The reduction buttons keep their text as read, so no blank goes before it.
+			sw.WriteLine("Reducciones:" + t_red_11.Text + ":" + t_red_12.Text + ":" + t_red_21.Text + ":" + t_red_22.Text);
+			sw.WriteLine();
+			sw.WriteLine("Mecanismo");
+			sw.WriteLine("O1: " + O1.x + ": " + O1.y);
+			sw.WriteLine("O2: " + O2.x + ": " + O2.y);
+			sw.WriteLine("A1: " + A1.x + ": " + A1.y);
+			sw.WriteLine("A2: " + A2.x + ": " + A2.y);
+			sw.WriteLine("P : " + P.x + ": " + P.y);
+			sw.WriteLine("Ángulo envolvente: " + ang_env);
+			sw.WriteLine();
+			sw.WriteLine("Posición: " + reproductor.Pos);
+		}
+
 		private void dibujo_Mouse_Down(int seleccionado)
 		{           
 			// In every mode except the first, the mechanism is returned to its initial position
@@ -191,7 +244,7 @@ namespace SYN
 			if (modificar)
 			{
 				reproductor.Enabled = false;
-				if (Mec.selec_tipo_ent == Tipo_ent_sel.PRECISION)
+				if (Mec.selec_tipo_ent == Tipo_ent_sel.Otro)
 				{
 					if (p_modo.SelectedIndex == 1 || p_modo.SelectedIndex == 2)
 					{
@@ -210,7 +263,7 @@ namespace SYN
 					}
 				}
 
-				if (Mec.selec_tipo_ent == Tipo_ent_sel.PUNTO)
+				if (Mec.selec_tipo_ent == Tipo_ent_sel.Punto)
 				{
 					punto_prec_sel = -1;
 					Cpe.punto = Mec.puntos[Mec.selec_ent];
@@ -224,7 +277,7 @@ namespace SYN
 						cpe.ver_panel_orientacion(false, false, false);
 				}
 
-				if (Mec.selec_tipo_ent == Tipo_ent_sel.ASA) Mec.selec_id = Mec.selec_ent;
+				if (Mec.selec_tipo_ent == Tipo_ent_sel.Asa) Mec.selec_id = Mec.selec_ent;
 			}
 
 			// Every checked t_red box is given the 1-based number of the entity just clicked.
@@ -328,7 +381,7 @@ namespace SYN
 
 			if (modificar)
 			{
-				if (Mec.selec_ent >= 0 && Mec.selec_tipo_ent == Tipo_ent_sel.PRECISION)
+				if (Mec.selec_ent >= 0 && Mec.selec_tipo_ent == Tipo_ent_sel.Otro)
 					dibujar_punto_precision(Mec.selec_ent, true);
 				if (punto_prec_sel >= 0) dibujar_punto_precision(punto_prec_sel, true);
 				if (cpe.panel_posicion.Visible || cpe.panel_orientacion.Visible) cpe.draveza_asas();
@@ -346,9 +399,9 @@ namespace SYN
 				// For a transition mechanism the crossed trajectory is drawn in the normal style,
 				// because both branches are real positions; otherwise the crossed branch is drawn
 				// thicker.
-				if (ver_tray_cruz.Checked || label_grashof.Text == "Transition mechanism")
+				if (ver_tray_cruz.Checked || label_grashof.Text == "Transition mechanism:")
 				{
-					if (label_grashof.Text != "Transition mechanism")
+					if (label_grashof.Text != "Transition mechanism:")
 						Draveza.curva(tray_c, Mec.curva_grosor + 1, 0, col_tray.BackColor);
 					else
 						Mec.draveza_curva(tray_c, col_tray.BackColor);

@@ -48,13 +48,13 @@ namespace SYN
             H = O3 - Mec.puntos[e].coord;
             // The literal indices 4 to 8 assume the point list holds exactly points 0 to 4 at this
             // stage. Each add_a_puntos call then appends the next index in order: 5, 6, 7 and 8.
-            Mec.puntos[4].par = Par.rotacion;
-            new Punto() { coord = Bc - H, par = Par.rotacion }.add_a_puntos();
+            Mec.puntos[4].par = Par.R;
+            new Punto() { coord = Bc - H, par = Par.R }.add_a_puntos();
             // Element e keeps its second point and gains point 5, so the shifted cognate coupler
             // point rides on this crank.
             Mec.elemes[e].ptos = new int[] { e, Mec.elemes[e].ptos[1], 5 };
             Mec.elemes[2].enviar_detras();
-            new Punto() { coord = P - H, par = Par.rotacion }.add_a_puntos();
+            new Punto() { coord = P - H, par = Par.R }.add_a_puntos();
             Eleme el = new Eleme();
             el.ptos = new int[] { 5, 6 };
             el.add_a_elementos();
@@ -65,8 +65,8 @@ namespace SYN
             // after the bar 4–6 and the link 5–6.
             if (ver_mec_trasl.CheckState == System.Windows.Forms.CheckState.Checked)
             {
-                new Punto() { coord = Ob - H, par = Par.rotacion, fijo = true }.add_a_puntos();
-                new Punto() { coord = Ac - H, par = Par.rotacion }.add_a_puntos();
+                new Punto() { coord = Ob - H, par = Par.R, fijo = true }.add_a_puntos();
+                new Punto() { coord = Ac - H, par = Par.R }.add_a_puntos();
                 el = new Eleme();
                 el.ptos = new int[] { 7, 8 };
                 el.add_a_elementos();
@@ -103,7 +103,7 @@ namespace SYN
                 Punto nudo = new Punto();
                 nudo.coord = O3;
                 nudo.id = Mec.puntos.Length;
-                nudo.par = Par.rotacion;
+                nudo.par = Par.R;
                 nudo.fijo = true;
                 // The O3 pivot is drawn only for the cognates. The translation variant draws its
                 // own pivot at the shifted position.

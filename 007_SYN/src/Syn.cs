@@ -29,7 +29,7 @@ namespace SYN
 			{
 				Mec.puntos[i] = new Punto();
 				Mec.puntos[i].id = i;
-				if (i < 4) Mec.puntos[i].par = Par.rotacion;
+				if (i < 4) Mec.puntos[i].par = Par.R;
 				if (i < 2) Mec.puntos[i].fijo = true;
 			}
 			for (int i = 0; i < Mec.elemes.Length; i++)
@@ -322,7 +322,7 @@ namespace SYN
 			}
 			if (p_modo.SelectedIndex == 2) // Síntesis de mecanismos guiados en un número dado de posiciones.
 			{
-				panel_red.Visible = t_red_2.Visible = p_submodo.SelectedIndex == 3;
+				panel_red.Visible = t_red_2.Visible = p_submodo.SelectedIndex == 2;
 				if (p_submodo.SelectedIndex == 0)
 				{
 					puntos_prec = new Vec[] { 
