@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using MEC;
+using MOV;
 using SYN;
 
 namespace Mecanismos
@@ -26,8 +27,8 @@ namespace Mecanismos
 
         public Principal()
         {
-            modulos = new Mec[] { new Mec(), null, null, new Syn() };
-            dependientes = new Mec[0];
+            modulos = new Mec[] { new Mec(), new Mov(), null, new Syn() };
+            dependientes = new Mec[] { modulos[1] };
             Text = "Mechanisms";
             Width = 1100;
             Height = 800;

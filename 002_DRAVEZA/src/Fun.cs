@@ -107,7 +107,7 @@ namespace DRAVEZA {
 		#endregion
 
 		#region Constructor
-		public Pol(double[] coeficientes) {param=coeficientes;}
+		public Pol(params double[] coeficientes) {param=coeficientes;}
 		#endregion
 
 		#region Operadores

@@ -90,7 +90,7 @@ namespace MOV
             // Without a position function maximo and minimo keep their previous values.
             if (fun_pos != null)
             {
-                fun_pos.max_min(tiempo, pasos, ref maximo, ref minimo);
+                fun_pos.max_min(tiempo, pasos, out maximo, out minimo);
             }
         }
         /// <summary>

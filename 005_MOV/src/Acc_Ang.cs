@@ -29,7 +29,7 @@ namespace MOV
 
             // Candidates come from the element that holds both the axis point and 'pto', so the
             // substitute stays on the same rigid piece.
-            int[] ns = Alg.nudos_elem(Mec.elemes[Eleme.elem_que_contiene_ptos(entidad, pto)]);
+            int[] ns = (int[])Alg.nudos_elem(Mec.elemes[Eleme.elem_que_contiene_ptos(entidad, pto)]).ToArray(typeof(int));
             // The axis point, its first auxiliary node and 'pto' itself are skipped; the first
             // node left whose offset is not parallel to the axis is used.
             foreach (int nudo in ns)
@@ -226,7 +226,7 @@ namespace MOV
                 if (Mec.plano) return Mec.Pseudobarras;
                 System.Collections.ArrayList l = new System.Collections.ArrayList();
                 foreach (Punto p in Mec.puntos)
-                    if (p.par == Par.Cilindro && p.fijo)
+                    if (p.par == Par.R && p.fijo)
                         foreach (int[] ps in p.Puntos_salientes)
                             foreach (int pt in ps)
                                 l.Add(new int[] { p.id, pt });
@@ -293,7 +293,7 @@ namespace MOV
             {
                 System.Collections.ArrayList l = new System.Collections.ArrayList();
                 foreach (Punto p in Mec.puntos)
-                    if (p.par == Par.Prismatico)
+                    if (p.par == Par.PR)
                         foreach (int[] ps in p.Puntos_salientes)
                             foreach (int pt in ps)
                                 l.Add(new int[] { p.id, pt });
@@ -362,7 +362,7 @@ namespace MOV
         public static void seleccionar_ent()
         {
             foreach (Punto p in Mec.puntos)
-                if (p.par == Par.Cilindro)
+                if (p.par == Par.R)
                 {
                     int num = 0;
                     int num_act = 0;
@@ -455,7 +455,7 @@ namespace MOV
             {
                 // First node of the cylinder's element that is not Pto1 and not aligned with the
                 // axis from Pto1; it gives the zero direction of the angle.
-                int[] ns = Alg.nudos_elem(Mec.elemes[Mec.puntos[entidad].Elemento]);
+                int[] ns = (int[])Alg.nudos_elem(Mec.elemes[Mec.puntos[entidad].Elemento]).ToArray(typeof(int));
                 foreach (int nudo in ns)
                     if (nudo != Mec.puntos[entidad].Pto1 && !Vec.paralelos(Alg.nudos_modelo[nudo].pos - Mec.puntos[Mec.puntos[entidad].Pto1].coord, this.Eje, 0.001))
                         return nudo;
@@ -498,7 +498,7 @@ namespace MOV
             {
                 System.Collections.ArrayList l = new System.Collections.ArrayList();
                 foreach (Punto p in Mec.puntos)
-                    if (p.par == Par.Helicoidal)
+                    if (p.par == Par.C)
                         foreach (int[] ps in p.Puntos_salientes)
                             foreach (int pt in ps)
                                 l.Add(new int[] { p.id, pt });

@@ -317,8 +317,8 @@ namespace MOV
             foreach (Punto p in Mec.puntos)
             {
                 // Only points with these four joint types can take a sliding drive.
-                if (p.par == Par.rot_hor || p.par == Par.rot_ver 
-                    || p.par == Par.des_hor || p.par == Par.des_ver)
+                if (p.par == Par.PR || p.par == Par.CE 
+                    || p.par == Par.P || p.par == Par.C)
                 {
                     bool seleccionar = true;
 

@@ -148,7 +148,7 @@ namespace MOV
                 // sólo se tienen en cuenta los puntos que estén contenidos en algún elemento
                 if (p.Tiene_elementos)
                 {
-                    if (p.par == Par.rotacion_3D)
+                    if (p.par == Par.R)
                     {
                         if (crear)
                             nudos_modelo[p.id].crear_aux();
@@ -158,7 +158,7 @@ namespace MOV
                         // it.
                         nudos_modelo[nudos_modelo[p.id].aux[0]].pos = p.coord + Vec.coord_esf(p.orient.phi, p.orient.theta, Cpe.long_ejes / 5);
                     }
-                    if (p.par == Par.cardan)
+                    if (p.par == Par.U)
                     {
                         if (crear)
                             nudos_modelo[p.id].Aux = new bool[]{ false, p.fijo };
@@ -170,16 +170,16 @@ namespace MOV
                         // This replaces a rank reduction that would drop the sign.
                         nudos_modelo[nudos_modelo[p.id].aux[1]].pos = p.coord + Cpe.long_ejes / 5 * p.orient.Eje_y;
                     }
-                    if (p.par == Par.prismat_3D ||
-                        p.par == Par.helicoidal ||
-                        p.par == Par.puntual && !p.Libre)
+                    if (p.par == Par.P ||
+                        p.par == Par.CE ||
+                        p.par == Par.None && !p.Libre)
                     {
                         if (crear)
                             nudos_modelo[p.id].crear_aux();
 
                         nudos_modelo[nudos_modelo[p.id].aux[0]].pos = p.coord + Cpe.long_ejes / 5 * p.Vec_deslizamiento.U;
                     }
-                    if (p.par == Par.puntual && p.Libre)
+                    if (p.par == Par.None && p.Libre)
                     {
                         // A free point joint needs an auxiliary only when fixed or shared by more
                         // than one element.
@@ -191,7 +191,7 @@ namespace MOV
                             nudos_modelo[nudos_modelo[p.id].aux[0]].pos = p.coord + Cpe.long_ejes / 5 * (MEC.Mec.puntos[p.Puntos_salientes[0][0]].coord - p.coord).Per_ux;
                         }
                     }
-                    if (p.par == Par.cilindrico)
+                    if (p.par == Par.C)
                     {
                         if (crear)
                             nudos_modelo[p.id].Aux = new bool[] { false, p.fijo };
@@ -210,13 +210,13 @@ namespace MOV
         {
             foreach (Punto p in MEC.Mec.puntos)
             {
-                if (p.par == Par.rotacion_3D || p.par == Par.cilindrico)
+                if (p.par == Par.R || p.par == Par.C)
                 {
                     if (!p.fijo)
                     {
                         Vec ori;
 
-                        if (p.par == Par.rotacion_3D)
+                        if (p.par == Par.R)
                             ori = nudos_modelo[p.id].coor_aux(0) - p.coord;
 
                         else
@@ -227,7 +227,7 @@ namespace MOV
                     }
                 }
 
-                if (p.par == Par.cardan)
+                if (p.par == Par.U)
                 {
                     // The cross product of the two cardan axes gives the normal whose spherical
                     // angles are phi and theta. psi is measured from the first axis.
@@ -237,7 +237,7 @@ namespace MOV
                     p.orient.theta = vp.Theta;
                     p.orient.psi = Vec.psi(nudos_modelo[p.id].coor_aux(0) - p.coord, vp);
                 }
-                if (p.par == Par.prismat_3D || p.par == Par.cilindrico)
+                if (p.par == Par.P || p.par == Par.C)
                 {
                     // psi is only updated when the element has a reference node.
                     if (tn[p.Elemento] >= 0)
@@ -326,7 +326,7 @@ namespace MOV
             {
                 foreach (Punto p in MEC.Mec.puntos)
                 {
-                    if (p.par == Par.deslizadera_como_mecanismo)
+                    if (p.par == Par.RD)
                     {
                         nudos_modelo[p.id].Aux = new bool[] { true, true };
 
@@ -391,20 +391,20 @@ namespace MOV
                                     tn[e.id] = e.ptos[i]; ;
                             }
 
-                            if (e[i].par == Par.rotacion_3D ||
-                                e[i].par == Par.prismat_3D ||
-                                e[i].par == Par.helicoidal ||
-                               (e[i].par == Par.cardan && e.id == e[i].Elementos[0]) ||
-                               (e[i].par == Par.puntual && nudos_modelo[e.ptos[i]].aux.Length != 0))
+                            if (e[i].par == Par.R ||
+                                e[i].par == Par.P ||
+                                e[i].par == Par.CE ||
+                               (e[i].par == Par.U && e.id == e[i].Elementos[0]) ||
+                               (e[i].par == Par.None && nudos_modelo[e.ptos[i]].aux.Length != 0))
                             {
                                 ptos.Add(nudos_modelo[e.ptos[i]].aux[0]);
 
                                 if (tn[e.id] < 0 && !Vec.alineados(e[0].coord, e[1].coord, nudos_modelo[e.ptos[i]].coor_aux(0), 0.001))
                                     tn[e.id] = nudos_modelo[e.ptos[i]].aux[0];
                             }
-                            if (e[i].par == Par.cardan &&
+                            if (e[i].par == Par.U &&
                                !e[i].fijo && e[i].Num_elementos > 1 && e.id == e[i].Elementos[1] ||
-                               (e[i].par == Par.cilindrico))
+                               (e[i].par == Par.C))
                             {
                                 ptos.Add(nudos_modelo[e.ptos[i]].aux[1]);
 
@@ -470,18 +470,18 @@ namespace MOV
             {
                 ptos.Add(e.ptos[i]);
 
-                if (e[i].par == Par.rotacion_3D ||
-                    e[i].par == Par.prismat_3D ||
-                    e[i].par == Par.helicoidal ||
-                    (e[i].par == Par.cardan && e.id == e[i].Elementos[0]) ||
-                    (e[i].par == Par.puntual && nudos_modelo[e.ptos[i]].aux.Length != 0))
+                if (e[i].par == Par.R ||
+                    e[i].par == Par.P ||
+                    e[i].par == Par.CE ||
+                    (e[i].par == Par.U && e.id == e[i].Elementos[0]) ||
+                    (e[i].par == Par.None && nudos_modelo[e.ptos[i]].aux.Length != 0))
                 {
                     ptos.Add(nudos_modelo[e.ptos[i]].aux[0]);
                 }
 
-                if (e[i].par == Par.cardan &&
+                if (e[i].par == Par.U &&
                !e[i].fijo && e[i].Num_elementos > 1 && e.id == e[i].Elementos[1] ||
-               (e[i].par == Par.cilindrico))
+               (e[i].par == Par.C))
                 {
                     ptos.Add(nudos_modelo[e.ptos[i]].aux[1]);
                 }
@@ -503,36 +503,36 @@ namespace MOV
                     if (!p.Libre)
                         add_restric_mec(new Res_Lin(p.Pto1, p.Pto2, p.id));
 
-                    if (!p.Libre && p.par == Par.puntual)
+                    if (!p.Libre && p.par == Par.None)
                         add_restric_mec(new Res_Dis(p.Pto1, p.id));
 
                     // The prismatic angle constraints skip the last outgoing point.
-                    if (p.par == Par.prismat_3D || p.par == Par.deslizadera_inversa || (!p.Libre && p.par == Par.puntual))
+                    if (p.par == Par.P || p.par == Par.PP || (!p.Libre && p.par == Par.None))
                     {
                         for (int i = 0; i < p.Puntos_salientes_2.GetLength(0) - 1; i++)
                             add_restric_mec(new Res_Ang(p.Pto1, p.Pto2, p.id, p.Puntos_salientes_2[i][0]));
                     }
 
-                    if (p.par == Par.prismat_3D || p.par == Par.deslizadera_inversa)
+                    if (p.par == Par.P || p.par == Par.PP)
                     {
                         if (p.fijo)
                             add_restric_mec(new Res_Ang_fijo(p.Pto1, p.Pto2));
                     }
 
-                    if (p.Libre && p.par == Par.puntual)
+                    if (p.Libre && p.par == Par.None)
                     {
                         for (int i = 1; i < p.Puntos_salientes_2.GetLength(0); i++)
                             add_restric_mec(new Res_Ang(p.id, p.Puntos_salientes_2[0][0], p.Puntos_salientes_2[i][0]));
                     }
 
-                    if (p.Libre && p.par == Par.puntual && p.fijo && p.Elementos.Length != 0)
+                    if (p.Libre && p.par == Par.None && p.fijo && p.Elementos.Length != 0)
                         add_restric_mec(new Res_Ang_fijo(p.id, p.Puntos_salientes[0][0]));
 
                     if (p.Doble)
                         add_restric_mec(new Res_Lin(p.Pto3, p.Pto4, p.id));
 
                     // A reverse slider keeps the angle between its two guide lines.
-                    if (p.par == Par.deslizadera_inversa)
+                    if (p.par == Par.PP)
                         add_restric_mec(new Res_Ang(p.Pto1, p.Pto2, p.Pto3, p.Pto4));
                 }
             }
@@ -569,7 +569,7 @@ namespace MOV
                         }
                     }
 
-                    if (p.par == Par.prismat_3D || (!p.Libre && p.par == Par.puntual))
+                    if (p.par == Par.P || (!p.Libre && p.par == Par.None))
                     {
                         if (tn[p.Elemento] >= 0)
                         {
@@ -581,13 +581,13 @@ namespace MOV
                         }
                     }
 
-                    if (p.par == Par.cilindrico && nudos_modelo[p.id].aux.Length != 0)
+                    if (p.par == Par.C && nudos_modelo[p.id].aux.Length != 0)
                     {
                         add_restric_mec(new Res_Ang_3D(p.id, nudos_modelo[p.id].aux[0], nudos_modelo[p.id].aux[1]));
                     }
 
 
-                    if (p.par == Par.cilindrico && tn[p.Elemento] >= 0)
+                    if (p.par == Par.C && tn[p.Elemento] >= 0)
                     {
                         add_restric_mec(new Res_Ang_3D(p.Pto1,
                                                        tn[p.Elemento],
@@ -595,13 +595,13 @@ namespace MOV
                                                        nudos_modelo[p.id].aux[1]));
                     }
 
-                    if (p.par == Par.cardan && nudos_modelo[p.id].aux.Length != 0)
+                    if (p.par == Par.U && nudos_modelo[p.id].aux.Length != 0)
                     {
                         add_restric_mec(new Res_Dis_oculta(nudos_modelo[p.id].aux[0], nudos_modelo[p.id].aux[1]));
                     }
 
 
-                    if (p.par == Par.puntual)
+                    if (p.par == Par.None)
                     {
                         if (!p.Libre)
                             add_restric_mec(new Res_Dis(p.Pto1, p.id));
@@ -1045,7 +1045,7 @@ namespace MOV
             nudos_modelo[id].pos = coord;
 
             // The slider's guide nodes move with it so the line keeps the same offsets and angle.
-            if (MEC.Mec.puntos[id].par == Par.deslizadera_como_mecanismo)
+            if (MEC.Mec.puntos[id].par == Par.RD)
             {
                 nudos_modelo[nudos_modelo[id].aux[0]].pos = coord + Vec.vx(Cpe.long_ejes).girarP(MEC.Mec.puntos[id].orient.phi);
 

@@ -127,7 +127,7 @@ namespace MOV
                     {
                         p_ver_curva_solida.Checked = Convert.ToBoolean(sub[4]);
                         p_ver_orientaciones.Checked = Convert.ToBoolean(sub[5]);
-                        p_ver_axoides_solidos.Checked = Convert.ToBoolean(sub[5]);
+                        p_ver_axoides_solidos.Checked = Convert.ToBoolean(sub[6]);
                     }
                 }
                 sr.ReadLine(); sub = sr.ReadLine().Split(sep);
@@ -244,8 +244,8 @@ namespace MOV
             {
                 // A click toggles the trajectory: it adds the id if absent and removes it if
                 // present.
-                if (selec_tipo_ent == Tipo_ent_sel.NUDO) { if (Mov_Nud.seleccionados.Contains(selec_ent)) Mov_Nud.seleccionados.Remove(selec_ent); else Mov_Nud.seleccionados.Add(selec_ent); }
-                if (selec_tipo_ent == Tipo_ent_sel.ELEMENTO) { if (Mov_Ele.seleccionados.Contains(selec_ent)) Mov_Ele.seleccionados.Remove(selec_ent); else Mov_Ele.seleccionados.Add(selec_ent); }
+                if (selec_tipo_ent == Tipo_ent_sel.Punto) { if (Mov_Nud.seleccionados.Contains(selec_ent)) Mov_Nud.seleccionados.Remove(selec_ent); else Mov_Nud.seleccionados.Add(selec_ent); }
+                if (selec_tipo_ent == Tipo_ent_sel.Eleme) { if (Mov_Ele.seleccionados.Contains(selec_ent)) Mov_Ele.seleccionados.Remove(selec_ent); else Mov_Ele.seleccionados.Add(selec_ent); }
                 modificado = true;
             }
             if (t_info.Checked) { selec_id = selec_ent; dibujar_grafico(); }
@@ -262,7 +262,7 @@ namespace MOV
                 // The automatic player is returned to step 0 and nodes are updated before editing,
                 // so changes start from the rest state.
                 if (r_mov_auto.Checked) { reproductor.Pos = 0; Alg.actualizar_nudos(false); }
-                if (selec_tipo_ent == Tipo_ent_sel.NUDO)
+                if (selec_tipo_ent == Tipo_ent_sel.Punto)
                 {
                     if ((r_mov_auto.Checked || r_mov_posi.Checked))
                     {
@@ -272,8 +272,8 @@ namespace MOV
                         cpe.ver_panel_orientacion();
                         Cpe.stma_orient_aux = Cpe.punto.orient;
                         Cpe.stma_coord_esf_aux = new Ang(Cpe.punto.coord.Phi, Cpe.punto.coord.Theta, 0);
-                        if (plano && puntos[selec_ent].par == Par.REF) cpe.ver_panel_orientacion(false, false, false);
-                        if (!plano && (puntos[selec_ent].par == Par.ESFERICA || puntos[selec_ent].par == Par.UNIDIRECCIONAL || puntos[selec_ent].par == Par.ANGULAR || puntos[selec_ent].par == Par.PLANO_PLANO)) cpe.ver_panel_orientacion(puntos[selec_ent].par == Par.UNIDIRECCIONAL, false, false);
+                        if (plano && puntos[selec_ent].par == Par.RD) cpe.ver_panel_orientacion(false, false, false);
+                        if (!plano && (puntos[selec_ent].par == Par.R || puntos[selec_ent].par == Par.U || puntos[selec_ent].par == Par.R || puntos[selec_ent].par == Par.CR)) cpe.ver_panel_orientacion(puntos[selec_ent].par == Par.U, false, false);
                     }
                     else { Cpe.punto.id = puntos[selec_ent].id; Cpe.punto.coord = puntos[selec_ent].coord; Cpe.punto.Pto1 = puntos[selec_ent].Pto1; Cpe.punto.Pto2 = puntos[selec_ent].Pto2; }
                     cpe.ver_panel_posicion(false);
@@ -282,12 +282,12 @@ namespace MOV
                     // in plane mechanisms.
                     if (plano) p_forzar_inflex.Visible =p_forzar_bresse.Visible = puntos[selec_ent].Libre;
                 }
-                if (selec_tipo_ent == Tipo_ent_sel.OBJETO || selec_tipo_ent == Tipo_ent_sel.ACTUADOR) selec_id = selec_ent;
+                if (selec_tipo_ent == Tipo_ent_sel.Otro || selec_tipo_ent == Tipo_ent_sel.Otro) selec_id = selec_ent;
             }
             if (t_edit_res.Checked)
             {   //obligatoriamente .._Pos_Nud dibujados y calculados para que haya estado de reposo y actualizar del último paso
                 reproductor.Pos = 0; Alg.actualizar_nudos(false);
-                if (selec_tipo_ent == Tipo_ent_sel.ACTUADOR)
+                if (selec_tipo_ent == Tipo_ent_sel.Otro)
                 {
                     cpe.ver_panel_posicion(); selec_id = selec_ent;
                     panel_edit_res.BackColor = System.Drawing.SystemColors.Control;
@@ -299,14 +299,14 @@ namespace MOV
                     else { n_res.Angulo = Seq.Restricciones_acc[selec_ent - Alg.restricciones_mec.Length].Angular;  n_res.Val = Seq.Restricciones_acc[selec_ent - Alg.restricciones_mec.Length].Valor; }
                     n_res.Focus(); n_res.SelectAll();
                 }
-                if (selec_tipo_ent == Tipo_ent_sel.NUDO)
+                if (selec_tipo_ent == Tipo_ent_sel.Punto)
                 {
                     panel_edit_res.Visible = false;
                     Cpe.punto = puntos[selec_ent];
                     cpe.ver_panel_posicion(false);
                     selec_id = -1;
                 }
-                if (selec_tipo_ent == Tipo_ent_sel.OBJETO) selec_id = selec_ent;
+                if (selec_tipo_ent == Tipo_ent_sel.Otro) selec_id = selec_ent;
             }
             if (t_acc_r_fijo.Checked) configurar_nuevo_accionamiento(new Acc_R_fijo(Acc_R_fijo.Pseudobarras[selec_ent]));
             if (t_acc_r_desl.Checked) configurar_nuevo_accionamiento(new Acc_R_desl(Acc_R_desl.Pseudobarras[selec_ent]));

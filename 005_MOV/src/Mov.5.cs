@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
 using System;
-using MathNet.Numerics.LinearAlgebra.Complex;
-using MathNet.Numerics.LinearAlgebra.Double;
 namespace MOV{
 public partial class Mov:Mec{
 
@@ -61,7 +59,7 @@ void dibujo_Seleccionar(){
         for(int i=0;i<Seq.Restricciones_acc.Length;i++) 
             Seq.Restricciones_acc[i].seleccionar(i+Alg.restricciones_mec.Length);
         foreach(Punto p in puntos) 
-            if(p.fijo&&p.Libre||p.par==Par.fijo_cont) p.seleccionar();
+            if(p.fijo&&p.Libre||p.par==Par.RD) p.seleccionar();
     }
 }
 
@@ -71,7 +69,7 @@ void dibujo_Seleccionar(){
 /// seleccionar chooses picking over drawing.
 /// </summary>
 void acoplador(bool seleccionar){
-    foreach(Punto p in puntos) if(p.par==Par.ninguno){
+    foreach(Punto p in puntos) if(p.par==Par.None){
         if((p.Libre&&p.Elementos.Length==1)||(!p.Libre&&p.Elementos.Length==0)){
             bool leyq=true;
             foreach(Punto p1 in puntos) if(!p1.Libre)
@@ -275,7 +273,7 @@ void dibujo_Dibujar(){
         foreach(Res r in Seq.Restricciones_acc) r.dibujar(1,Color.Red);
         // Indices below restricciones_mec.Length are mechanism restrictions; the rest map into
         // Seq.Restricciones_acc after subtracting that length.
-        if(selec_ent>=0 && selec_tipo_ent==Tipo_ent_sel.res){
+        if(selec_ent>=0 && selec_tipo_ent==Tipo_ent_sel.Otro){
             if(selec_ent<Alg.restricciones_mec.Length)
                   Alg.restricciones_mec[selec_ent].dibujar(1.2,color_selec);
             else  Seq.Restricciones_acc[selec_ent-Alg.restricciones_mec.Length].dibujar(1.2,color_selec);    
@@ -287,11 +285,11 @@ void dibujo_Dibujar(){
         }
         if(cpe.panel_posicion.Visible)  cpe.draveza_asas();
             foreach(Punto p in puntos) 
-                if(p.fijo&&p.Libre||p.par==Par.fijo_cont)   p.draveza_edit();
+                if(p.fijo&&p.Libre||p.par==Par.RD)   p.draveza_edit();
     }
     foreach(Rodad r in rodads)  draveza_rod(r);
     if(!plano && t_modif.Checked){
-        if(selec_tipo_ent==Tipo_ent_sel.res) dibujar_asas_axoide(false,selec_ent); 
+        if(selec_tipo_ent==Tipo_ent_sel.Otro) dibujar_asas_axoide(false,selec_ent); 
         else                                 dibujar_asas_axoide(false,-1);   
     }
     //puntos verdes de pos_nud y pos_ele

@@ -1,5 +1,6 @@
 using System;
 using DRAVEZA;
+using MEC;
 using System.Drawing;
 
 namespace MOV

@@ -127,7 +127,7 @@ namespace MOV
                 Seq seq = new Seq {
                     paso_ini = Num_pasos - 1,
                     accionamientos = new Acc[0],
-                    param = new double[5]
+                    param = new double[6]
                 };
                 Array.Resize<Seq>(ref movimientos, movimientos.Length + 1);
                 movimientos[movimientos.Length - 1] = seq;

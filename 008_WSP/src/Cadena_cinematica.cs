@@ -37,12 +37,12 @@ namespace WSP
         /// </summary>
         public static PRR identificar(int nudo_1, int elem_1)
         {
-            if (MEC.Mec.plano && MEC.Mec.puntos[nudo_1].par == MEC.Par.Cilindrico && !MEC.Mec.puntos[nudo_1].fijo && MEC.Mec.elemes[elem_1].ptos.Length == 2)
+            if (MEC.Mec.plano && MEC.Mec.puntos[nudo_1].par == MEC.Par.R && !MEC.Mec.puntos[nudo_1].fijo && MEC.Mec.elemes[elem_1].ptos.Length == 2)
             {
                 int nudo_2 = MEC.Mec.elemes[elem_1].ptos[0];
                 // Picks the bar's other end, since the bar has exactly two points.
                 if (nudo_2 == nudo_1) nudo_2 = MEC.Mec.elemes[elem_1].ptos[1];
-                if (MEC.Mec.puntos[nudo_2].par == MEC.Par.Placa_guia && !MEC.Mec.puntos[nudo_2].fijo && MEC.Mec.puntos[nudo_2].Elementos.Length == 1 && ((MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].par == MEC.Par.Fijo && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].fijo) || (MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].par == MEC.Par.Fijo && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].fijo)))
+                if (MEC.Mec.puntos[nudo_2].par == MEC.Par.PR && !MEC.Mec.puntos[nudo_2].fijo && MEC.Mec.puntos[nudo_2].Elementos.Length == 1 && ((MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].par == MEC.Par.None && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].fijo) || (MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].par == MEC.Par.None && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].fijo)))
                 {
                     return new PRR(nudo_1, nudo_2, elem_1);
                 }
@@ -143,11 +143,11 @@ namespace WSP
 
         public static CEE identificar(int nudo_1, int elem_1)
         {
-            if (MEC.Mec.puntos[nudo_1].par == MEC.Par.Esferico && !MEC.Mec.puntos[nudo_1].fijo && MEC.Mec.elemes[elem_1].ptos.Length == 2)
+            if (MEC.Mec.puntos[nudo_1].par == MEC.Par.E && !MEC.Mec.puntos[nudo_1].fijo && MEC.Mec.elemes[elem_1].ptos.Length == 2)
             {
                 int nudo_2 = MEC.Mec.elemes[elem_1].ptos[0];
                 if (nudo_2 == nudo_1) nudo_2 = MEC.Mec.elemes[elem_1].ptos[1];
-                if (MEC.Mec.puntos[nudo_2].par == MEC.Par.Recta_guia && !MEC.Mec.puntos[nudo_2].fijo && MEC.Mec.puntos[nudo_2].Elementos.Length == 1 && ((MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].par == MEC.Par.Fijo && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].fijo) || (MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].par == MEC.Par.Fijo && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].fijo)))
+                if (MEC.Mec.puntos[nudo_2].par == MEC.Par.CE && !MEC.Mec.puntos[nudo_2].fijo && MEC.Mec.puntos[nudo_2].Elementos.Length == 1 && ((MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].par == MEC.Par.None && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].fijo) || (MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].par == MEC.Par.None && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].fijo)))
                 {
                     return new CEE(nudo_1, nudo_2, elem_1);
                 }
@@ -228,11 +228,11 @@ namespace WSP
 
         public static RRP identificar(int nudo_1, int elem_1)
         {
-            if (MEC.Mec.plano && MEC.Mec.puntos[nudo_1].par == MEC.Par.Placa_guia && !MEC.Mec.puntos[nudo_1].fijo && MEC.Mec.elemes[elem_1].ptos.Length == 2)
+            if (MEC.Mec.plano && MEC.Mec.puntos[nudo_1].par == MEC.Par.PR && !MEC.Mec.puntos[nudo_1].fijo && MEC.Mec.elemes[elem_1].ptos.Length == 2)
             {
                 int nudo_2 = MEC.Mec.elemes[elem_1].ptos[0];
                 if (nudo_2 == nudo_1) nudo_2 = MEC.Mec.elemes[elem_1].ptos[1];
-                if (MEC.Mec.puntos[nudo_2].par == MEC.Par.Cilindrico && MEC.Mec.puntos[nudo_2].fijo)
+                if (MEC.Mec.puntos[nudo_2].par == MEC.Par.R && MEC.Mec.puntos[nudo_2].fijo)
                 {
                     return new RRP(nudo_1, nudo_2, elem_1);
                 }
@@ -345,11 +345,11 @@ namespace WSP
 
         public static RPP identificar(int nudo_1, int elem_1)
         {
-            if (MEC.Mec.plano && MEC.Mec.puntos[nudo_1].par == MEC.Par.Guia && !MEC.Mec.puntos[nudo_1].fijo && MEC.Mec.elemes[elem_1].embolo)
+            if (MEC.Mec.plano && MEC.Mec.puntos[nudo_1].par == MEC.Par.P && !MEC.Mec.puntos[nudo_1].fijo && MEC.Mec.elemes[elem_1].embolo)
             {
                 int nudo_2 = MEC.Mec.elemes[elem_1].ptos[0];
                 if (nudo_2 == nudo_1) nudo_2 = MEC.Mec.elemes[elem_1].ptos[1];
-                if (MEC.Mec.puntos[nudo_2].par == MEC.Par.Cilindrico && MEC.Mec.puntos[nudo_2].fijo)
+                if (MEC.Mec.puntos[nudo_2].par == MEC.Par.R && MEC.Mec.puntos[nudo_2].fijo)
                 {
                     return new RPP(nudo_1, nudo_2, elem_1);
                 }
@@ -451,11 +451,11 @@ namespace WSP
 
         public static PPR identificar(int nudo_1, int elem_1)
         {
-            if (MEC.Mec.plano && MEC.Mec.puntos[nudo_1].par == MEC.Par.Cilindrico && !MEC.Mec.puntos[nudo_1].fijo && MEC.Mec.elemes[elem_1].embolo)
+            if (MEC.Mec.plano && MEC.Mec.puntos[nudo_1].par == MEC.Par.R && !MEC.Mec.puntos[nudo_1].fijo && MEC.Mec.elemes[elem_1].embolo)
             {
                 int nudo_2 = MEC.Mec.elemes[elem_1].ptos[0];
                 if (nudo_2 == nudo_1) nudo_2 = MEC.Mec.elemes[elem_1].ptos[1];
-                if (MEC.Mec.puntos[nudo_2].par == MEC.Par.Guia && !MEC.Mec.puntos[nudo_2].fijo && MEC.Mec.puntos[nudo_2].Elementos.Length == 1 && ((MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].par == MEC.Par.Fijo && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].fijo) || (MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].par == MEC.Par.Fijo && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].fijo)))
+                if (MEC.Mec.puntos[nudo_2].par == MEC.Par.P && !MEC.Mec.puntos[nudo_2].fijo && MEC.Mec.puntos[nudo_2].Elementos.Length == 1 && ((MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].par == MEC.Par.None && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto1].fijo) || (MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].par == MEC.Par.None && MEC.Mec.puntos[MEC.Mec.puntos[nudo_2].Pto2].fijo)))
                 {
                     return new PPR(nudo_1, nudo_2, elem_1);
                 }

@@ -27,7 +27,7 @@ namespace WSP
             {
                 this.pos = new Pos(Mec.puntos[id_punto].coord, Mec.puntos[id_punto].orient);
                 esferica = !Mec.plano &&
-                            Mec.puntos[id_punto].fijo && Mec.puntos[id_punto].par == Par.esferico;
+                            Mec.puntos[id_punto].fijo && Mec.puntos[id_punto].par == Par.E;
             }
             else
             {

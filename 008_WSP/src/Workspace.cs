@@ -808,12 +808,12 @@ namespace WSP {
             if (aux_dibujable(pws1, pws2, pws3, pws4, ci)) {
                 // Each quad is split into triangles (1,2,3) and (2,3,4), matching how
                 // valor_interpolado splits it.
-                if (DRAVEZA.Vec.recta_corta_triangulo(recta_1, recta_2, pws1.draveza_aux(ci), pws2.draveza_aux(ci), pws3.draveza_aux(ci), ref p)) {
+                if (DRAVEZA.Vec.recta_corta_triangulo(recta_1, recta_2, pws1.draveza_aux(ci), pws2.draveza_aux(ci), pws3.draveza_aux(ci), out p)) {
                     puntos_internos.Add(p);
                     config.Add(ci);
                     pws_tri.Add(new Pws[]{pws1, pws2, pws3});
                 }
-                if (DRAVEZA.Vec.recta_corta_triangulo(recta_1, recta_2, pws2.draveza_aux(ci), pws3.draveza_aux(ci), pws4.draveza_aux(ci), ref p)) {
+                if (DRAVEZA.Vec.recta_corta_triangulo(recta_1, recta_2, pws2.draveza_aux(ci), pws3.draveza_aux(ci), pws4.draveza_aux(ci), out p)) {
                     puntos_internos.Add(p);
                     config.Add(ci);
                     pws_tri.Add(new Pws[]{pws2, pws3, pws4});

@@ -40,12 +40,12 @@ namespace WSP
         {
             // Only plane mechanisms: a moving hinge joined through a piston element to a fixed
             // point.
-            if (Mec.plano && Mec.puntos[nudo_1].par == Par.Bisagra
+            if (Mec.plano && Mec.puntos[nudo_1].par == Par.R
                 && !Mec.puntos[nudo_1].fijo && Mec.elemes[elem_1].embolo)
             {
                 int aux = Mec.elemes[elem_1].ptos[0];
                 if(aux == nudo_1) aux = Mec.elemes[elem_1].ptos[1];
-                if (Mec.puntos[nudo_1].par == Par.Bisagra &&
+                if (Mec.puntos[nudo_1].par == Par.R &&
                     Mec.puntos[aux].fijo) 
                     return new RPR(nudo_1, aux, elem_1);
             }
@@ -154,12 +154,12 @@ namespace WSP
         {
             // Spatial counterpart of the PR chain: a moving sphere joint joined through a piston
             // element to a fixed point; it has only one mode.
-            if (Mec.puntos[nudo_1].par == Par.Esfera
+            if (Mec.puntos[nudo_1].par == Par.E
                 && !Mec.puntos[nudo_1].fijo && Mec.elemes[elem_1].embolo)
             {
                 int aux = Mec.elemes[elem_1].ptos[0];
                 if (aux == nudo_1) aux = Mec.elemes[elem_1].ptos[1];
-                if (Mec.puntos[nudo_1].par == Par.Esfera
+                if (Mec.puntos[nudo_1].par == Par.E
                     && Mec.puntos[aux].fijo)
                     return new ECE(nudo_1, aux, elem_1);
             }

@@ -40,13 +40,13 @@ namespace WSP
         {
             // Shape checked: moving hinge – two-point element – moving hinge with exactly two
             // elements – element – fixed hinge.
-            if (Mec.plano && Mec.puntos[nudo_1].par == Par.Bisagra
+            if (Mec.plano && Mec.puntos[nudo_1].par == Par.R
                 && !Mec.puntos[nudo_1].fijo && Mec.elemes[elem_1].ptos.Length
                 == 2)
             {
                 int aux = Mec.elemes[elem_1].ptos[0];
                 if (aux == nudo_1) aux = Mec.elemes[elem_1].ptos[1];
-                if (Mec.puntos[aux].par == Par.Bisagra && 
+                if (Mec.puntos[aux].par == Par.R && 
                     !Mec.puntos[aux].fijo && Mec.puntos[aux].Elementos.Length ==
                     2)
                 {
@@ -56,7 +56,7 @@ namespace WSP
                     {
                         int aux_2 = Mec.elemes[elem_2].ptos[0];
                         if (aux_2 == aux) aux_2 = Mec.elemes[elem_2].ptos[1];
-                        if (Mec.puntos[aux_2].par == Par.Bisagra
+                        if (Mec.puntos[aux_2].par == Par.R
                             && Mec.puntos[aux_2].fijo)
                         {
                             return new RRR(nudo_1, aux, aux_2, elem_1, elem_2);
@@ -203,13 +203,13 @@ namespace WSP
         
         public static REE identificar(int nudo_1, int elem_1)
         {
-            if (Mec.puntos[nudo_1].par == Par.Esfera 
+            if (Mec.puntos[nudo_1].par == Par.E 
                 && !Mec.puntos[nudo_1].fijo && Mec.elemes[elem_1].ptos.Length
                 == 2)
             {
                 int aux = Mec.elemes[elem_1].ptos[0];
                 if (aux == nudo_1) aux = Mec.elemes[elem_1].ptos[1];
-                if (Mec.puntos[aux].par == Par.Esfera
+                if (Mec.puntos[aux].par == Par.E
                     && !Mec.puntos[aux].fijo && Mec.puntos[aux].Elementos.Length 
                     == 2)
                 {
@@ -219,7 +219,7 @@ namespace WSP
                     {
                         int aux_2 = Mec.elemes[elem_2].ptos[0];
                         if (aux_2 == aux) aux_2 = Mec.elemes[elem_2].ptos[1];
-                        if (Mec.puntos[aux_2].par == Par.Bisagra
+                        if (Mec.puntos[aux_2].par == Par.R
                             && Mec.puntos[aux_2].fijo)
                         {
                             return new REE(nudo_1, aux, aux_2, elem_1, elem_2);
