@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using GEO;
 using MEC;
 using MOV;
 using SYN;
@@ -16,7 +17,7 @@ namespace Mecanismos
         /// <summary>
         /// The modules in the order of their sections in a file, which Mec.modulo_activo indexes:
         /// 0 Geometry, 1 Kinematics, 2 Statics, 3 Synthesis. A part not yet built leaves its place
-        /// empty (null), and a plain Mec stands for Geometry.
+        /// empty (null).
         /// </summary>
         public readonly Mec[] modulos;
         /// <summary>Modules whose data follow the model: after it changes they start anew.</summary>
@@ -27,7 +28,7 @@ namespace Mecanismos
 
         public Principal()
         {
-            modulos = new Mec[] { new Mec(), new Mov(), null, new Syn() };
+            modulos = new Mec[] { new Geo(), new Mov(), null, new Syn() };
             dependientes = new Mec[] { modulos[1] };
             Text = "Mechanisms";
             Width = 1100;

@@ -60,11 +60,12 @@ namespace Tests
                 // Seen along -z: entity 1 lies behind entity 0, deeper than half the depth range.
                 e.Seleccionar += () => {
                     Draveza.cargar_entidad(1);
-                    Draveza.esfera(Vec.coord(0, 0, -2), 0.3, Color.Blue);
+                    Draveza.esfera(e.centro + Vec.coord(0, 0, -2 * e.size), 0.3 * e.size, Color.Blue);
                     Draveza.cargar_entidad(0);
-                    Draveza.esfera(Vec.coord(0, 0, 2), 0.3, Color.Red);
+                    Draveza.esfera(e.centro + Vec.coord(0, 0, 2 * e.size), 0.3 * e.size, Color.Red);
                 };
                 Control gl = Ui.Campo<Control>(e, "dibujo");
+                e.cx = e.cy = 0;
                 raton(e, MouseButtons.None, gl.Width / 2, gl.Height / 2);
                 Assert.Equal(0, e.Seleccionado);
                 raton(e, MouseButtons.None, 5, 5);

@@ -532,7 +532,7 @@ namespace GEO
             {
                 return Mec.puntos[punto.Puntos_salientes_2[0][0]].coord - punto.coord;
             }
-            if ((punto.par == Par.R_P) || (punto.par == Par.R_C))
+            if ((punto.par == Par.PR) || (punto.par == Par.CR))
             {
                 return punto.Vec_deslizamiento;
             }
@@ -652,7 +652,7 @@ namespace GEO
                 {
                     res.dibujar(1.0, Color.Green);
                 }
-                if ((Mec.selec_ent >= 0) && (Mec.selec_tipo_ent == Tipo_ent_sel.restric))
+                if ((Mec.selec_ent >= 0) && (Mec.selec_tipo_ent == Tipo_ent_sel.Otro))
                 {
                     // Selection indices cover mechanism constraints first and actuator constraints
                     // after them. For example, with 5 mechanism constraints, index 7 is actuator
@@ -751,7 +751,7 @@ namespace GEO
         {
             if (this.t_geom_convert.Checked)
             {
-                Mec.elemes[Mec.puntos[Mec.selec_ent].Elemento].punto += Mec.selec_ent;
+                Mec.elemes[Mec.puntos[Mec.selec_ent].Elemento].add_punto(Mec.selec_ent);
                 Mec.puntos[Mec.selec_ent].ptos = new int[0];
                 this.deshacer_calculando();
             }
@@ -766,24 +766,24 @@ namespace GEO
                 }
                 else
                 {
-                    Cpe.elemento.punto += Mec.selec_ent;
+                    Cpe.elemento.add_punto(Mec.selec_ent);
                 }
             }
             if (this.t_geom_cadena.Checked)
             {
                 if (Cpe.elemento.ptos.Length == 0)
                 {
-                    Cpe.elemento.punto += Mec.selec_ent;
+                    Cpe.elemento.add_punto(Mec.selec_ent);
                 }
                 else if (Cpe.elemento.ptos[0] != Mec.selec_ent)
                 {
                     // In chain mode, each new point closes a bar from the previous one and then
                     // starts the next bar at the same point. Clicking the first point again
                     // discards the open bar.
-                    Cpe.elemento.punto += Mec.selec_ent;
+                    Cpe.elemento.add_punto(Mec.selec_ent);
                     this.nuevo_elemento();
                     this.deshacer_calculando();
-                    Cpe.elemento.punto += Mec.selec_ent;
+                    Cpe.elemento.add_punto(Mec.selec_ent);
                 }
                 else
                 {
@@ -811,7 +811,7 @@ namespace GEO
             }
             if (this.t_geom_modif_coord.Checked)
             {
-                if (Mec.selec_tipo_ent == Tipo_ent_sel.punto)
+                if (Mec.selec_tipo_ent == Tipo_ent_sel.Punto)
                 {
                     if (Cpe.punto.id >= 0)
                     {
@@ -861,7 +861,7 @@ namespace GEO
                         Cpe.elemento.ptos[Cpe.elemento.ptos.Length - 1] = Mec.selec_ent;
                     }
                 }
-                if (Mec.selec_tipo_ent == Tipo_ent_sel.manipulador)
+                if (Mec.selec_tipo_ent == Tipo_ent_sel.Asa)
                 {
                     Mec.selec_id = Mec.selec_ent;
                 }
@@ -924,7 +924,7 @@ namespace GEO
             }
             if (this.t_modif_res.Checked)
             {
-                if (Mec.selec_tipo_ent == Tipo_ent_sel.restric)
+                if (Mec.selec_tipo_ent == Tipo_ent_sel.Otro)
                 {
                     this.cpe.ver_panel_posicion();
                     Mec.selec_id = Mec.selec_ent;
@@ -943,14 +943,14 @@ namespace GEO
                     this.n_res.Focus();
                     this.n_res.SelectAll();
                 }
-                if (Mec.selec_tipo_ent == Tipo_ent_sel.punto)
+                if (Mec.selec_tipo_ent == Tipo_ent_sel.Punto)
                 {
                     this.panel_edit_res.Visible = false;
                     Cpe.punto = Mec.puntos[Mec.selec_ent];
                     this.cpe.ver_panel_posicion(false);
                     Mec.selec_id = -1;
                 }
-                if (Mec.selec_tipo_ent == Tipo_ent_sel.manipulador)
+                if (Mec.selec_tipo_ent == Tipo_ent_sel.Asa)
                 {
                     Mec.selec_id = Mec.selec_ent;
                 }
@@ -996,7 +996,7 @@ namespace GEO
                     Cpe.punto.Pto3 = Mec.Pseudobarras[Mec.selec_ent][0];
                     Cpe.punto.Pto4 = Mec.Pseudobarras[Mec.selec_ent][1];
                     Cpe.punto.actualizar_coord_doble_desl();
-                    Cpe.punto.par = Par.PD;
+                    Cpe.punto.par = Par.PP;
                     this.cpe_Aceptar();
                     this.dibujo.Mensaje = "Select the first bar";
                 }
@@ -1015,19 +1015,19 @@ namespace GEO
                     {
                         if (arrastrando)
                         {
-                            this.cpe.stma_calcular_asa_raton(Asa.pl_xz, this.dibujo);
+                            this.cpe.stma_calcular_asa_raton(Asa.ZX, this.dibujo);
                         }
                         else
                         {
                             // Without a drag, the new spatial point is kept on the z = 0 plane.
                             // Dragging moves it in the XZ plane instead.
                             Cpe.punto.coord.z = 0.0;
-                            this.cpe.stma_calcular_asa_raton(Asa.xy, this.dibujo);
+                            this.cpe.stma_calcular_asa_raton(Asa.XY, this.dibujo);
                         }
                     }
                     else
                     {
-                        this.cpe.stma_calcular_asa_raton(Asa.xy, this.dibujo);
+                        this.cpe.stma_calcular_asa_raton(Asa.XY, this.dibujo);
                     }
                 }
                 else
@@ -1035,16 +1035,16 @@ namespace GEO
                     Cpe.punto.Pto1 = Mec.Pseudobarras[Mec.selec_ent][0];
                     Cpe.punto.Pto2 = Mec.Pseudobarras[Mec.selec_ent][1];
                     this.cpe.ver_panel_posicion(false);
-                    this.cpe.stma_calcular_asa_raton(Asa.Pb, this.dibujo);
+                    this.cpe.stma_calcular_asa_raton(Asa.T, this.dibujo);
                 }
             }
             if ((this.t_geom_par_R.Checked || this.t_geom_par_U.Checked) && ((Cpe.punto.id >= 0) && !arrastrando))
             {
-                this.cpe.stma_calcular_asa_raton(Asa.orientar, this.dibujo);
+                this.cpe.stma_calcular_asa_raton(Asa.Phitheta, this.dibujo);
             }
             if ((this.t_geom_par_U.Checked && (Cpe.punto.id >= 0)) && arrastrando)
             {
-                this.cpe.stma_calcular_asa_raton(Asa.rotar, this.dibujo);
+                this.cpe.stma_calcular_asa_raton(Asa.Psi, this.dibujo);
             }
             if ((this.t_geom_modif_coord.Checked && (Mec.selec_id >= 0)) && arrastrando)
             {
@@ -1086,13 +1086,13 @@ namespace GEO
             }
             if (this.t_geom_borrar.Checked)
             {
-                if (Mec.selec_tipo_ent == Tipo_ent_sel.punto)
+                if (Mec.selec_tipo_ent == Tipo_ent_sel.Punto)
                 {
                     Punto.borrar(Mec.selec_ent);
                 }
                 else
                 {
-                    if (Mec.selec_tipo_ent == Tipo_ent_sel.elemento)
+                    if (Mec.selec_tipo_ent == Tipo_ent_sel.Eleme)
                     {
                         // Deletion assumes each element's id equals its array index. Later items
                         // shift down one place with their id reduced by one, and the last slot is
@@ -1108,7 +1108,7 @@ namespace GEO
                         }
                         Array.Resize<Eleme>(ref Mec.elemes, Mec.elemes.Length - 1);
                     }
-                    if (Mec.selec_tipo_ent == Tipo_ent_sel.rodadura)
+                    if (Mec.selec_tipo_ent == Tipo_ent_sel.Rodad)
                     {
                         // Rollings follow the same rule: id equals index.
                         for (int i = 0; i < Mec.rodads.Length; i++)
@@ -1169,7 +1169,7 @@ namespace GEO
             {
                 foreach (Punto punto in Mec.puntos)
                 {
-                    if (!punto.Libre && (punto.par == Par.No_definido))
+                    if (!punto.Libre && (punto.par == Par.None))
                     {
                         punto.seleccionar();
                     }
@@ -1195,7 +1195,7 @@ namespace GEO
             {
                 foreach (Punto punto in Mec.puntos)
                 {
-                    if (punto.Libre || (punto.par == Par.C) || (punto.par == Par.E_C) || (punto.par == Par.R_C) || (Mec.plano && ((punto.par == Par.P) || (punto.par == Par.R_P) || (punto.par == Par.PD) || (punto.par == Par.PD_R))))
+                    if (punto.Libre || (punto.par == Par.C) || (punto.par == Par.CE) || (punto.par == Par.CR) || (Mec.plano && ((punto.par == Par.P) || (punto.par == Par.PR) || (punto.par == Par.PP) || (punto.par == Par.PPR))))
                     {
                         punto.seleccionar();
                     }
@@ -1205,7 +1205,7 @@ namespace GEO
             {
                 foreach (Punto punto in Mec.puntos)
                 {
-                    if (punto.Libre || (punto.par == Par.C) || (punto.par == Par.R_C) || (punto.par == Par.E_C) || (punto.par == Par.P) || (punto.par == Par.R_P))
+                    if (punto.Libre || (punto.par == Par.C) || (punto.par == Par.CR) || (punto.par == Par.CE) || (punto.par == Par.P) || (punto.par == Par.PR))
                     {
                         punto.seleccionar();
                     }
@@ -1373,7 +1373,7 @@ namespace GEO
             {
                 foreach (Punto punto in Mec.puntos)
                 {
-                    if ((punto.par == Par.P) || (punto.par == Par.R_P) || (punto.par == Par.C) || (punto.par == Par.E_C))
+                    if ((punto.par == Par.P) || (punto.par == Par.PR) || (punto.par == Par.C) || (punto.par == Par.CE))
                     {
                         punto.seleccionar();
                     }
@@ -1435,7 +1435,7 @@ namespace GEO
 
         private void establecer_par()
         {
-            Par nuevo_par = Par.No_definido;
+            Par nuevo_par = Par.None;
             Cpe.punto = Mec.puntos[Mec.selec_ent];
             if (this.t_geom_par_E.Checked)
             {
@@ -1445,11 +1445,11 @@ namespace GEO
                     {
                         nuevo_par = Par.E;
                     }
-                    if ((Cpe.punto.par == Par.C) || (Cpe.punto.par == Par.R_C))
+                    if ((Cpe.punto.par == Par.C) || (Cpe.punto.par == Par.CR))
                     {
-                        nuevo_par = Par.E_C;
+                        nuevo_par = Par.CE;
                     }
-                    if (Cpe.punto.par == Par.E_C)
+                    if (Cpe.punto.par == Par.CE)
                     {
                         nuevo_par = Par.C;
                     }
@@ -1462,19 +1462,19 @@ namespace GEO
                     }
                     if (Cpe.punto.par == Par.P)
                     {
-                        nuevo_par = Par.R_P;
+                        nuevo_par = Par.PR;
                     }
-                    if (Cpe.punto.par == Par.R_P)
+                    if (Cpe.punto.par == Par.PR)
                     {
                         nuevo_par = Par.P;
                     }
-                    if (Cpe.punto.par == Par.PD)
+                    if (Cpe.punto.par == Par.PP)
                     {
-                        nuevo_par = Par.PD_R;
+                        nuevo_par = Par.PPR;
                     }
-                    if (Cpe.punto.par == Par.PD_R)
+                    if (Cpe.punto.par == Par.PPR)
                     {
-                        nuevo_par = Par.PD;
+                        nuevo_par = Par.PP;
                     }
                 }
             }
@@ -1486,17 +1486,17 @@ namespace GEO
                 }
                 if (Cpe.punto.par == Par.P)
                 {
-                    nuevo_par = Par.R_P;
+                    nuevo_par = Par.PR;
                 }
-                if (Cpe.punto.par == Par.R_P)
+                if (Cpe.punto.par == Par.PR)
                 {
                     nuevo_par = Par.P;
                 }
-                if ((Cpe.punto.par == Par.C) || (Cpe.punto.par == Par.E_C))
+                if ((Cpe.punto.par == Par.C) || (Cpe.punto.par == Par.CE))
                 {
-                    nuevo_par = Par.R_C;
+                    nuevo_par = Par.CR;
                 }
-                if (Cpe.punto.par == Par.R_C)
+                if (Cpe.punto.par == Par.CR)
                 {
                     nuevo_par = Par.C;
                 }
@@ -1545,7 +1545,7 @@ namespace GEO
                 }
                 // Planar joints, undefined nodes and joints with no orientation to set finish at
                 // once. Other types open the orientation panel and finish on accept.
-                if ((((Mec.plano || (Cpe.punto.par == Par.No_definido)) || ((Cpe.punto.par == Par.E) || (Cpe.punto.par == Par.C))) || (Cpe.punto.par == Par.P)) || (Cpe.punto.par == Par.E_C))
+                if ((((Mec.plano || (Cpe.punto.par == Par.None)) || ((Cpe.punto.par == Par.E) || (Cpe.punto.par == Par.C))) || (Cpe.punto.par == Par.P)) || (Cpe.punto.par == Par.CE))
                 {
                     Cpe.punto = new Punto();
                     this.deshacer_calculando();
@@ -1559,7 +1559,7 @@ namespace GEO
             }
             else
             {
-                Cpe.punto.par = Par.No_definido;
+                Cpe.punto.par = Par.None;
                 Cpe.punto.fijo = false;
                 Cpe.punto = new Punto();
                 this.deshacer_calculando();
@@ -2713,7 +2713,7 @@ namespace GEO
         {
             foreach (Punto punto in Mec.puntos)
             {
-                if ((punto.par == Par.No_definido) && (punto.Elementos.Length != 0))
+                if ((punto.par == Par.None) && (punto.Elementos.Length != 0))
                 {
                     if (punto.Libre)
                     {
@@ -2733,17 +2733,17 @@ namespace GEO
                         // point gets no automatic joint and is not fixed.
                         if ((punto.Elementos.Length == 1) && (punto.Puntos_salientes_2[0].Length > 1))
                         {
-                            punto.par = Par.No_definido;
+                            punto.par = Par.None;
                             punto.fijo = false;
                         }
                     }
                     else if (Mec.plano)
                     {
-                        punto.par = Par.R_P;
+                        punto.par = Par.PR;
                     }
                     else
                     {
-                        punto.par = Par.E_C;
+                        punto.par = Par.CE;
                     }
                 }
             }
