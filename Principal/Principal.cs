@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GEO;
 using MEC;
 using MOV;
+using STA;
 using SYN;
 
 namespace Mecanismos
@@ -28,8 +29,8 @@ namespace Mecanismos
 
         public Principal()
         {
-            modulos = new Mec[] { new Geo(), new Mov(), null, new Syn() };
-            dependientes = new Mec[] { modulos[1] };
+            modulos = new Mec[] { new Geo(), new Mov(), new Sta(), new Syn() };
+            dependientes = new Mec[] { modulos[1], modulos[2] };
             Text = "Mechanisms";
             Width = 1100;
             Height = 800;

@@ -111,9 +111,9 @@ namespace STA
         {
             get
             {
-                if (P.Libre && P.Num_elementos == 1 && !P.fijo && P.par != Par.muelle)
+                if (P.Libre && P.Num_elementos == 1 && !P.fijo && P.par != Par.RD)
                     return P.Elementos[0];
-                if (!P.Libre && P.par == Par.ninguno && P.Num_elementos == 0)
+                if (!P.Libre && P.par == Par.None && P.Num_elementos == 0)
                     return P.Elemento;
                 // A moment at a fixed, articulated point still goes to its only element.
                 if (Es_moment && P.fijo && P.Articulado)

@@ -145,7 +145,7 @@ namespace STA
             id = i;
             // Force balance is written only where it carries information: nodes with more than two
             // links, applied loads, double direction or a cj pair.
-            equil_fuerzas = (!No_necesita_equil) && (Num_elementos > 2 || Tiene_fuerzas_aplicadas || Doble_direcc || N.par==Par.cj);
+            equil_fuerzas = (!No_necesita_equil) && (Num_elementos > 2 || Tiene_fuerzas_aplicadas || Doble_direcc || N.par==Par.RD);
             // Moment balance also requires a joint type that transmits moments.
             equil_moments = (!No_necesita_equil) && Tiene_moments_enlace && (Num_elementos > 2 || Tiene_moments_aplicados);
         }
@@ -164,7 +164,7 @@ namespace STA
             {
                 // Besides the bars, each of these conditions counts as one more link: not free,
                 // double, fixed and a cj pair.
-                return N.Num_elementos + Convert.ToInt32(!N.Libre) + Convert.ToInt32(N.Doble) + Convert.ToInt32(N.fijo) + Convert.ToInt32(N.par == Par.cj);
+                return N.Num_elementos + Convert.ToInt32(!N.Libre) + Convert.ToInt32(N.Doble) + Convert.ToInt32(N.fijo) + Convert.ToInt32(N.par == Par.RD);
             }
         }
 
@@ -184,7 +184,7 @@ namespace STA
             get
             {
                 return Num_elementos > 1 &&
-                    (N.par == Par.r || N.par == Par.mb || N.par == Par.bar);
+                    (N.par == Par.R || N.par == Par.PR || N.par == Par.R);
             }
         }
 
@@ -250,7 +250,7 @@ namespace STA
             {
                 // Only nodes joining exactly two links can be of double direction.
                 if (Num_elementos != 2) return false;
-                if (N.par == Par.cj) return Sta.elemod[N.Elementos[0]].simple;
+                if (N.par == Par.RD) return Sta.elemod[N.Elementos[0]].simple;
                 return (!N.Doble && Sta.elemod[N.Elementos[0]].simple && ((N.Libre && Sta.elemod[N.Elementos[1]].simple) || !N.Libre))
                     || N.Doble;
             }
@@ -270,7 +270,7 @@ namespace STA
         /// <summary>
         /// Devuelve si el nudo es de ligadura movil.
         /// </summary>
-        public bool Acc_reacc_f { get { return !N.fijo && Num_elementos == 2 && !Tiene_fuerzas_aplicadas && !Doble_direcc && !(N.par == Par.cj); } }
+        public bool Acc_reacc_f { get { return !N.fijo && Num_elementos == 2 && !Tiene_fuerzas_aplicadas && !Doble_direcc && !(N.par == Par.RD); } }
         public bool Acc_reacc_m { get { return !N.fijo && Num_elementos == 2 && !Tiene_moments_aplicados; } }
 
         /// <summary>

@@ -599,6 +599,33 @@ namespace STA
             base.dibujar_en_edicion();
         }
         /// <summary>
+        /// Draws the cable's tension along its curve in the axial-force colours, as Tramo.dibujar
+        /// draws a bar's axial force. tex labels the end tensions and, when the low point lies in
+        /// the span, its tension To.
+        /// </summary>
+        public void dibujar_tension(bool tex)
+        {
+            Vec ofs = Vec.vz(Mec.Offset_dc);
+            for (int i = 1; i < curva.Count; i++)
+            {
+                Vec a = (Vec)curva[i - 1], b = (Vec)curva[i];
+                Draveza.rectangulo_2(a + ofs, b + ofs, Punto.dim_ref, Tramo.col(Tension(a)), Tramo.col(Tension(b)));
+            }
+            if (!tex) return;
+            Tramo.draveza_texto(F1.Radio, C1, 1);
+            Tramo.draveza_texto(F2.Radio, C2, -1);
+            if (F1.y >= 0 && F2.y >= 0)
+                Tramo.draveza_texto(To, C1 + C, 1);
+        }
+        /// <summary>
+        /// Tension at a point of the curve: the horizontal To with the weight of the cable between
+        /// the point and the low point.
+        /// </summary>
+        private double Tension(Vec v)
+        {
+            return Math.Sqrt(To * To + Math.Pow(W * (v.x - C1.x - A), 2));
+        }
+        /// <summary>
         /// Needs actualizar to have filled curva first, because curva[0] is read.
         /// </summary>
         public override void seleccionar(int id)

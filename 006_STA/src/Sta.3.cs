@@ -228,7 +228,7 @@ namespace STA
             foreach (Punto punto in puntos)
             {
                 // Nodes with an RR_r pair are excluded here and get no sliding link force.
-                if (!punto.Libre && punto.par != Par.RR_r)
+                if (!punto.Libre && punto.par != Par.RD)
                 {
                     enlace = new Fuerza_desl(num_enl, punto.id, false, false);
                     elemod[punto.Elemento].enlaces.Add(enlace); 
@@ -242,7 +242,7 @@ namespace STA
                     nudmod[punto.id].enlaces.Add(enlace);
                     num_enl++;
                 }
-                if (punto.par == Par.RR_x)
+                if (punto.par == Par.RD)
                 {
                     enlace = new Fuerza_rd(num_enl, punto.id);
                     nudmod[punto.id].enlaces.Add(enlace);

@@ -578,7 +578,7 @@ namespace STA
             if (t_modif.Checked)
             {                
                 // Cargas
-                if (selec_tipo_ent == Tipo_ent_sel.restriccion)
+                if (selec_tipo_ent == Tipo_ent_sel.Otro)
                 {
                     cpe.ver_panel_posicion();
                     cpe.ver_panel_orientacion();
@@ -588,7 +588,7 @@ namespace STA
                 }
 
                 // Puntos
-                if (selec_tipo_ent == Tipo_ent_sel.punto)
+                if (selec_tipo_ent == Tipo_ent_sel.Punto)
                 {
                     cpe.ver_panel_posicion();
                     if (!Dinam)
@@ -596,7 +596,7 @@ namespace STA
                         // Actualizar los parámetros del panel de posición de punto
                         Cpe.punto = puntos[selec_ent];
                         cpe.ver_panel_posicion(false);
-                        if (puntos[selec_ent].par == Par.deslizante)
+                        if (puntos[selec_ent].par == Par.RD)
                         {
                             cpe.ver_panel_orientacion(false, false, false);
                         }
@@ -616,13 +616,13 @@ namespace STA
                 }
 
                 // Sólidos
-                if (selec_tipo_ent == Tipo_ent_sel.solido)
+                if (selec_tipo_ent == Tipo_ent_sel.Eleme)
                 {
                     selec_id = selec_ent;
                 }
 
                 // Barras
-                if (selec_tipo_ent == Tipo_ent_sel.barra)
+                if (selec_tipo_ent == Tipo_ent_sel.Eleme)
                 {
                     cpe.ver_panel_posicion();
                     cpe.ver_panel_orientacion();
@@ -695,7 +695,7 @@ namespace STA
             if (t_modif_res.Checked)
             {
                 // Restricciones
-                if (selec_tipo_ent == Tipo_ent_sel.restriccion)
+                if (selec_tipo_ent == Tipo_ent_sel.Otro)
                 {
                     cpe.ver_panel_posicion();
                     selec_id = selec_ent;
@@ -707,7 +707,7 @@ namespace STA
                     n_res.SelectAll();
                 }
                 // Puntos
-                if (selec_tipo_ent == Tipo_ent_sel.punto)
+                if (selec_tipo_ent == Tipo_ent_sel.Punto)
                 {
                     panel_edit_res.Visible = false;
                     Cpe.punto = puntos[selec_ent];
@@ -715,7 +715,7 @@ namespace STA
                     selec_id = -1;
                 }
                 // Sólidos
-                if (selec_tipo_ent == Tipo_ent_sel.solido)
+                if (selec_tipo_ent == Tipo_ent_sel.Eleme)
                 {
                     selec_id = selec_ent;
                 }
@@ -730,6 +730,17 @@ namespace STA
                 configurar_nuevo_accionamiento(
                     new Acc_R_fijo(new int[] { elemes[selec_ent].ptos[0],
                                                elemes[selec_ent].ptos[1]}));
+            }
+            if (t_acc_r_desl.Checked)
+            {
+                configurar_nuevo_accionamiento(new Acc_R_desl(Acc_R_desl.Pseudobarras[selec_ent]));
+            }
+            if (t_acc_r_flot.Checked)
+            {
+                // The first click stores the reference bar, the second creates the actuator on the
+                // actuated bar.
+                if (Cpe.elemento.ptos.Length == 0) { Cpe.elemento.ptos = Acc_R_flot.Pseudobarras_ref[selec_ent]; dibujo.Mensaje = "Select the second element"; }
+                else { configurar_nuevo_accionamiento(new Acc_R_flot(Cpe.elemento.ptos, Acc_R_flot.Pseudobarras_act[selec_ent])); Cpe.elemento.ptos = new int[0]; dibujo.Mensaje = "Select the first element"; }
             }
             if (t_acc_desliz.Checked)
             {

@@ -7,7 +7,6 @@ using MEC;
 using DRAVEZA;
 using MathNet.Numerics.LinearAlgebra.Double;
 using MathNet.Numerics.LinearAlgebra.Double.Solvers;
-using MathNet.Numerics.LinearAlgebra.Generic.Solvers;
 using MOV;
 
 namespace STA

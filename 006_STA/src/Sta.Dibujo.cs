@@ -51,14 +51,14 @@ namespace STA {
 			}
 			
 			if (t_borrar.Checked && MEC.Mec.selec_ent >= 0) {
-				if (MEC.Mec.selec_tipo_ent == MEC.Tipo_ent_sel.carga) {
+				if (MEC.Mec.selec_tipo_ent == MEC.Tipo_ent_sel.Otro) {
 					for (int a = MEC.Mec.selec_ent + 1; a < cargas.Length; a++)
 						cargas[a - 1] = cargas[a];
 					
 					System.Array.Resize(ref cargas, cargas.Length - 1);
 				}
 				
-				if (MEC.Mec.selec_tipo_ent == MEC.Tipo_ent_sel.punto) {
+				if (MEC.Mec.selec_tipo_ent == MEC.Tipo_ent_sel.Punto) {
 					// Deleting a point shifts every later point id down by one, so load references
 					// are renumbered to match.
 					MEC.Punto.borrar(MEC.Mec.selec_ent); // punto parámetro entero
@@ -76,6 +76,11 @@ namespace STA {
 								((Repart)c).punto1--;
 							if (((Repart)c).punto2 >= MEC.Mec.selec_ent)
 								((Repart)c).punto2--;
+						} if (c.Es_muelle) {
+							if (((Muelle)c).punto1 >= MEC.Mec.selec_ent)
+								((Muelle)c).punto1--;
+							if (((Muelle)c).punto2 >= MEC.Mec.selec_ent)
+								((Muelle)c).punto2--;
 						}
 					}
 					
@@ -114,12 +119,12 @@ namespace STA {
 				if (MEC.Mec.selec_ent < 0) {
 					MEC.Cpe.punto.Pto1 = MEC.Cpe.punto.Pto2 = -1;
 					cpe.ver_panel_posicion(false);
-					cpe.stma_calcular_asa_raton(MEC.Asa.C, dibujo);
+					cpe.stma_calcular_asa_raton(MEC.Asa.XY, dibujo);
 				} else {
 					MEC.Cpe.punto.Pto1 = MEC.Mec.Pseudobarras[MEC.Mec.selec_ent][0];
 					MEC.Cpe.punto.Pto2 = MEC.Mec.Pseudobarras[MEC.Mec.selec_ent][1];
 					cpe.ver_panel_posicion(false);
-					cpe.stma_calcular_asa_raton(MEC.Asa.p, dibujo);
+					cpe.stma_calcular_asa_raton(MEC.Asa.T, dibujo);
 				}
 			}
 		}
@@ -215,11 +220,11 @@ namespace STA {
 							p.seleccionar();
 			}
 			
-			// Only N joints with no elements and no load referring to them are offered for
+			// Only points with no joint (Par.None), no elements and no load referring to them are offered for
 			// deletion.
 			if (t_borrar.Checked && t_nudo.Visible) {
 				foreach (MEC.Punto p in MEC.Mec.puntos)
-					if (p.par == MEC.Par.N && !p.Tiene_elementos) {
+					if (p.par == MEC.Par.None && !p.Tiene_elementos) {
 						bool puede_borrar = true;
 						
 						foreach (Carga q in cargas) // está el punto en alguna carga?
@@ -239,7 +244,7 @@ namespace STA {
 					MOV.Alg.restricciones_mec[a].seleccionar(a);
 				
 				foreach (MEC.Punto p in MEC.Mec.puntos)
-					if ((p.fijo && p.Libre) || p.par == MEC.Par.A)
+					if ((p.fijo && p.Libre) || p.par == MEC.Par.RD)
 						p.seleccionar();
 			}
 			
@@ -247,9 +252,15 @@ namespace STA {
 				foreach (MEC.Eleme e in MEC.Mec.elemes)
 					if (!e.embolo)
 						e.seleccionar();
+			// Slider and floating rotations are picked on pseudo-bars, as in kinematics; the
+			// floating one takes its reference bar first.
+			if (t_acc_r_desl.Checked)
+				MEC.Mec.dibujar_pseudobarras(MOV.Acc_R_desl.Pseudobarras, -1);
+			if (t_acc_r_flot.Checked)
+				MEC.Mec.dibujar_pseudobarras(MEC.Cpe.elemento.ptos.Length == 0 ? MOV.Acc_R_flot.Pseudobarras_ref : MOV.Acc_R_flot.Pseudobarras_act, -1);
 			if (t_acc_desliz.Checked)
 				foreach (MEC.Punto p in MEC.Mec.puntos)
-					if (p.par == MEC.Par.P || p.par == MEC.Par.D)
+					if (p.par == MEC.Par.P || p.par == MEC.Par.PR)
 						p.seleccionar();
 			if (t_acc_embolo.Checked)
 				foreach (MEC.Eleme e in MEC.Mec.elemes)
@@ -290,7 +301,7 @@ namespace STA {
 						((Cablep)c).dibujar_tension(ver_valores_esfuerzos.Checked);
 			
 			if (t_modif.Checked || t_borrar.Checked)
-				if (MEC.Mec.selec_ent >= 0 && MEC.Mec.selec_ent < cargas.Length && MEC.Mec.selec_tipo_ent == MEC.Tipo_ent_sel.carga)
+				if (MEC.Mec.selec_ent >= 0 && MEC.Mec.selec_ent < cargas.Length && MEC.Mec.selec_tipo_ent == MEC.Tipo_ent_sel.Otro)
 					cargas[MEC.Mec.selec_ent].dibujar(MEC.Mec.color_selec);
 			
 			if (t_modif.Checked || t_fuerza.Checked || t_moment.Checked || t_distri.Checked || t_cablep.Checked || t_muelle.Checked)
@@ -321,13 +332,13 @@ namespace STA {
 				
 				// In constraint mode a selection of carga type indexes restricciones_mec, not
 				// cargas.
-				if (MEC.Mec.selec_ent >= 0 && MEC.Mec.selec_tipo_ent == MEC.Tipo_ent_sel.carga)
+				if (MEC.Mec.selec_ent >= 0 && MEC.Mec.selec_tipo_ent == MEC.Tipo_ent_sel.Otro)
 					MOV.Alg.restricciones_mec[MEC.Mec.selec_ent].dibujar(0.7, MEC.Mec.color_selec);
 				if (MEC.Mec.selec_id >= 0 && panel_edit_res.Visible)
 					MOV.Alg.restricciones_mec[MEC.Mec.selec_id].dibujar(0.7, MEC.Mec.color_selec);
 				
 				foreach (MEC.Punto p in MEC.Mec.puntos)
-					if ((p.fijo && p.Libre) || p.par == MEC.Par.A)
+					if ((p.fijo && p.Libre) || p.par == MEC.Par.RD)
 						p.draveza_edit();
 			}
 			
@@ -448,7 +459,7 @@ namespace STA {
 				// Each point is drawn as a free R joint by changing it temporarily. Its fijo and
 				// par are restored right after, because the model reads them.
 				bool fijo = MEC.Mec.puntos[id].fijo;
-				bool acoplador = MEC.Mec.puntos[id].par == MEC.Par.A; // los puntos acopladores se pintan como nudos fijos
+				bool acoplador = MEC.Mec.puntos[id].par == MEC.Par.RD; // los puntos acopladores se pintan como nudos fijos
 				MEC.Mec.puntos[id].fijo = false;
 				if (acoplador)
 					MEC.Mec.puntos[id].par = MEC.Par.R;
@@ -456,7 +467,7 @@ namespace STA {
 				MEC.Mec.puntos[id].dibujar(1);
 				MEC.Mec.puntos[id].fijo = fijo;
 				if (acoplador)
-					MEC.Mec.puntos[id].par = MEC.Par.A;
+					MEC.Mec.puntos[id].par = MEC.Par.RD;
 			}
 			
 			// With no links there are no reactions to show, so only the bare solid is drawn.

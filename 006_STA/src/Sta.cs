@@ -214,7 +214,7 @@ namespace STA
 					foreach (Acc accion in Seq.movimientos[0].accionamientos) {
 						// A fixed rotational drive on a fixed bar joint with a single element gets
 						// an unknown moment load, so the driving torque appears among the loads.
-						if (accion.GetType() == typeof(Acc_R_fijo) && puntos[accion.entidad].fijo && puntos[accion.entidad].par == Par.bar && puntos[accion.entidad].Num_elementos == 1)
+						if (accion.GetType() == typeof(Acc_R_fijo) && puntos[accion.entidad].fijo && puntos[accion.entidad].par == Par.R && puntos[accion.entidad].Num_elementos == 1)
 							new Moment(accion.entidad, Vec.Uz, false, true).add(ref cargas);
 					}
 				}
