@@ -17,8 +17,7 @@ namespace Mecanismos
     {
         /// <summary>
         /// The modules in the order of their sections in a file, which Mec.modulo_activo indexes:
-        /// 0 Geometry, 1 Kinematics, 2 Statics, 3 Synthesis. A part not yet built leaves its place
-        /// empty (null).
+        /// 0 Geometry, 1 Kinematics, 2 Statics, 3 Synthesis.
         /// </summary>
         public readonly Mec[] modulos;
         /// <summary>Modules whose data follow the model: after it changes they start anew.</summary>
@@ -34,7 +33,7 @@ namespace Mecanismos
             Text = "Mechanisms";
             Width = 1100;
             Height = 800;
-            foreach (Mec m in Presentes)
+            foreach (Mec m in modulos)
             {
                 m.TopLevel = false;
                 m.FormBorderStyle = FormBorderStyle.None;
@@ -54,16 +53,15 @@ namespace Mecanismos
             });
             ToolStripMenuItem ver = new ToolStripMenuItem("View");
             m_rejilla = new ToolStripMenuItem("Grid") { CheckOnClick = true };
-            m_rejilla.CheckedChanged += delegate { foreach (Mec m in Presentes) m.rejilla_Changed(m_rejilla.Checked); };
+            m_rejilla.CheckedChanged += delegate { foreach (Mec m in modulos) m.rejilla_Changed(m_rejilla.Checked); };
             m_esfericas = new ToolStripMenuItem("Spherical coordinates") { CheckOnClick = true };
-            m_esfericas.CheckedChanged += delegate { foreach (Mec m in Presentes) m.coord_esf_Changed(m_esfericas.Checked); };
+            m_esfericas.CheckedChanged += delegate { foreach (Mec m in modulos) m.coord_esf_Changed(m_esfericas.Checked); };
             ver.DropDownItems.Add(m_rejilla);
             ver.DropDownItems.Add(m_esfericas);
             ver.DropDownItems.Add("Fit", null, delegate { activo.ajustar(); });
             ToolStripMenuItem modulo = new ToolStripMenuItem("Module");
             for (int i = 0; i < modulos.Length; i++)
             {
-                if (modulos[i] == null) continue;
                 int n = i;
                 modulo.DropDownItems.Add(modulos[i].Text, null, delegate { mostrar(n); });
             }
@@ -74,15 +72,10 @@ namespace Mecanismos
             nuevo(true);
         }
 
-        System.Collections.Generic.IEnumerable<Mec> Presentes
-        {
-            get { foreach (Mec m in modulos) if (m != null) yield return m; }
-        }
-
         public void nuevo(bool plano)
         {
             Mec.plano = plano;
-            foreach (Mec m in Presentes) m.nuevo();
+            foreach (Mec m in modulos) m.nuevo();
             activo = null;
             mostrar(0);
         }
@@ -90,9 +83,9 @@ namespace Mecanismos
         /// <summary>Reads the sections in the file's order; the last ones may be absent.</summary>
         public void abrir(string archivo)
         {
-            foreach (Mec m in Presentes) m.nuevo();
+            foreach (Mec m in modulos) m.nuevo();
             using (StreamReader sr = new StreamReader(archivo))
-                foreach (Mec m in Presentes)
+                foreach (Mec m in modulos)
                     if (!sr.EndOfStream) m.abrir(sr);
             activo = null;
             mostrar(Mec.modulo_activo);
@@ -103,7 +96,7 @@ namespace Mecanismos
             activo.escena(false);
             Mec.modulo_activo = Array.IndexOf(modulos, activo);
             using (StreamWriter sw = new StreamWriter(archivo))
-                foreach (Mec m in Presentes) m.guardar(sw);
+                foreach (Mec m in modulos) m.guardar(sw);
         }
 
         public void mostrar(int i)

@@ -45,7 +45,6 @@ namespace Tests
                 p.abrir(archivo);
                 Assert.Same(p.modulos[Mec.modulo_activo], p.activo);
                 for (int i = 0; i < p.modulos.Length; i++) {
-                    if (p.modulos[i] == null) continue;
                     p.mostrar(i);
                     Assert.True(p.activo.Visible);
                 }
