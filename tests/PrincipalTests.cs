@@ -53,6 +53,25 @@ namespace Tests
         }
 
         [Fact]
+        public void Un_archivo_abierto_y_guardado_se_lee_igual()
+        {
+            string uno = Ui.Temporal("uno.txt"), dos = Ui.Temporal("dos.txt");
+            Ui.Run(() => {
+                Principal p = Abrir();
+                p.abrir(MovTests.Datos("fourbar_mov.txt"));
+                p.guardar(uno);
+                p.nuevo(false);
+                p.abrir(uno);
+                p.guardar(dos);
+                p.Close();
+            });
+            string[] a = File.ReadAllLines(uno), b = File.ReadAllLines(dos);
+            // Geometry, kinematics, statics and synthesis sections, in that order.
+            Assert.Contains("Modulo activo: 1: nuevo orden", a[0]);
+            Assert.Equal(a, b);
+        }
+
+        [Fact]
         public void Rejilla_coordenadas_esfericas_y_ajustar()
         {
             Ui.Run(() => {
