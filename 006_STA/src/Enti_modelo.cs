@@ -176,15 +176,15 @@ namespace STA
         public bool Tiene_fuerzas_enlace { get { return Num_elementos > 1; } }
 
         /// <summary>
-        /// Devuelve si el nudo enlaza con más de una barra y si esta sea una rótula 
-        /// o una unión de manivela y bloque.
+        /// Devuelve si el nudo enlaza con más de una barra y si estas están unidas sin par
+        /// (Par.None), de modo que se transmiten momentos.
         /// </summary>
         public bool Tiene_moments_enlace
         {
             get
             {
                 return Num_elementos > 1 &&
-                    (N.par == Par.R || N.par == Par.PR || N.par == Par.R);
+                    (N.par == Par.None);
             }
         }
 
