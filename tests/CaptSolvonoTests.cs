@@ -13,7 +13,7 @@ namespace Tests
         {
             string png = Ui.Temporal("capterik.png"), avi = Ui.Temporal("capterik.avi");
             Ui.Run(() => {
-                Form f = new Form { ClientSize = new Size(200, 150) };
+                Form f = new Form { ClientSize = new Size(200, 150), StartPosition = FormStartPosition.Manual, Location = Point.Empty };
                 Panel panel = new Panel { Dock = DockStyle.Fill, BackColor = Color.FromArgb(0, 128, 255) };
                 f.Controls.Add(panel);
                 f.Show();

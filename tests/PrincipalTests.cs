@@ -13,7 +13,8 @@ namespace Tests
     {
         internal static Principal Abrir()
         {
-            Principal p = new Principal();
+            // Windows opened one after another cascade; a capture must stay on the screen.
+            Principal p = new Principal { StartPosition = FormStartPosition.Manual, Location = System.Drawing.Point.Empty };
             p.Show();
             Ui.Esperar(300);
             return p;
