@@ -158,6 +158,16 @@ namespace Tests
                 Ui.Llamar(s, "p_cambiar_ball_Click", null, null);
                 Assert.True((P - pp).Radio > tol);
 
+                // Every drawing option the panel offers paints without a fault (safe mode would
+                // swallow it into the status message).
+                Escena escena = Ui.Campo<Escena>(s, "dibujo");
+                foreach (System.Reflection.FieldInfo f in typeof(Syn).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                    if (f.Name.StartsWith("ver_") && f.GetValue(s) is CheckBox)
+                        ((CheckBox)f.GetValue(s)).Checked = true;
+                escena.Mensaje = "";
+                Ui.Campo<Control>(escena, "dibujo").Refresh();
+                Assert.Equal("", escena.Mensaje);
+
                 Reproductor rep = Ui.Campo<Reproductor>(s, "reproductor");
                 Assert.Equal(Ui.Campo<ArrayList>(s, "tray_p").Count - 1, rep.Max);
                 rep.Pos = 5;
