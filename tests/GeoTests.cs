@@ -11,7 +11,8 @@ namespace Tests
     /// <summary>The geometry module, the one New shows.</summary>
     public class GeoTests
     {
-        static void herramienta(Geo g, string boton)
+        /// <summary>Picks a tool of a module's toolbar, as a click on it does.</summary>
+        internal static void Herramienta(Mec g, string boton)
         {
             ToolStripButton b = Ui.Campo<ToolStripButton>(g, boton);
             b.Checked = !b.CheckOnClick;
@@ -26,14 +27,14 @@ namespace Tests
             Ui.Run(() => {
                 Principal p = PrincipalTests.Abrir();
                 Geo g = (Geo)p.activo;
-                herramienta(g, "t_geom_puntos");
+                Herramienta(g, "t_geom_puntos");
                 foreach (Vec v in new[] { Vec.coord(0, 0, 0), Vec.coord(0, 1, 0), Vec.coord(4, 3, 0), Vec.coord(4, 0, 0) }) {
                     Cpe.punto = new Punto { coord = v };
                     Ui.Llamar(g, "cpe_Aceptar");
                 }
                 Assert.Equal(4, Mec.puntos.Length);
 
-                herramienta(g, "t_geom_cadena");
+                Herramienta(g, "t_geom_cadena");
                 for (int i = 0; i < 4; i++) {
                     Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
                     Mec.selec_ent = i;

@@ -41,5 +41,46 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Movimiento_automatico_con_un_accionamiento_de_giro_y_sus_resultados()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(Datos("fourbar_geo.txt"));
+                p.mostrar(1);
+                Mov m = (Mov)p.activo;
+                RadioButton auto = Ui.Campo<RadioButton>(m, "r_mov_auto");
+                Assert.True(auto.Visible);
+                auto.Checked = true;
+                Ui.Llamar(m, "r_auto_Click", null, null);
+                GeoTests.Herramienta(m, "t_acc_r_fijo");
+                // The crank is the bar from point 0 to point 1.
+                Mec.selec_ent = Array.FindIndex(Acc_R_fijo.Pseudobarras, barra => barra[0] == 0 && barra[1] == 1);
+                Ui.Llamar(m, "dibujo_Mouse_Down", Mec.selec_ent);
+                Ui.Llamar(m, "n_auto_Return", (NumBox)null);
+                Reproductor rep = Ui.Campo<Reproductor>(m, "reproductor");
+                Assert.True(rep.Max > 10, rep.Max.ToString());
+                Vec o1 = Mec.puntos[0].coord, a = Mec.puntos[1].coord, b = Mec.puntos[2].coord, o2 = Mec.puntos[3].coord;
+                double acoplador = (b - a).Radio, balancin = (o2 - b).Radio;
+                rep.Pos = rep.Max / 2;
+                Assert.NotEqual(a.x, Mec.puntos[1].coord.x);
+                Assert.Equal(acoplador, (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio, 6);
+                Assert.Equal(balancin, (o2 - Mec.puntos[2].coord).Radio, 6);
+
+                // Every result the panels offer paints without a fault (safe mode would swallow
+                // it into the status message).
+                foreach (System.Reflection.FieldInfo f in typeof(Mov).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                    if ((f.Name.StartsWith("p_punt_") || f.Name.StartsWith("p_elem_") || f.Name.StartsWith("p_campo_")) && f.GetValue(m) is CheckBox)
+                        ((CheckBox)f.GetValue(m)).Checked = true;
+                Mov_Nud.seleccionados.Add(2);
+                Mov_Ele.seleccionados.Add(1);
+                Escena escena = Ui.Campo<Escena>(m, "dibujo");
+                escena.Mensaje = "";
+                Ui.Campo<Control>(escena, "dibujo").Refresh();
+                Assert.Equal("", escena.Mensaje);
+                p.Close();
+            });
+        }
     }
 }
