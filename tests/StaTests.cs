@@ -32,6 +32,16 @@ namespace Tests
                 Sta.cargas = cargas;
                 Ui.Llamar(s, "crear_modelo", false);
                 Assert.Equal(3, Math.Abs(motor.V.z), 6);
+
+                // The axial-force map and every display option paint without a fault.
+                Ui.Campo<RadioButton>(s, "map_n").PerformClick();
+                foreach (System.Reflection.FieldInfo f in typeof(Sta).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                    if (f.Name.StartsWith("ver_") && f.GetValue(s) is CheckBox)
+                        ((CheckBox)f.GetValue(s)).Checked = true;
+                Escena escena = Ui.Campo<Escena>(s, "dibujo");
+                escena.Mensaje = "";
+                Ui.Campo<Control>(escena, "dibujo").Refresh();
+                Assert.Equal("", escena.Mensaje);
                 p.Close();
             });
         }
