@@ -55,6 +55,25 @@ namespace Tests
                 Ui.Campo<ToolStripButton>(g, "geom_rehacer").PerformClick();
                 Assert.Equal(Par.R, Mec.puntos[1].par);
 
+                // A joint chosen again is cleared; fixing and unfixing change the mobility.
+                Herramienta(g, "t_geom_par_E");
+                Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
+                Mec.selec_ent = 1;
+                Ui.Llamar(g, "dibujo_Mouse_Down", 1);
+                Assert.Equal(Par.None, Mec.puntos[1].par);
+                Assert.Equal("0", gdl.Text);
+                Ui.Llamar(g, "dibujo_Mouse_Down", 1);
+                Assert.Equal(Par.R, Mec.puntos[1].par);
+                Assert.Equal("1", gdl.Text);
+                Herramienta(g, "t_geom_fijar_par");
+                Mec.selec_ent = 3;
+                Ui.Llamar(g, "dibujo_Mouse_Down", 3);
+                Assert.False(Mec.puntos[3].fijo);
+                // An open chain of three bars on one pivot.
+                Assert.Equal("3", gdl.Text);
+                Ui.Llamar(g, "dibujo_Mouse_Down", 3);
+                Assert.Equal("1", gdl.Text);
+
                 p.guardar(archivo);
                 p.nuevo(true);
                 Assert.Empty(Mec.puntos);
