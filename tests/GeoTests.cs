@@ -74,6 +74,13 @@ namespace Tests
                 Ui.Llamar(g, "dibujo_Mouse_Down", 3);
                 Assert.Equal("1", gdl.Text);
 
+                // An angle constraint on the crank leaves nothing free, so its value can be edited.
+                Herramienta(g, "t_acc_r_fijo");
+                Mec.selec_ent = System.Array.FindIndex(MOV.Acc_R_fijo.Pseudobarras, b => b[0] == 0 && b[1] == 1);
+                Ui.Llamar(g, "dibujo_Mouse_Down", Mec.selec_ent);
+                Assert.Single(MOV.Alg.restricciones_acc);
+                Assert.True(Ui.Campo<ToolStripButton>(g, "t_modif_res").Enabled);
+
                 p.guardar(archivo);
                 p.nuevo(true);
                 Assert.Empty(Mec.puntos);
