@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DRAVEZA;
 using MEC;
@@ -38,6 +39,32 @@ namespace Tests
                     double giro = (a - o1).Phi - (Math.PI / 2 + 2 * Math.PI * i / 120);
                     Assert.Equal(1, Math.Cos(giro), 9);
                 }
+                p.Close();
+            });
+        }
+
+        [Fact]
+        public void Movimiento_controlado_por_la_ley_del_accionamiento_en_Control_fun()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(Datos("fourbar_geo.txt"));
+                p.mostrar(1);
+                Mov m = (Mov)p.activo;
+                Assert.True(Ui.Campo<RadioButton>(m, "r_mov_contr").Checked);
+                double inicial = (Mec.puntos[1].coord - Mec.puntos[0].coord).Phi;
+                GeoTests.Herramienta(m, "t_acc_r_fijo");
+                Mec.selec_ent = Array.FindIndex(Acc_R_fijo.Pseudobarras, barra => barra[0] == 0 && barra[1] == 1);
+                // Picking the crank opens its law in Control_fun, a constant speed from the start
+                // value, and computes the motion at once.
+                Ui.Llamar(m, "dibujo_Mouse_Down", Mec.selec_ent);
+                Acc acc = Seq.movimientos[0].accionamientos.Single();
+                Reproductor rep = Ui.Campo<Reproductor>(m, "reproductor");
+                Assert.Equal(120, rep.Max);
+                Graf pos = Ui.Campo<Graf>(Ui.Campo<Control_fun>(m, "control_acc"), "graf_pos");
+                Assert.Equal(121, Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(pos, "grafico").Series[0].Points.Count);
+                rep.Pos = rep.Max;
+                Assert.Equal(1, Math.Cos((Mec.puntos[1].coord - Mec.puntos[0].coord).Phi - inicial - acc.Inc_def), 6);
                 p.Close();
             });
         }
