@@ -92,5 +92,66 @@ namespace Tests
                 p.Close();
             });
         }
+
+        /// <summary>A click on an entity: the button goes down, then up.</summary>
+        static void pinchar(Geo g, Tipo_ent_sel tipo, int id)
+        {
+            Mec.selec_tipo_ent = tipo;
+            Mec.selec_ent = id;
+            Ui.Llamar(g, "dibujo_Mouse_Down", id);
+            Ui.Llamar(g, "dibujo_Mouse_Up");
+        }
+
+        [Fact]
+        public void Cuerpos_piston_discos_rodadura_leva_origen_y_borrar()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                Geo g = (Geo)p.activo;
+                Herramienta(g, "t_geom_puntos");
+                foreach (Vec v in new[] { Vec.coord(1, 1, 0), Vec.coord(3, 1, 0), Vec.coord(1, 4, 0), Vec.coord(3, 4, 0), Vec.coord(5, 5, 0) }) {
+                    Cpe.punto = new Punto { coord = v };
+                    Ui.Llamar(g, "cpe_Aceptar");
+                }
+                // A body takes the points picked; picking the last one again closes it.
+                Herramienta(g, "t_geom_elementos");
+                foreach (int i in new[] { 0, 1, 1, 2, 3, 3 }) pinchar(g, Tipo_ent_sel.Punto, i);
+                Assert.Equal(2, Mec.elemes.Length);
+                Assert.Equal(new[] { 2, 3 }, Mec.elemes[1].ptos);
+
+                Herramienta(g, "t_geom_embolos");
+                pinchar(g, Tipo_ent_sel.Eleme, 0);
+                Assert.True(Mec.elemes[0].embolo);
+                pinchar(g, Tipo_ent_sel.Eleme, 0);
+                Assert.False(Mec.elemes[0].embolo);
+                Herramienta(g, "t_geom_discos");
+                pinchar(g, Tipo_ent_sel.Eleme, 0);
+                pinchar(g, Tipo_ent_sel.Eleme, 1);
+                Assert.True(Mec.elemes[0].disco && Mec.elemes[1].disco);
+
+                // Two disks roll on each other; the contact can be made a cam.
+                Herramienta(g, "t_geom_rod_disco_disco");
+                pinchar(g, Tipo_ent_sel.Eleme, 0);
+                pinchar(g, Tipo_ent_sel.Eleme, 1);
+                Assert.Single(Mec.rodads);
+                Herramienta(g, "t_geom_leva");
+                pinchar(g, Tipo_ent_sel.Rodad, 0);
+                Assert.True(Mec.rodads[0].leva);
+
+                // The origin moves to a point: every point shifts with it.
+                Herramienta(g, "t_geom_origen");
+                pinchar(g, Tipo_ent_sel.Punto, 1);
+                Assert.True(Mec.puntos[1].coord.Radio < 1e-9);
+                Assert.Equal(-2, Mec.puntos[0].coord.x, 9);
+
+                // Only a point of no body is offered for deletion.
+                Herramienta(g, "t_geom_borrar");
+                pinchar(g, Tipo_ent_sel.Punto, 4);
+                Assert.Equal(4, Mec.puntos.Length);
+                pinchar(g, Tipo_ent_sel.Rodad, 0);
+                Assert.Empty(Mec.rodads);
+                p.Close();
+            });
+        }
     }
 }
