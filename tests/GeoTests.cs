@@ -153,5 +153,69 @@ namespace Tests
                 p.Close();
             });
         }
+
+        static void puntos(Geo g, params Punto[] nuevos)
+        {
+            Herramienta(g, "t_geom_puntos");
+            foreach (Punto n in nuevos) {
+                Cpe.punto = n;
+                Ui.Llamar(g, "cpe_Aceptar");
+            }
+        }
+
+        [Fact]
+        public void Puntos_deslizantes_convertir_y_pares_en_el_plano_y_en_el_espacio()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                Geo g = (Geo)p.activo;
+                puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(4, 0, 0) }, new Punto { coord = Vec.coord(6, 6, 0) });
+                Herramienta(g, "t_geom_elementos");
+                foreach (int i in new[] { 0, 1, 1 }) pinchar(g, Tipo_ent_sel.Punto, i);
+                // Points sliding on the bar 0-1.
+                puntos(g, new Punto { coord = Vec.coord(1, 0, 0), Pto1 = 0, Pto2 = 1 }, new Punto { coord = Vec.coord(3, 0, 0), Pto1 = 0, Pto2 = 1 });
+                Assert.False(Mec.puntos[3].Libre);
+                Herramienta(g, "t_geom_convert");
+                pinchar(g, Tipo_ent_sel.Punto, 4);
+                Assert.True(Mec.puntos[4].Libre);
+                Assert.Contains(4, Mec.elemes[0].ptos);
+
+                Herramienta(g, "t_geom_par_P");
+                pinchar(g, Tipo_ent_sel.Punto, 3);
+                Assert.Equal(Par.P, Mec.puntos[3].par);
+                Herramienta(g, "t_geom_par_E");
+                pinchar(g, Tipo_ent_sel.Punto, 3);
+                Assert.Equal(Par.PR, Mec.puntos[3].par);
+                Herramienta(g, "t_geom_par_RD");
+                pinchar(g, Tipo_ent_sel.Punto, 2);
+                Assert.Equal(Par.RD, Mec.puntos[2].par);
+                Assert.False(Mec.puntos[2].fijo);
+
+                PrincipalTests.Menu(p, "File", "New spatial").PerformClick();
+                puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(0, 0, 4) });
+                Herramienta(g, "t_geom_elementos");
+                foreach (int i in new[] { 0, 1, 1 }) pinchar(g, Tipo_ent_sel.Punto, i);
+                puntos(g, new Punto { coord = Vec.coord(0, 0, 2), Pto1 = 0, Pto2 = 1 });
+                Herramienta(g, "t_geom_par_E");
+                pinchar(g, Tipo_ent_sel.Punto, 0);
+                Assert.Equal(Par.E, Mec.puntos[0].par);
+                Assert.True(Mec.puntos[0].fijo);
+                Herramienta(g, "t_geom_par_C");
+                pinchar(g, Tipo_ent_sel.Punto, 2);
+                Assert.Equal(Par.C, Mec.puntos[2].par);
+                Herramienta(g, "t_geom_par_E");
+                pinchar(g, Tipo_ent_sel.Punto, 2);
+                Assert.Equal(Par.CE, Mec.puntos[2].par);
+                // A universal joint asks for its orientation, and the next click accepts it.
+                Herramienta(g, "t_geom_par_U");
+                pinchar(g, Tipo_ent_sel.Punto, 1);
+                Assert.Equal(Par.U, Mec.puntos[1].par);
+                Assert.True(Ui.Campo<Cpe>(g, "cpe").panel_orientacion.Visible);
+                pinchar(g, Tipo_ent_sel.Punto, 1);
+                Assert.False(Ui.Campo<Cpe>(g, "cpe").panel_orientacion.Visible);
+                Assert.Equal(Par.U, Mec.puntos[1].par);
+                p.Close();
+            });
+        }
     }
 }
