@@ -217,5 +217,43 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Restricciones_de_accionamiento_su_borrado_y_la_edicion_de_un_valor()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("fourbar_geo.txt"));
+                Geo g = (Geo)p.activo;
+                Label gdl = Ui.Campo<Label>(g, "p_prop_gdl");
+                Assert.Equal("1", gdl.Text);
+                // A coordinate constraint on a moving joint, then deleted.
+                Herramienta(g, "t_acc_coor_x");
+                pinchar(g, Tipo_ent_sel.Punto, 1);
+                Assert.Single(MOV.Alg.restricciones_acc);
+                Herramienta(g, "t_acc_borrar");
+                pinchar(g, Tipo_ent_sel.Otro, 0);
+                Assert.Empty(MOV.Alg.restricciones_acc);
+
+                // The crank's angle fixes the linkage; its value is then edited and the linkage
+                // follows, the coupler and rocker keeping their lengths.
+                Herramienta(g, "t_acc_r_fijo");
+                pinchar(g, Tipo_ent_sel.Otro, System.Array.FindIndex(MOV.Acc_R_fijo.Pseudobarras, b => b[0] == 0 && b[1] == 1));
+                Assert.True(Ui.Campo<ToolStripButton>(g, "t_modif_res").Checked);
+                Vec o2 = Mec.puntos[3].coord;
+                double angulo = (Mec.puntos[1].coord - Mec.puntos[0].coord).Phi;
+                double acoplador = (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio, balancin = (Mec.puntos[2].coord - o2).Radio;
+                pinchar(g, Tipo_ent_sel.Otro, MOV.Alg.restricciones_mec.Length);
+                NumBox valor = Ui.Campo<NumBox>(g, "n_res");
+                Assert.True(Ui.Campo<Control>(g, "panel_edit_res").Visible);
+                valor.Text = (valor.Grados - 20).ToString();
+                Ui.Llamar(valor, "numbox_KeyDown", valor, new KeyEventArgs(Keys.Return));
+                Assert.Equal(System.Drawing.Color.PaleGreen, Ui.Campo<Control>(g, "panel_edit_res").BackColor);
+                Assert.Equal(acoplador, (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio, 6);
+                Assert.Equal(balancin, (Mec.puntos[2].coord - o2).Radio, 6);
+                Assert.Equal(1, System.Math.Cos((Mec.puntos[1].coord - Mec.puntos[0].coord).Phi - (angulo - 20 / Ang.RaG)), 6);
+                p.Close();
+            });
+        }
     }
 }
