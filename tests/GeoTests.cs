@@ -255,5 +255,46 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Modificar_coordenadas_solidarias_y_copia_y_doble_deslizadera()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                Geo g = (Geo)p.activo;
+                Cpe cpe = Ui.Campo<Cpe>(g, "cpe");
+                puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(2, 0, 0) }, new Punto { coord = Vec.coord(0, 3, 0) }, new Punto { coord = Vec.coord(3, 3, 0) });
+                // Points 0 and 1 are picked, then 1 again as the moving reference; its new x
+                // carries point 0 along.
+                Herramienta(g, "t_geom_modif_coord");
+                foreach (int i in new[] { 0, 1, 1 }) pinchar(g, Tipo_ent_sel.Punto, i);
+                Assert.True(Ui.Campo<Control>(g, "panel_modificar").Visible);
+                NumBox x = Ui.Campo<NumBox>(cpe, "n_posic_coord_x");
+                x.Text = "5";
+                Ui.Llamar(x, "numbox_KeyDown", x, new KeyEventArgs(Keys.Return));
+                Assert.Equal(5, Mec.puntos[1].coord.x, 9);
+                Assert.Equal(3, Mec.puntos[0].coord.x, 9);
+                // Copy leaves the picked points where they were and moves copies.
+                Ui.Campo<Button>(g, "p_modif_copiar").PerformClick();
+                x.Text = "6";
+                Ui.Llamar(x, "numbox_KeyDown", x, new KeyEventArgs(Keys.Return));
+                Assert.Equal(6, Mec.puntos.Length);
+
+                // A double slider sits where the two bars' lines cross.
+                Ui.Campo<ToolStripButton>(g, "geom_deshacer").PerformClick();
+                Herramienta(g, "t_geom_elementos");
+                foreach (int i in new[] { 0, 2, 2, 1, 3, 3 }) pinchar(g, Tipo_ent_sel.Punto, i);
+                Herramienta(g, "t_geom_par_PP");
+                int n = Mec.puntos.Length;
+                pinchar(g, Tipo_ent_sel.Otro, 0);
+                pinchar(g, Tipo_ent_sel.Otro, 1);
+                Assert.Equal(n + 1, Mec.puntos.Length);
+                Punto doble = Mec.puntos[n];
+                Assert.Equal(Par.PP, doble.par);
+                Assert.Equal(0, Vec.crsP(Mec.puntos[2].coord - Mec.puntos[0].coord, doble.coord - Mec.puntos[0].coord), 9);
+                Assert.Equal(0, Vec.crsP(Mec.puntos[3].coord - Mec.puntos[1].coord, doble.coord - Mec.puntos[1].coord), 9);
+                p.Close();
+            });
+        }
     }
 }
