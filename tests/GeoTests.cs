@@ -296,5 +296,57 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Punto_con_el_raton_repetido_rechazado_delante_detras_rodadura_recta_disco_y_base()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                Geo g = (Geo)p.activo;
+                Escena e = Ui.Campo<Escena>(g, "dibujo");
+                Control gl = Ui.Campo<Control>(e, "dibujo");
+                // A click on the empty plane places a free point under the cursor.
+                Herramienta(g, "t_geom_puntos");
+                Ui.Llamar(e, "dibujo_MouseMove", gl, new MouseEventArgs(MouseButtons.None, 0, gl.Width / 2, gl.Height / 2, 0));
+                Ui.Llamar(e, "dibujo_MouseUp", gl, new MouseEventArgs(MouseButtons.Left, 1, gl.Width / 2, gl.Height / 2, 0));
+                Assert.Single(Mec.puntos);
+                Assert.True((Mec.puntos[0].coord - e.centro).Radio < e.distancia_constante(2), (Mec.puntos[0].coord - e.centro).Radio.ToString());
+                // The same place again is refused with a message.
+                Ui.Cerrar_aviso();
+                Cpe.punto = new Punto { coord = Mec.puntos[0].coord };
+                Ui.Llamar(g, "cpe_Aceptar");
+                Assert.Single(Mec.puntos);
+
+                puntos(g, new Punto { coord = Vec.coord(2, 0, 0) }, new Punto { coord = Vec.coord(0, 4, 0) }, new Punto { coord = Vec.coord(3, 4, 0) });
+                Mec.puntos[0].coord = Vec.coord(0, 0, 0);
+                Herramienta(g, "t_geom_elementos");
+                foreach (int i in new[] { 0, 1, 1, 2, 3, 3 }) pinchar(g, Tipo_ent_sel.Punto, i);
+                Herramienta(g, "t_geom_elem_delante");
+                pinchar(g, Tipo_ent_sel.Eleme, 0);
+                Assert.Equal(new[] { 0, 1 }, Mec.elemes[1].ptos);
+                Herramienta(g, "t_geom_elem_detras");
+                pinchar(g, Tipo_ent_sel.Eleme, 1);
+                Assert.Equal(new[] { 0, 1 }, Mec.elemes[0].ptos);
+
+                // A disk rolling on a line of another body.
+                Herramienta(g, "t_geom_discos");
+                pinchar(g, Tipo_ent_sel.Eleme, 0);
+                Herramienta(g, "t_geom_rod_recta_disco");
+                pinchar(g, Tipo_ent_sel.Eleme, 0);
+                pinchar(g, Tipo_ent_sel.Otro, System.Array.FindIndex(Mec.Pseudobarras, b => b[0] == 2 && b[1] == 3));
+                Assert.Single(Mec.rodads);
+                Assert.True(Mec.rodads[0].Es_RD);
+
+                // The base of motion shows with its options and scale.
+                CheckBox base_mov = Ui.Campo<CheckBox>(g, "p_ver_base_movim");
+                base_mov.Checked = true;
+                Assert.True(Ui.Campo<Control>(g, "panel_base_mov").Visible);
+                Assert.True(Ui.Campo<NumBox>(g, "n_factor_escala_base_movim").Val > 0);
+                e.Mensaje = "";
+                gl.Refresh();
+                Assert.Equal("", e.Mensaje);
+                p.Close();
+            });
+        }
     }
 }

@@ -71,6 +71,19 @@ namespace Tests
             t.Start();
         }
 
+        /// <summary>Closes the next modal message, as its OK button would.</summary>
+        public static void Cerrar_aviso()
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += delegate {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                if (f == null) return;
+                t.Stop();
+                f.DialogResult = DialogResult.OK;
+            };
+            t.Start();
+        }
+
         /// <summary>A file name in a new empty folder.</summary>
         public static string Temporal(string nombre)
         {
