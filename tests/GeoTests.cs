@@ -186,6 +186,18 @@ namespace Tests
                 Herramienta(g, "t_geom_par_E");
                 pinchar(g, Tipo_ent_sel.Punto, 3);
                 Assert.Equal(Par.PR, Mec.puntos[3].par);
+                // A slider constraint on the sliding point, and a piston constraint on the bar
+                // made a piston.
+                Herramienta(g, "t_acc_desliz");
+                pinchar(g, Tipo_ent_sel.Punto, 3);
+                Assert.Single(MOV.Alg.restricciones_acc);
+                Herramienta(g, "t_geom_embolos");
+                pinchar(g, Tipo_ent_sel.Eleme, 0);
+                Assert.True(Mec.elemes[0].embolo);
+                Herramienta(g, "t_acc_embolo");
+                int antes = MOV.Alg.restricciones_acc.Length;
+                pinchar(g, Tipo_ent_sel.Eleme, 0);
+                Assert.Equal(antes + 1, MOV.Alg.restricciones_acc.Length);
                 Herramienta(g, "t_geom_par_RD");
                 pinchar(g, Tipo_ent_sel.Punto, 2);
                 Assert.Equal(Par.RD, Mec.puntos[2].par);
@@ -234,6 +246,13 @@ namespace Tests
                 Herramienta(g, "t_acc_borrar");
                 pinchar(g, Tipo_ent_sel.Otro, 0);
                 Assert.Empty(MOV.Alg.restricciones_acc);
+                // A relative angle takes a reference bar, then the actuated one.
+                Herramienta(g, "t_acc_r_flot");
+                pinchar(g, Tipo_ent_sel.Otro, 0);
+                pinchar(g, Tipo_ent_sel.Otro, 0);
+                Assert.Single(MOV.Alg.restricciones_acc);
+                Herramienta(g, "t_acc_borrar");
+                pinchar(g, Tipo_ent_sel.Otro, 0);
 
                 // The crank's angle fixes the linkage; its value is then edited and the linkage
                 // follows, the coupler and rocker keeping their lengths.
@@ -345,6 +364,25 @@ namespace Tests
                 e.Mensaje = "";
                 gl.Refresh();
                 Assert.Equal("", e.Mensaje);
+                p.Close();
+            });
+        }
+
+        [Fact]
+        public void Una_barra_con_sus_dos_extremos_fijos_es_redundante_y_se_borra()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                Geo g = (Geo)p.activo;
+                puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(2, 0, 0) });
+                Herramienta(g, "t_geom_cadena");
+                foreach (int i in new[] { 0, 1 }) pinchar(g, Tipo_ent_sel.Punto, i);
+                Ui.Llamar(g, "t_geom_auto_Click", null, null);
+                Assert.Equal("0", Ui.Campo<Label>(g, "p_prop_gdl").Text);
+                Assert.Equal("1", Ui.Campo<Label>(g, "p_prop_red").Text);
+                Herramienta(g, "t_geom_borrar");
+                pinchar(g, Tipo_ent_sel.Eleme, 0);
+                Assert.Empty(Mec.elemes);
                 p.Close();
             });
         }
