@@ -45,5 +45,63 @@ namespace Tests
                 p.Close();
             });
         }
+
+        static void pinchar(Sta s, Tipo_ent_sel tipo, int id)
+        {
+            Mec.selec_tipo_ent = tipo;
+            Mec.selec_ent = id;
+            Ui.Llamar(s, "dibujo_Mouse_Down", id);
+            Ui.Llamar(s, "dibujo_Mouse_Up");
+        }
+
+        [Fact]
+        public void Cargas_de_cada_tipo_incognita_inversion_borrado_y_guardar_abrir()
+        {
+            string archivo = Ui.Temporal("cargas.txt");
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("fourbar_mov.txt"));
+                p.mostrar(2);
+                Sta s = (Sta)p.activo;
+                Ui.Campo<RadioButton>(s, "r_sta").Checked = true;
+                Carga motor = Sta.cargas.Single(c => c.incog);
+                GeoTests.Herramienta(s, "t_fuerza");
+                pinchar(s, Tipo_ent_sel.Punto, 2);
+                GeoTests.Herramienta(s, "t_moment");
+                pinchar(s, Tipo_ent_sel.Punto, 2);
+                GeoTests.Herramienta(s, "t_distri");
+                pinchar(s, Tipo_ent_sel.Punto, 1);
+                pinchar(s, Tipo_ent_sel.Punto, 2);
+                GeoTests.Herramienta(s, "t_muelle");
+                pinchar(s, Tipo_ent_sel.Punto, 1);
+                pinchar(s, Tipo_ent_sel.Punto, 3);
+                Assert.Equal(new[] { "Moment", "Fuerza", "Moment", "Distri", "Muelle" }, Sta.cargas.Select(c => c.GetType().Name).ToArray());
+                // With one unknown for the one degree of freedom the statics is solved.
+                Assert.False(Ui.Campo<Label>(s, "label_info").Visible);
+                Assert.NotEqual(1, motor.V.z);
+
+                // Marking a second load unknown asks for one fewer; reversing flips its sense.
+                GeoTests.Herramienta(s, "t_incog");
+                pinchar(s, Tipo_ent_sel.Otro, 1);
+                Assert.True(Sta.cargas[1].incog);
+                Assert.Contains("Set -1", Ui.Campo<Label>(s, "label_info").Text);
+                pinchar(s, Tipo_ent_sel.Otro, 1);
+                Assert.False(Sta.cargas[1].incog);
+                GeoTests.Herramienta(s, "t_entrante");
+                bool entrante = Sta.cargas[1].entrante;
+                pinchar(s, Tipo_ent_sel.Otro, 1);
+                Assert.NotEqual(entrante, Sta.cargas[1].entrante);
+                GeoTests.Herramienta(s, "t_borrar");
+                pinchar(s, Tipo_ent_sel.Otro, 2);
+                Assert.Equal(4, Sta.cargas.Length);
+
+                p.guardar(archivo);
+                p.nuevo(true);
+                p.abrir(archivo);
+                Assert.Equal(new[] { "Moment", "Fuerza", "Distri", "Muelle" }, Sta.cargas.Select(c => c.GetType().Name).ToArray());
+                Assert.Equal(entrante, !Sta.cargas[1].entrante);
+                p.Close();
+            });
+        }
     }
 }
