@@ -103,5 +103,36 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Dinamica_directa_con_una_velocidad_inicial_en_la_manivela()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("fourbar_geo.txt"));
+                p.mostrar(2);
+                Sta s = (Sta)p.activo;
+                RadioButton din = Ui.Campo<RadioButton>(s, "r_din");
+                Assert.Equal("Direct dynamics", din.Text);
+                din.Checked = true;
+                // The crank starts turning at 2 rad/s; the linkage then moves by itself.
+                GeoTests.Herramienta(s, "t_acc_r_fijo");
+                pinchar(s, Tipo_ent_sel.Eleme, 0);
+                NumBox vel = Ui.Campo<NumBox>(s, "n_vel_ini");
+                vel.Text = "2";
+                Ui.Llamar(vel, "numbox_KeyDown", vel, new KeyEventArgs(Keys.Return));
+                Reproductor rep = Ui.Campo<Reproductor>(s, "reproductor");
+                Assert.True(rep.Max > 10, rep.Max.ToString());
+                Vec o1 = Mec.puntos[0].coord, o2 = Mec.puntos[3].coord;
+                double manivela = (Mec.puntos[1].coord - o1).Radio, acoplador = (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio, balancin = (Mec.puntos[2].coord - o2).Radio;
+                Vec a0 = Mec.puntos[1].coord;
+                rep.Pos = rep.Max;
+                Assert.NotEqual(a0.x, Mec.puntos[1].coord.x);
+                Assert.Equal(manivela, (Mec.puntos[1].coord - o1).Radio, 4);
+                Assert.Equal(acoplador, (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio, 4);
+                Assert.Equal(balancin, (Mec.puntos[2].coord - o2).Radio, 4);
+                p.Close();
+            });
+        }
     }
 }
