@@ -134,5 +134,40 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Diagramas_de_una_barra_cargada_y_mapas_de_colores()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("fourbar_mov.txt"));
+                p.mostrar(2);
+                Sta s = (Sta)p.activo;
+                Ui.Campo<RadioButton>(s, "r_sta").Checked = true;
+                GeoTests.Herramienta(s, "t_distri");
+                pinchar(s, Tipo_ent_sel.Punto, 1);
+                pinchar(s, Tipo_ent_sel.Punto, 2);
+                // The N, V and M diagrams of the loaded coupler: pinned at both ends, it carries
+                // no moment there, and some in between.
+                GeoTests.Herramienta(s, "t_diagramas");
+                GeoTests.Herramienta(s, "t_solido");
+                pinchar(s, Tipo_ent_sel.Eleme, 1);
+                var m = Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(Ui.Campo<Graf>(s, "graf_m"), "grafico").Series[0].Points;
+                Assert.True(m.Count > 2);
+                Assert.Equal(0, m[0].YValues[0], 6);
+                Assert.Equal(0, m[m.Count - 1].YValues[0], 6);
+                Assert.True(m.Max(d => Math.Abs(d.YValues[0])) > 1e-3);
+                Assert.True(Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(Ui.Campo<Graf>(s, "graf_v"), "grafico").Series[0].Points.Count > 2);
+
+                Escena escena = Ui.Campo<Escena>(s, "dibujo");
+                foreach (string mapa in new[] { "map_n", "map_v", "map_m" }) {
+                    Ui.Campo<RadioButton>(s, mapa).PerformClick();
+                    escena.Mensaje = "";
+                    Ui.Campo<Control>(escena, "dibujo").Refresh();
+                    Assert.Equal("", escena.Mensaje);
+                }
+                p.Close();
+            });
+        }
     }
 }
