@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEZA;
+using GEO;
 using MEC;
 using Mecanismos;
 using STA;
@@ -20,7 +21,7 @@ namespace Tests
                 p.abrir(MovTests.Datos("fourbar_mov.txt"));
                 p.mostrar(2);
                 Sta s = (Sta)p.activo;
-                Ui.Campo<RadioButton>(s, "r_sta").Checked = true;
+                Ui.Campo<RadioButton>(s, "r_sta").PerformClick();
                 Carga[] cargas = Sta.cargas;
                 // Entering statics gives the driven crank an unknown moment.
                 Carga motor = cargas.Single(c => c.incog);
@@ -63,7 +64,7 @@ namespace Tests
                 p.abrir(MovTests.Datos("fourbar_mov.txt"));
                 p.mostrar(2);
                 Sta s = (Sta)p.activo;
-                Ui.Campo<RadioButton>(s, "r_sta").Checked = true;
+                Ui.Campo<RadioButton>(s, "r_sta").PerformClick();
                 Carga motor = Sta.cargas.Single(c => c.incog);
                 GeoTests.Herramienta(s, "t_fuerza");
                 pinchar(s, Tipo_ent_sel.Punto, 2);
@@ -143,7 +144,7 @@ namespace Tests
                 p.abrir(MovTests.Datos("fourbar_mov.txt"));
                 p.mostrar(2);
                 Sta s = (Sta)p.activo;
-                Ui.Campo<RadioButton>(s, "r_sta").Checked = true;
+                Ui.Campo<RadioButton>(s, "r_sta").PerformClick();
                 GeoTests.Herramienta(s, "t_distri");
                 pinchar(s, Tipo_ent_sel.Punto, 1);
                 pinchar(s, Tipo_ent_sel.Punto, 2);
@@ -166,6 +167,63 @@ namespace Tests
                     Ui.Campo<Control>(escena, "dibujo").Refresh();
                     Assert.Equal("", escena.Mensaje);
                 }
+                p.Close();
+            });
+        }
+
+        [Fact]
+        public void La_gravedad_no_pide_momento_donde_los_centros_de_masa_se_mueven_en_horizontal()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("fourbar_mov.txt"));
+                p.mostrar(2);
+                Sta s = (Sta)p.activo;
+                Ui.Campo<RadioButton>(s, "r_sta").PerformClick();
+                Carga motor = Sta.cargas.Single(c => c.incog);
+                // The coupler gets a mass through the mass panel.
+                GeoTests.Herramienta(s, "t_modif");
+                pinchar(s, Tipo_ent_sel.Eleme, 1);
+                NumBox masa = Ui.Campo<NumBox>(s, "n_masa_eleme");
+                masa.Text = "2";
+                Ui.Llamar(masa, "numbox_KeyDown", masa, new KeyEventArgs(Keys.Return));
+                Assert.Equal(2, Mec.elemes[1].m);
+                NumBox g = Ui.Campo<NumBox>(s, "n_g");
+                g.Text = "9.81".Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+                Ui.Llamar(g, "numbox_KeyDown", g, new KeyEventArgs(Keys.Return));
+                // Upright crank and rocker: every centre of mass moves horizontally.
+                Assert.Equal(0, motor.V.z, 6);
+                Ui.Campo<Reproductor>(s, "reproductor").Pos = 30;
+                Assert.True(Math.Abs(motor.V.z) > 0.1, motor.V.z.ToString());
+                p.Close();
+            });
+        }
+
+        [Fact]
+        public void Un_cable_parabolico_entre_dos_nudos_fijos_dibuja_su_tension()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                Geo geo = (Geo)p.activo;
+                GeoTests.Herramienta(geo, "t_geom_puntos");
+                foreach (Vec v in new[] { Vec.coord(0, 0, 0), Vec.coord(4, 1, 0) }) {
+                    Cpe.punto = new Punto { coord = v, fijo = true };
+                    Ui.Llamar(geo, "cpe_Aceptar");
+                }
+                p.mostrar(2);
+                Sta s = (Sta)p.activo;
+                GeoTests.Herramienta(s, "t_cablep");
+                pinchar(s, Tipo_ent_sel.Punto, 0);
+                pinchar(s, Tipo_ent_sel.Punto, 1);
+                Cablep cable = (Cablep)Sta.cargas.Single();
+                // The end tensions balance the cable's weight, W times the span.
+                Assert.Equal(-cable.W * 4, cable.T1.V.y + cable.T2.V.y, 6);
+                Ui.Campo<RadioButton>(s, "map_n").PerformClick();
+                Ui.Campo<CheckBox>(s, "ver_valores_esfuerzos").Checked = true;
+                Escena escena = Ui.Campo<Escena>(s, "dibujo");
+                escena.Mensaje = "";
+                Ui.Campo<Control>(escena, "dibujo").Refresh();
+                Assert.Equal("", escena.Mensaje);
                 p.Close();
             });
         }
