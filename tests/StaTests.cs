@@ -227,5 +227,29 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Dinamica_inversa_el_momento_motor_da_la_potencia_de_las_inercias()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("fourbar_mov.txt"));
+                p.mostrar(2);
+                Sta s = (Sta)p.activo;
+                RadioButton din = Ui.Campo<RadioButton>(s, "r_din");
+                Assert.Equal("Inverse dynamics", din.Text);
+                din.PerformClick();
+                Carga motor = Sta.cargas.Single(c => c.incog);
+                GeoTests.Herramienta(s, "t_modif");
+                pinchar(s, Tipo_ent_sel.Eleme, 1);
+                NumBox masa = Ui.Campo<NumBox>(s, "n_masa_eleme");
+                masa.Text = "2";
+                Ui.Llamar(masa, "numbox_KeyDown", masa, new KeyEventArgs(Keys.Return));
+                // The coupler translates at (-2 pi, 0) with its centre of mass accelerating at
+                // -2 pi^2 / 3 along x, so M * 2 pi = m * (-2 pi) * (-2 pi^2 / 3).
+                Assert.Equal(2 * 2 * Math.PI * Math.PI / 3, Math.Abs(motor.V.z), 4);
+                p.Close();
+            });
+        }
     }
 }
