@@ -132,6 +132,9 @@ namespace Tests
                 Assert.Equal(manivela, (Mec.puntos[1].coord - o1).Radio, 4);
                 Assert.Equal(acoplador, (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio, 4);
                 Assert.Equal(balancin, (Mec.puntos[2].coord - o2).Radio, 4);
+                // The iterations and errors of each step are plotted.
+                Assert.True(Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(Ui.Campo<Graf>(s, "graf_ite"), "grafico").Series[0].Points.Count > 10);
+                Assert.True(Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(Ui.Campo<Graf>(s, "graf_err"), "grafico").Series[0].Points.Count > 10);
                 p.Close();
             });
         }
@@ -248,6 +251,57 @@ namespace Tests
                 // The coupler translates at (-2 pi, 0) with its centre of mass accelerating at
                 // -2 pi^2 / 3 along x, so M * 2 pi = m * (-2 pi) * (-2 pi^2 / 3).
                 Assert.Equal(2 * 2 * Math.PI * Math.PI / 3, Math.Abs(motor.V.z), 4);
+                p.Close();
+            });
+        }
+
+        [Fact]
+        public void Estructura_redundante_avisada_nudo_en_barra_origen_y_solido_libre()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("fourbar_mov.txt"));
+                p.mostrar(2);
+                Sta s = (Sta)p.activo;
+                Assert.False(Ui.Campo<Label>(s, "aviso_hiperstatico").Visible);
+                // The free-body diagram of the coupler.
+                GeoTests.Herramienta(s, "t_aux");
+                GeoTests.Herramienta(s, "t_solido");
+                pinchar(s, Tipo_ent_sel.Eleme, 1);
+                Assert.Contains(1, Ui.Campo<System.Collections.ArrayList>(s, "solidos").Cast<int>());
+                Escena aux = Ui.Campo<Escena>(s, "dibujo_aux");
+                aux.Mensaje = "";
+                Ui.Campo<Control>(aux, "dibujo").Refresh();
+                Assert.Equal("", aux.Mensaje);
+                // The origin moves to a point.
+                GeoTests.Herramienta(s, "t_origen");
+                pinchar(s, Tipo_ent_sel.Punto, 3);
+                Assert.True(Mec.puntos[3].coord.Radio < 1e-9);
+                // A node added on the coupler.
+                GeoTests.Herramienta(s, "t_nudo");
+                Cpe.punto = new Punto { coord = (Mec.puntos[1].coord + Mec.puntos[2].coord) / 2, Pto1 = 1, Pto2 = 2 };
+                Ui.Llamar(s, "dibujo_Mouse_Up");
+                Assert.Equal(5, Mec.puntos.Length);
+                Assert.False(Mec.puntos[4].Libre);
+                p.Close();
+
+                // A bar pinned at both ends is hyperstatic: statics warns.
+                p = PrincipalTests.Abrir();
+                Geo g = (Geo)p.activo;
+                GeoTests.Herramienta(g, "t_geom_puntos");
+                foreach (Vec v in new[] { Vec.coord(0, 0, 0), Vec.coord(2, 0, 0) }) {
+                    Cpe.punto = new Punto { coord = v };
+                    Ui.Llamar(g, "cpe_Aceptar");
+                }
+                GeoTests.Herramienta(g, "t_geom_cadena");
+                foreach (int i in new[] { 0, 1 }) {
+                    Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
+                    Mec.selec_ent = i;
+                    Ui.Llamar(g, "dibujo_Mouse_Down", i);
+                }
+                Ui.Llamar(g, "t_geom_auto_Click", null, null);
+                p.mostrar(2);
+                Assert.True(Ui.Campo<Label>(p.activo, "aviso_hiperstatico").Visible);
                 p.Close();
             });
         }
