@@ -109,5 +109,56 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Movimientos_en_secuencia_grafico_de_informacion_relativo_y_borrar_accionamiento()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(Datos("fourbar_mov.txt"));
+                Mov m = (Mov)p.activo;
+                Reproductor rep = Ui.Campo<Reproductor>(m, "reproductor");
+                Assert.Equal(120, rep.Max);
+                // A second movement starts where the first ends and adds its own steps.
+                Ui.Llamar(m, "t_nuevo_mov_Click", null, null);
+                Assert.Equal(2, Seq.movimientos.Length);
+                Assert.Equal(120, Seq.movimientos[1].paso_ini);
+                GeoTests.Herramienta(m, "t_acc_r_fijo");
+                Mec.selec_ent = Array.FindIndex(Acc_R_fijo.Pseudobarras, barra => barra[0] == 0 && barra[1] == 1);
+                Ui.Llamar(m, "dibujo_Mouse_Down", Mec.selec_ent);
+                Assert.Equal(240, rep.Max);
+
+                // The information graph of a point's x coordinate over the steps.
+                GeoTests.Herramienta(m, "t_info");
+                Ui.Campo<ComboBox>(m, "p_info_entidad").SelectedIndex = 0;
+                Ui.Campo<ComboBox>(m, "p_info_parametro").SelectedIndex = 0;
+                Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
+                Mec.selec_ent = 1;
+                Ui.Llamar(m, "dibujo_Mouse_Down", 1);
+                Graf grafico = Ui.Campo<Graf>(m, "grafico");
+                Assert.Equal(241, Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(grafico, "grafico").Series[0].Points.Count);
+
+                // Motion relative to the coupler, then back to absolute.
+                GeoTests.Herramienta(m, "t_relativo");
+                Mec.selec_ent = 1;
+                Ui.Llamar(m, "dibujo_Mouse_Down", 1);
+                Assert.Equal(1, Pos_Nud.elref);
+                Ui.Llamar(m, "dibujo_Mouse_Down", 1);
+                Assert.Equal(-1, Pos_Nud.elref);
+
+                // Deleting the actuator of the last movement.
+                GeoTests.Herramienta(m, "t_acc_borrar");
+                Mec.selec_ent = 0;
+                Ui.Llamar(m, "dibujo_Mouse_Up");
+                Assert.Empty(Seq.movimientos[1].accionamientos);
+
+                // Opening a file after a sequence of two movements starts from its first.
+                p.Close();
+                p = PrincipalTests.Abrir();
+                p.abrir(Datos("fourbar_mov.txt"));
+                Assert.Equal(120, Ui.Campo<Reproductor>(p.activo, "reproductor").Max);
+                p.Close();
+            });
+        }
     }
 }

@@ -72,6 +72,9 @@ namespace MOV
                 param = new double[6]
             };
             movimientos = new Seq[] { seq };
+            // A fresh sequence has only movement 0; a current movement left from an earlier
+            // sequence would index past it.
+            movimiento_actual = 0;
             tiempos = new ArrayList();
             Mov_Nud.nudos = new Mov_Nud[Alg.nudos_modelo.Length];
             for (int i = 0; i < Mov_Nud.nudos.Length; i++)
