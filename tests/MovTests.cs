@@ -65,6 +65,26 @@ namespace Tests
                 Assert.Equal(121, Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(pos, "grafico").Series[0].Points.Count);
                 rep.Pos = rep.Max;
                 Assert.Equal(1, Math.Cos((Mec.puntos[1].coord - Mec.puntos[0].coord).Phi - inicial - acc.Inc_def), 6);
+
+                // Other laws: start and end values with zero end speeds, blocked, and a sine.
+                Control_fun control = Ui.Campo<Control_fun>(m, "control_acc");
+                Ui.Campo<RadioButton>(control, "tipo_valores_ini_fin").Checked = true;
+                Ui.Campo<CheckBox>(control, "r_val_vel").Checked = true;
+                Ui.Campo<NumBox>(control, "n_v0").Val = Ui.Campo<NumBox>(control, "n_v1").Val = 0;
+                Ui.Llamar(control, "configurar_Click", null, null);
+                Fun ley = Seq.movimientos[0].accionamientos[0].fun_pos;
+                Assert.Equal(3, ((Pol)ley).Grado);
+                Assert.Equal(0, ley.Derivada.valor(0), 9);
+                Assert.Equal(0, ley.Derivada.valor(control.Tiempo), 9);
+                Assert.Equal(Ui.Campo<NumBox>(control, "n_s1").Val, ley.valor(control.Tiempo), 9);
+                Assert.Equal(Ui.Campo<NumBox>(control, "n_s0").Val, ley.valor(0), 9);
+                Ui.Campo<RadioButton>(control, "tipo_bloqueado").Checked = true;
+                Ui.Llamar(control, "configurar_Click", null, null);
+                rep.Pos = rep.Max;
+                Assert.Equal(1, Math.Cos((Mec.puntos[1].coord - Mec.puntos[0].coord).Phi - inicial), 6);
+                Ui.Campo<RadioButton>(control, "tipo_sinusoidal").Checked = true;
+                Ui.Llamar(control, "configurar_Click", null, null);
+                Assert.IsType<Sin>(Seq.movimientos[0].accionamientos[0].fun_pos);
                 p.Close();
             });
         }
