@@ -180,5 +180,36 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Un_punto_del_acoplador_llevado_a_la_circunferencia_de_inflexion_o_de_Bresse()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                // Synthesis writes its four-bar, with coupler point 4, into the model.
+                p.mostrar(3);
+                p.mostrar(1);
+                Mov m = (Mov)p.activo;
+                GeoTests.Herramienta(m, "t_acc_r_fijo");
+                Mec.selec_ent = Array.FindIndex(Acc_R_fijo.Pseudobarras, barra => barra[0] == 0 && barra[1] == 2);
+                Ui.Llamar(m, "dibujo_Mouse_Down", Mec.selec_ent);
+                Assert.True(Ui.Campo<Reproductor>(m, "reproductor").Max > 0);
+                GeoTests.Herramienta(m, "t_modif");
+                foreach (string circ in new[] { "p_forzar_inflex", "p_forzar_bresse" }) {
+                    Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
+                    Mec.selec_ent = 4;
+                    Ui.Llamar(m, "dibujo_Mouse_Down", 4);
+                    CheckBox forzar = Ui.Campo<CheckBox>(m, circ);
+                    forzar.Checked = true;
+                    Ui.Llamar(m, "p_forzar_circunf_Click", forzar, null);
+                    Pos_Nud n = Mov_Nud.nudos[4][Mov.paso];
+                    // On the inflection circle the path has no normal acceleration; on Bresse's,
+                    // no tangential one.
+                    double seno = (n.vel / n.ace).Radio / n.vel.Radio / n.ace.Radio, coseno = n.vel * n.ace / n.vel.Radio / n.ace.Radio;
+                    Assert.Equal(0, circ == "p_forzar_inflex" ? seno : coseno, 6);
+                }
+                p.Close();
+            });
+        }
     }
 }
