@@ -211,5 +211,49 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Analisis_de_una_posicion_con_accionamientos_de_coordenada_giro_flotante_y_embolo()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(Datos("fourbar_geo.txt"));
+                // The coupler made a piston in Geometry.
+                GeoTests.Herramienta(p.activo, "t_geom_embolos");
+                Mec.selec_tipo_ent = Tipo_ent_sel.Eleme;
+                Mec.selec_ent = 1;
+                Ui.Llamar(p.activo, "dibujo_Mouse_Down", 1);
+                Assert.True(Mec.elemes[1].embolo);
+                p.mostrar(1);
+                Mov m = (Mov)p.activo;
+                Ui.Campo<RadioButton>(m, "r_mov_posi").PerformClick();
+                Assert.True(Ui.Campo<RadioButton>(m, "r_mov_posi").Checked);
+
+                GeoTests.Herramienta(m, "t_acc_coor_x");
+                Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
+                Mec.selec_ent = 1;
+                Ui.Llamar(m, "dibujo_Mouse_Down", 1);
+                Acc x = Seq.movimientos[0].accionamientos.Single();
+                Assert.IsType<Acc_Direcc>(x);
+                // Its speed typed in the actuator panel becomes its law.
+                NumBox vel = Ui.Campo<NumBox>(m, "n_acc_vel");
+                vel.Text = "2";
+                Ui.Llamar(vel, "numbox_KeyDown", vel, new KeyEventArgs(Keys.Return));
+                Assert.Equal(2, x.fun_pos.Derivada.valor(0), 9);
+
+                GeoTests.Herramienta(m, "t_acc_embolo");
+                Mec.selec_tipo_ent = Tipo_ent_sel.Eleme;
+                Mec.selec_ent = 1;
+                Ui.Llamar(m, "dibujo_Mouse_Down", 1);
+                GeoTests.Herramienta(m, "t_acc_r_flot");
+                Mec.selec_tipo_ent = Tipo_ent_sel.Otro;
+                Mec.selec_ent = 0;
+                // Reference bar, then actuated bar.
+                Ui.Llamar(m, "dibujo_Mouse_Up");
+                Ui.Llamar(m, "dibujo_Mouse_Up");
+                Assert.Equal(new[] { "Acc_Direcc", "Acc_Embolo", "Acc_R_flot" }, Seq.movimientos[0].accionamientos.Select(a => a.GetType().Name).ToArray());
+                p.Close();
+            });
+        }
     }
 }
