@@ -108,6 +108,10 @@ namespace Tests
                 Ui.Llamar(m, "n_auto_Return", (NumBox)null);
                 Reproductor rep = Ui.Campo<Reproductor>(m, "reproductor");
                 Assert.True(rep.Max > 10, rep.Max.ToString());
+                // The solver options show the iterations and errors of each step.
+                GeoTests.Herramienta(m, "t_opciones");
+                Assert.True(Ui.Campo<Control>(m, "panel_opciones_alg").Visible);
+                Assert.Equal(rep.Max + 1, Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(Ui.Campo<Graf>(m, "graf_ite"), "grafico").Series[0].Points.Count);
                 Vec o1 = Mec.puntos[0].coord, a = Mec.puntos[1].coord, b = Mec.puntos[2].coord, o2 = Mec.puntos[3].coord;
                 double acoplador = (b - a).Radio, balancin = (o2 - b).Radio;
                 rep.Pos = rep.Max / 2;
@@ -252,6 +256,54 @@ namespace Tests
                 Ui.Llamar(m, "dibujo_Mouse_Up");
                 Ui.Llamar(m, "dibujo_Mouse_Up");
                 Assert.Equal(new[] { "Acc_Direcc", "Acc_Embolo", "Acc_R_flot" }, Seq.movimientos[0].accionamientos.Select(a => a.GetType().Name).ToArray());
+                p.Close();
+            });
+        }
+
+        [Fact]
+        public void Biela_manivela_movida_por_su_deslizadera()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                GEO.Geo g = (GEO.Geo)p.activo;
+                // Crank O-A, guide G1-G2 fixed, slider B on the guide, coupler A-B.
+                GeoTests.Herramienta(g, "t_geom_puntos");
+                foreach (Punto n in new[] { new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(0, 1, 0) }, new Punto { coord = Vec.coord(-1, 0, 0) }, new Punto { coord = Vec.coord(6, 0, 0) } }) {
+                    Cpe.punto = n;
+                    Ui.Llamar(g, "cpe_Aceptar");
+                }
+                GeoTests.Herramienta(g, "t_geom_elementos");
+                foreach (int i in new[] { 2, 3, 3 }) { Mec.selec_tipo_ent = Tipo_ent_sel.Punto; Mec.selec_ent = i; Ui.Llamar(g, "dibujo_Mouse_Down", i); }
+                GeoTests.Herramienta(g, "t_geom_puntos");
+                Cpe.punto = new Punto { coord = Vec.coord(3, 0, 0), Pto1 = 2, Pto2 = 3 };
+                Ui.Llamar(g, "cpe_Aceptar");
+                GeoTests.Herramienta(g, "t_geom_cadena");
+                foreach (int i in new[] { 0, 1, 4 }) { Mec.selec_tipo_ent = Tipo_ent_sel.Punto; Mec.selec_ent = i; Ui.Llamar(g, "dibujo_Mouse_Down", i); }
+                Ui.Llamar(g, "t_geom_auto_Click", null, null);
+                Assert.Equal(Par.PR, Mec.puntos[4].par);
+                Assert.Equal("1", Ui.Campo<Label>(g, "p_prop_gdl").Text);
+
+                p.mostrar(1);
+                Mov m = (Mov)p.activo;
+                GeoTests.Herramienta(m, "t_acc_desliz");
+                Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
+                Mec.selec_ent = 4;
+                Ui.Llamar(m, "dibujo_Mouse_Down", 4);
+                // A stroke the linkage can follow: the slider comes 0.5 closer to the crank.
+                Control_fun control = Ui.Campo<Control_fun>(m, "control_acc");
+                Ui.Campo<RadioButton>(control, "tipo_valores_ini_fin").Checked = true;
+                Ui.Campo<NumBox>(control, "n_s1").Val = Ui.Campo<NumBox>(control, "n_s0").Val - 0.5;
+                Ui.Llamar(control, "configurar_Click", null, null);
+                Reproductor rep = Ui.Campo<Reproductor>(m, "reproductor");
+                Assert.Equal(control.Pasos, rep.Max);
+                Assert.False(Ui.Campo<Control>(m, "mensaje_error").Visible);
+                double biela = (Mec.puntos[4].coord - Mec.puntos[1].coord).Radio;
+                rep.Pos = rep.Max;
+                // The slider stays on the guide, 0.5 nearer, and the coupler keeps its length.
+                Assert.Equal(0, Mec.puntos[4].coord.y, 6);
+                Assert.Equal(2.5, Mec.puntos[4].coord.x, 6);
+                Assert.Equal(biela, (Mec.puntos[4].coord - Mec.puntos[1].coord).Radio, 6);
+                Assert.Equal(1, (Mec.puntos[1].coord - Mec.puntos[0].coord).Radio, 6);
                 p.Close();
             });
         }
