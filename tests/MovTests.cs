@@ -119,6 +119,21 @@ namespace Tests
                 Assert.Equal(acoplador, (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio, 6);
                 Assert.Equal(balancin, (o2 - Mec.puntos[2].coord).Radio, 6);
 
+                // Editing the crank's constraint value moves the starting position: the coupler
+                // and rocker keep their lengths.
+                GeoTests.Herramienta(m, "t_edit_res");
+                Mec.selec_tipo_ent = Tipo_ent_sel.Otro;
+                Mec.selec_ent = Alg.restricciones_mec.Length;
+                Ui.Llamar(m, "dibujo_Mouse_Down", Mec.selec_ent);
+                NumBox valor = Ui.Campo<NumBox>(m, "n_res");
+                double angulo = (Mec.puntos[1].coord - o1).Phi;
+                valor.Text = (valor.Grados - 10).ToString();
+                Ui.Llamar(valor, "numbox_KeyDown", valor, new KeyEventArgs(Keys.Return));
+                Assert.Equal(MEC.Mec.color_ok, Ui.Campo<Control>(m, "panel_edit_res").BackColor);
+                Assert.Equal(1, Math.Cos((Mec.puntos[1].coord - o1).Phi - angulo + 10 / Ang.RaG), 6);
+                Assert.Equal(acoplador, (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio, 6);
+                Assert.Equal(balancin, (o2 - Mec.puntos[2].coord).Radio, 6);
+
                 // Every result the panels offer paints without a fault (safe mode would swallow
                 // it into the status message).
                 foreach (System.Reflection.FieldInfo f in typeof(Mov).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
