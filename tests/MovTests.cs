@@ -322,5 +322,64 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Dos_discos_que_ruedan_giran_en_razon_inversa_a_sus_radios()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                GEO.Geo g = (GEO.Geo)p.activo;
+                GeoTests.Herramienta(g, "t_geom_puntos");
+                foreach (Vec v in new[] { Vec.coord(0, 0, 0), Vec.coord(1, 0, 0), Vec.coord(3, 0, 0), Vec.coord(3, 2, 0) }) {
+                    Cpe.punto = new Punto { coord = v };
+                    Ui.Llamar(g, "cpe_Aceptar");
+                }
+                Action<string, Tipo_ent_sel, int> pinchar = (herramienta, tipo, id) => {
+                    if (herramienta != null) GeoTests.Herramienta(g, herramienta);
+                    Mec.selec_tipo_ent = tipo;
+                    Mec.selec_ent = id;
+                    Ui.Llamar(g, "dibujo_Mouse_Down", id);
+                    Ui.Llamar(g, "dibujo_Mouse_Up");
+                };
+                // Disk 0 of radius 1 about the origin touches disk 1 of radius 2 about (3, 0).
+                pinchar("t_geom_elementos", Tipo_ent_sel.Punto, 0);
+                pinchar(null, Tipo_ent_sel.Punto, 1);
+                pinchar(null, Tipo_ent_sel.Punto, 1);
+                pinchar(null, Tipo_ent_sel.Punto, 2);
+                pinchar(null, Tipo_ent_sel.Punto, 3);
+                pinchar(null, Tipo_ent_sel.Punto, 3);
+                pinchar("t_geom_discos", Tipo_ent_sel.Eleme, 0);
+                pinchar(null, Tipo_ent_sel.Eleme, 1);
+                Mec.puntos[0].par = Mec.puntos[2].par = Par.R;
+                Mec.puntos[0].fijo = Mec.puntos[2].fijo = true;
+                pinchar("t_geom_rod_disco_disco", Tipo_ent_sel.Eleme, 0);
+                pinchar(null, Tipo_ent_sel.Eleme, 1);
+                Assert.Single(Mec.rodads);
+                Assert.Equal("1", Ui.Campo<Label>(g, "p_prop_gdl").Text);
+
+                p.mostrar(1);
+                Mov m = (Mov)p.activo;
+                GeoTests.Herramienta(m, "t_acc_r_fijo");
+                Mec.selec_tipo_ent = Tipo_ent_sel.Otro;
+                Mec.selec_ent = Array.FindIndex(Acc_R_fijo.Pseudobarras, barra => barra[0] == 0 && barra[1] == 1);
+                Ui.Llamar(m, "dibujo_Mouse_Down", Mec.selec_ent);
+                Reproductor rep = Ui.Campo<Reproductor>(m, "reproductor");
+                Assert.Equal(120, rep.Max);
+                rep.Pos = 30;
+                double a = (Mec.puntos[1].coord - Mec.puntos[0].coord).Phi, b = (Mec.puntos[3].coord - Mec.puntos[2].coord).Phi;
+                // A quarter turn of disk 0 turns disk 1 back an eighth.
+                Assert.Equal(1, Math.Cos(a - Math.PI / 2), 6);
+                Assert.Equal(1, Math.Cos(b - (Math.PI / 2 - Math.PI / 4)), 6);
+
+                foreach (System.Reflection.FieldInfo f in typeof(Mov).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                    if (f.Name.StartsWith("p_rod_") && f.GetValue(m) is CheckBox)
+                        ((CheckBox)f.GetValue(m)).Checked = true;
+                Escena escena = Ui.Campo<Escena>(m, "dibujo");
+                escena.Mensaje = "";
+                Ui.Campo<Control>(escena, "dibujo").Refresh();
+                Assert.Equal("", escena.Mensaje);
+                p.Close();
+            });
+        }
     }
 }
