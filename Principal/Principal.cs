@@ -106,9 +106,9 @@ namespace Mecanismos
                 activo.liberar(null, "");
                 activo.escena(false);
                 activo.Hide();
-                // Kinematics and statics keep data built on the model: a changed model starts them
-                // anew. Synthesis writes its own linkage into the model.
-                if (Mec.modificado || activo is Syn)
+                // Kinematics and statics keep data built on the model: a model changed in Geometry
+                // starts them anew. Synthesis writes its own linkage into the model.
+                if (activo is Geo && Mec.modificado || activo is Syn)
                     foreach (Mec m in dependientes) m.nuevo();
             }
             activo = modulos[i];

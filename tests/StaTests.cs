@@ -95,6 +95,10 @@ namespace Tests
                 GeoTests.Herramienta(s, "t_borrar");
                 pinchar(s, Tipo_ent_sel.Otro, 2);
                 Assert.Equal(4, Sta.cargas.Length);
+                // Visiting Kinematics and coming back keeps the loads.
+                p.mostrar(1);
+                p.mostrar(2);
+                Assert.Equal(4, Sta.cargas.Length);
 
                 p.guardar(archivo);
                 p.nuevo(true);
