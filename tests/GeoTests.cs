@@ -93,8 +93,8 @@ namespace Tests
             });
         }
 
-        /// <summary>A click on an entity: the button goes down, then up.</summary>
-        static void pinchar(Geo g, Tipo_ent_sel tipo, int id)
+        /// <summary>A click on an entity of a module's scene: the button goes down, then up.</summary>
+        internal static void pinchar(Mec g, Tipo_ent_sel tipo, int id)
         {
             Mec.selec_tipo_ent = tipo;
             Mec.selec_ent = id;
@@ -154,7 +154,8 @@ namespace Tests
             });
         }
 
-        static void puntos(Geo g, params Punto[] nuevos)
+        /// <summary>New points accepted from the coordinate panel.</summary>
+        internal static void puntos(Mec g, params Punto[] nuevos)
         {
             Herramienta(g, "t_geom_puntos");
             foreach (Punto n in nuevos) {

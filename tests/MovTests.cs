@@ -142,9 +142,7 @@ namespace Tests
                 Mov_Nud.seleccionados.Add(2);
                 Mov_Ele.seleccionados.Add(1);
                 Escena escena = Ui.Campo<Escena>(m, "dibujo");
-                escena.Mensaje = "";
-                Ui.Campo<Control>(escena, "dibujo").Refresh();
-                Assert.Equal("", escena.Mensaje);
+                Ui.Pinta_sin_fallo(escena);
                 p.Close();
             });
         }
@@ -282,18 +280,12 @@ namespace Tests
                 Principal p = PrincipalTests.Abrir();
                 GEO.Geo g = (GEO.Geo)p.activo;
                 // Crank O-A, guide G1-G2 fixed, slider B on the guide, coupler A-B.
-                GeoTests.Herramienta(g, "t_geom_puntos");
-                foreach (Punto n in new[] { new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(0, 1, 0) }, new Punto { coord = Vec.coord(-1, 0, 0) }, new Punto { coord = Vec.coord(6, 0, 0) } }) {
-                    Cpe.punto = n;
-                    Ui.Llamar(g, "cpe_Aceptar");
-                }
+                GeoTests.puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(0, 1, 0) }, new Punto { coord = Vec.coord(-1, 0, 0) }, new Punto { coord = Vec.coord(6, 0, 0) });
                 GeoTests.Herramienta(g, "t_geom_elementos");
-                foreach (int i in new[] { 2, 3, 3 }) { Mec.selec_tipo_ent = Tipo_ent_sel.Punto; Mec.selec_ent = i; Ui.Llamar(g, "dibujo_Mouse_Down", i); }
-                GeoTests.Herramienta(g, "t_geom_puntos");
-                Cpe.punto = new Punto { coord = Vec.coord(3, 0, 0), Pto1 = 2, Pto2 = 3 };
-                Ui.Llamar(g, "cpe_Aceptar");
+                foreach (int i in new[] { 2, 3, 3 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
+                GeoTests.puntos(g, new Punto { coord = Vec.coord(3, 0, 0), Pto1 = 2, Pto2 = 3 });
                 GeoTests.Herramienta(g, "t_geom_cadena");
-                foreach (int i in new[] { 0, 1, 4 }) { Mec.selec_tipo_ent = Tipo_ent_sel.Punto; Mec.selec_ent = i; Ui.Llamar(g, "dibujo_Mouse_Down", i); }
+                foreach (int i in new[] { 0, 1, 4 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
                 Ui.Llamar(g, "t_geom_auto_Click", null, null);
                 Assert.Equal(Par.PR, Mec.puntos[4].par);
                 Assert.Equal("1", Ui.Campo<Label>(g, "p_prop_gdl").Text);
@@ -329,17 +321,10 @@ namespace Tests
             Ui.Run(() => {
                 Principal p = PrincipalTests.Abrir();
                 GEO.Geo g = (GEO.Geo)p.activo;
-                GeoTests.Herramienta(g, "t_geom_puntos");
-                foreach (Vec v in new[] { Vec.coord(0, 0, 0), Vec.coord(1, 0, 0), Vec.coord(3, 0, 0), Vec.coord(3, 2, 0) }) {
-                    Cpe.punto = new Punto { coord = v };
-                    Ui.Llamar(g, "cpe_Aceptar");
-                }
+                GeoTests.puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(1, 0, 0) }, new Punto { coord = Vec.coord(3, 0, 0) }, new Punto { coord = Vec.coord(3, 2, 0) });
                 Action<string, Tipo_ent_sel, int> pinchar = (herramienta, tipo, id) => {
                     if (herramienta != null) GeoTests.Herramienta(g, herramienta);
-                    Mec.selec_tipo_ent = tipo;
-                    Mec.selec_ent = id;
-                    Ui.Llamar(g, "dibujo_Mouse_Down", id);
-                    Ui.Llamar(g, "dibujo_Mouse_Up");
+                    GeoTests.pinchar(g, tipo, id);
                 };
                 // Disk 0 of radius 1 about the origin touches disk 1 of radius 2 about (3, 0).
                 pinchar("t_geom_elementos", Tipo_ent_sel.Punto, 0);
@@ -375,9 +360,7 @@ namespace Tests
                     if (f.Name.StartsWith("p_rod_") && f.GetValue(m) is CheckBox)
                         ((CheckBox)f.GetValue(m)).Checked = true;
                 Escena escena = Ui.Campo<Escena>(m, "dibujo");
-                escena.Mensaje = "";
-                Ui.Campo<Control>(escena, "dibujo").Refresh();
-                Assert.Equal("", escena.Mensaje);
+                Ui.Pinta_sin_fallo(escena);
                 p.Close();
             });
         }

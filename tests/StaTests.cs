@@ -17,10 +17,8 @@ namespace Tests
         public void El_momento_motor_incognita_equilibra_el_trabajo_de_la_fuerza()
         {
             Ui.Run(() => {
-                Principal p = PrincipalTests.Abrir();
-                p.abrir(MovTests.Datos("fourbar_mov.txt"));
-                p.mostrar(2);
-                Sta s = (Sta)p.activo;
+                Principal p;
+                Sta s = estatica(out p);
                 Ui.Campo<RadioButton>(s, "r_sta").PerformClick();
                 Carga[] cargas = Sta.cargas;
                 // Entering statics gives the driven crank an unknown moment.
@@ -40,19 +38,30 @@ namespace Tests
                     if (f.Name.StartsWith("ver_") && f.GetValue(s) is CheckBox)
                         ((CheckBox)f.GetValue(s)).Checked = true;
                 Escena escena = Ui.Campo<Escena>(s, "dibujo");
-                escena.Mensaje = "";
-                Ui.Campo<Control>(escena, "dibujo").Refresh();
-                Assert.Equal("", escena.Mensaje);
+                Ui.Pinta_sin_fallo(escena);
                 p.Close();
             });
         }
 
-        static void pinchar(Sta s, Tipo_ent_sel tipo, int id)
+
+        /// <summary>The sample four-bar, opened and shown in Statics.</summary>
+        static Sta estatica(out Principal p)
         {
-            Mec.selec_tipo_ent = tipo;
-            Mec.selec_ent = id;
-            Ui.Llamar(s, "dibujo_Mouse_Down", id);
-            Ui.Llamar(s, "dibujo_Mouse_Up");
+            p = PrincipalTests.Abrir();
+            p.abrir(MovTests.Datos("fourbar_mov.txt"));
+            p.mostrar(2);
+            return (Sta)p.activo;
+        }
+
+        /// <summary>Gives the coupler a mass of 2 through the mass panel.</summary>
+        static void masa_acoplador(Sta s)
+        {
+            GeoTests.Herramienta(s, "t_modif");
+            GeoTests.pinchar(s, Tipo_ent_sel.Eleme, 1);
+            NumBox masa = Ui.Campo<NumBox>(s, "n_masa_eleme");
+            masa.Text = "2";
+            Ui.Llamar(masa, "numbox_KeyDown", masa, new KeyEventArgs(Keys.Return));
+            Assert.Equal(2, Mec.elemes[1].m);
         }
 
         [Fact]
@@ -60,22 +69,20 @@ namespace Tests
         {
             string archivo = Ui.Temporal("cargas.txt");
             Ui.Run(() => {
-                Principal p = PrincipalTests.Abrir();
-                p.abrir(MovTests.Datos("fourbar_mov.txt"));
-                p.mostrar(2);
-                Sta s = (Sta)p.activo;
+                Principal p;
+                Sta s = estatica(out p);
                 Ui.Campo<RadioButton>(s, "r_sta").PerformClick();
                 Carga motor = Sta.cargas.Single(c => c.incog);
                 GeoTests.Herramienta(s, "t_fuerza");
-                pinchar(s, Tipo_ent_sel.Punto, 2);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 2);
                 GeoTests.Herramienta(s, "t_moment");
-                pinchar(s, Tipo_ent_sel.Punto, 2);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 2);
                 GeoTests.Herramienta(s, "t_distri");
-                pinchar(s, Tipo_ent_sel.Punto, 1);
-                pinchar(s, Tipo_ent_sel.Punto, 2);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 1);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 2);
                 GeoTests.Herramienta(s, "t_muelle");
-                pinchar(s, Tipo_ent_sel.Punto, 1);
-                pinchar(s, Tipo_ent_sel.Punto, 3);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 1);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 3);
                 Assert.Equal(new[] { "Moment", "Fuerza", "Moment", "Distri", "Muelle" }, Sta.cargas.Select(c => c.GetType().Name).ToArray());
                 // With one unknown for the one degree of freedom the statics is solved.
                 Assert.False(Ui.Campo<Label>(s, "label_info").Visible);
@@ -83,17 +90,17 @@ namespace Tests
 
                 // Marking a second load unknown asks for one fewer; reversing flips its sense.
                 GeoTests.Herramienta(s, "t_incog");
-                pinchar(s, Tipo_ent_sel.Otro, 1);
+                GeoTests.pinchar(s, Tipo_ent_sel.Otro, 1);
                 Assert.True(Sta.cargas[1].incog);
                 Assert.Contains("Set -1", Ui.Campo<Label>(s, "label_info").Text);
-                pinchar(s, Tipo_ent_sel.Otro, 1);
+                GeoTests.pinchar(s, Tipo_ent_sel.Otro, 1);
                 Assert.False(Sta.cargas[1].incog);
                 GeoTests.Herramienta(s, "t_entrante");
                 bool entrante = Sta.cargas[1].entrante;
-                pinchar(s, Tipo_ent_sel.Otro, 1);
+                GeoTests.pinchar(s, Tipo_ent_sel.Otro, 1);
                 Assert.NotEqual(entrante, Sta.cargas[1].entrante);
                 GeoTests.Herramienta(s, "t_borrar");
-                pinchar(s, Tipo_ent_sel.Otro, 2);
+                GeoTests.pinchar(s, Tipo_ent_sel.Otro, 2);
                 Assert.Equal(4, Sta.cargas.Length);
                 // Visiting Kinematics and coming back keeps the loads.
                 p.mostrar(1);
@@ -122,7 +129,7 @@ namespace Tests
                 din.Checked = true;
                 // The crank starts turning at 2 rad/s; the linkage then moves by itself.
                 GeoTests.Herramienta(s, "t_acc_r_fijo");
-                pinchar(s, Tipo_ent_sel.Eleme, 0);
+                GeoTests.pinchar(s, Tipo_ent_sel.Eleme, 0);
                 NumBox vel = Ui.Campo<NumBox>(s, "n_vel_ini");
                 vel.Text = "2";
                 Ui.Llamar(vel, "numbox_KeyDown", vel, new KeyEventArgs(Keys.Return));
@@ -147,19 +154,17 @@ namespace Tests
         public void Diagramas_de_una_barra_cargada_y_mapas_de_colores()
         {
             Ui.Run(() => {
-                Principal p = PrincipalTests.Abrir();
-                p.abrir(MovTests.Datos("fourbar_mov.txt"));
-                p.mostrar(2);
-                Sta s = (Sta)p.activo;
+                Principal p;
+                Sta s = estatica(out p);
                 Ui.Campo<RadioButton>(s, "r_sta").PerformClick();
                 GeoTests.Herramienta(s, "t_distri");
-                pinchar(s, Tipo_ent_sel.Punto, 1);
-                pinchar(s, Tipo_ent_sel.Punto, 2);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 1);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 2);
                 // The N, V and M diagrams of the loaded coupler: pinned at both ends, it carries
                 // no moment there, and some in between.
                 GeoTests.Herramienta(s, "t_diagramas");
                 GeoTests.Herramienta(s, "t_solido");
-                pinchar(s, Tipo_ent_sel.Eleme, 1);
+                GeoTests.pinchar(s, Tipo_ent_sel.Eleme, 1);
                 var m = Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(Ui.Campo<Graf>(s, "graf_m"), "grafico").Series[0].Points;
                 Assert.True(m.Count > 2);
                 Assert.Equal(0, m[0].YValues[0], 6);
@@ -170,9 +175,7 @@ namespace Tests
                 Escena escena = Ui.Campo<Escena>(s, "dibujo");
                 foreach (string mapa in new[] { "map_n", "map_v", "map_m" }) {
                     Ui.Campo<RadioButton>(s, mapa).PerformClick();
-                    escena.Mensaje = "";
-                    Ui.Campo<Control>(escena, "dibujo").Refresh();
-                    Assert.Equal("", escena.Mensaje);
+                    Ui.Pinta_sin_fallo(escena);
                 }
                 p.Close();
             });
@@ -182,19 +185,11 @@ namespace Tests
         public void La_gravedad_no_pide_momento_donde_los_centros_de_masa_se_mueven_en_horizontal()
         {
             Ui.Run(() => {
-                Principal p = PrincipalTests.Abrir();
-                p.abrir(MovTests.Datos("fourbar_mov.txt"));
-                p.mostrar(2);
-                Sta s = (Sta)p.activo;
+                Principal p;
+                Sta s = estatica(out p);
                 Ui.Campo<RadioButton>(s, "r_sta").PerformClick();
                 Carga motor = Sta.cargas.Single(c => c.incog);
-                // The coupler gets a mass through the mass panel.
-                GeoTests.Herramienta(s, "t_modif");
-                pinchar(s, Tipo_ent_sel.Eleme, 1);
-                NumBox masa = Ui.Campo<NumBox>(s, "n_masa_eleme");
-                masa.Text = "2";
-                Ui.Llamar(masa, "numbox_KeyDown", masa, new KeyEventArgs(Keys.Return));
-                Assert.Equal(2, Mec.elemes[1].m);
+                masa_acoplador(s);
                 NumBox g = Ui.Campo<NumBox>(s, "n_g");
                 g.Text = "9.81".Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                 Ui.Llamar(g, "numbox_KeyDown", g, new KeyEventArgs(Keys.Return));
@@ -212,25 +207,19 @@ namespace Tests
             Ui.Run(() => {
                 Principal p = PrincipalTests.Abrir();
                 Geo geo = (Geo)p.activo;
-                GeoTests.Herramienta(geo, "t_geom_puntos");
-                foreach (Vec v in new[] { Vec.coord(0, 0, 0), Vec.coord(4, 1, 0) }) {
-                    Cpe.punto = new Punto { coord = v, fijo = true };
-                    Ui.Llamar(geo, "cpe_Aceptar");
-                }
+                GeoTests.puntos(geo, new Punto { coord = Vec.coord(0, 0, 0), fijo = true }, new Punto { coord = Vec.coord(4, 1, 0), fijo = true });
                 p.mostrar(2);
                 Sta s = (Sta)p.activo;
                 GeoTests.Herramienta(s, "t_cablep");
-                pinchar(s, Tipo_ent_sel.Punto, 0);
-                pinchar(s, Tipo_ent_sel.Punto, 1);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 0);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 1);
                 Cablep cable = (Cablep)Sta.cargas.Single();
                 // The end tensions balance the cable's weight, W times the span.
                 Assert.Equal(-cable.W * 4, cable.T1.V.y + cable.T2.V.y, 6);
                 Ui.Campo<RadioButton>(s, "map_n").PerformClick();
                 Ui.Campo<CheckBox>(s, "ver_valores_esfuerzos").Checked = true;
                 Escena escena = Ui.Campo<Escena>(s, "dibujo");
-                escena.Mensaje = "";
-                Ui.Campo<Control>(escena, "dibujo").Refresh();
-                Assert.Equal("", escena.Mensaje);
+                Ui.Pinta_sin_fallo(escena);
                 p.Close();
             });
         }
@@ -239,19 +228,13 @@ namespace Tests
         public void Dinamica_inversa_el_momento_motor_da_la_potencia_de_las_inercias()
         {
             Ui.Run(() => {
-                Principal p = PrincipalTests.Abrir();
-                p.abrir(MovTests.Datos("fourbar_mov.txt"));
-                p.mostrar(2);
-                Sta s = (Sta)p.activo;
+                Principal p;
+                Sta s = estatica(out p);
                 RadioButton din = Ui.Campo<RadioButton>(s, "r_din");
                 Assert.Equal("Inverse dynamics", din.Text);
                 din.PerformClick();
                 Carga motor = Sta.cargas.Single(c => c.incog);
-                GeoTests.Herramienta(s, "t_modif");
-                pinchar(s, Tipo_ent_sel.Eleme, 1);
-                NumBox masa = Ui.Campo<NumBox>(s, "n_masa_eleme");
-                masa.Text = "2";
-                Ui.Llamar(masa, "numbox_KeyDown", masa, new KeyEventArgs(Keys.Return));
+                masa_acoplador(s);
                 // The coupler translates at (-2 pi, 0) with its centre of mass accelerating at
                 // -2 pi^2 / 3 along x, so M * 2 pi = m * (-2 pi) * (-2 pi^2 / 3).
                 Assert.Equal(2 * 2 * Math.PI * Math.PI / 3, Math.Abs(motor.V.z), 4);
@@ -263,23 +246,19 @@ namespace Tests
         public void Estructura_redundante_avisada_nudo_en_barra_origen_y_solido_libre()
         {
             Ui.Run(() => {
-                Principal p = PrincipalTests.Abrir();
-                p.abrir(MovTests.Datos("fourbar_mov.txt"));
-                p.mostrar(2);
-                Sta s = (Sta)p.activo;
+                Principal p;
+                Sta s = estatica(out p);
                 Assert.False(Ui.Campo<Label>(s, "aviso_hiperstatico").Visible);
                 // The free-body diagram of the coupler.
                 GeoTests.Herramienta(s, "t_aux");
                 GeoTests.Herramienta(s, "t_solido");
-                pinchar(s, Tipo_ent_sel.Eleme, 1);
+                GeoTests.pinchar(s, Tipo_ent_sel.Eleme, 1);
                 Assert.Contains(1, Ui.Campo<System.Collections.ArrayList>(s, "solidos").Cast<int>());
                 Escena aux = Ui.Campo<Escena>(s, "dibujo_aux");
-                aux.Mensaje = "";
-                Ui.Campo<Control>(aux, "dibujo").Refresh();
-                Assert.Equal("", aux.Mensaje);
+                Ui.Pinta_sin_fallo(aux);
                 // The origin moves to a point.
                 GeoTests.Herramienta(s, "t_origen");
-                pinchar(s, Tipo_ent_sel.Punto, 3);
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 3);
                 Assert.True(Mec.puntos[3].coord.Radio < 1e-9);
                 // A node added on the coupler.
                 GeoTests.Herramienta(s, "t_nudo");
@@ -292,17 +271,9 @@ namespace Tests
                 // A bar pinned at both ends is hyperstatic: statics warns.
                 p = PrincipalTests.Abrir();
                 Geo g = (Geo)p.activo;
-                GeoTests.Herramienta(g, "t_geom_puntos");
-                foreach (Vec v in new[] { Vec.coord(0, 0, 0), Vec.coord(2, 0, 0) }) {
-                    Cpe.punto = new Punto { coord = v };
-                    Ui.Llamar(g, "cpe_Aceptar");
-                }
+                GeoTests.puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(2, 0, 0) });
                 GeoTests.Herramienta(g, "t_geom_cadena");
-                foreach (int i in new[] { 0, 1 }) {
-                    Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
-                    Mec.selec_ent = i;
-                    Ui.Llamar(g, "dibujo_Mouse_Down", i);
-                }
+                foreach (int i in new[] { 0, 1 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
                 Ui.Llamar(g, "t_geom_auto_Click", null, null);
                 p.mostrar(2);
                 Assert.True(Ui.Campo<Label>(p.activo, "aviso_hiperstatico").Visible);

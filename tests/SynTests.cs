@@ -164,9 +164,7 @@ namespace Tests
                 foreach (System.Reflection.FieldInfo f in typeof(Syn).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
                     if (f.Name.StartsWith("ver_") && f.GetValue(s) is CheckBox)
                         ((CheckBox)f.GetValue(s)).Checked = true;
-                escena.Mensaje = "";
-                Ui.Campo<Control>(escena, "dibujo").Refresh();
-                Assert.Equal("", escena.Mensaje);
+                Ui.Pinta_sin_fallo(escena);
 
                 Reproductor rep = Ui.Campo<Reproductor>(s, "reproductor");
                 Assert.Equal(Ui.Campo<ArrayList>(s, "tray_p").Count - 1, rep.Max);

@@ -71,6 +71,17 @@ namespace Tests
             t.Start();
         }
 
+        /// <summary>
+        /// Repaints the scene and checks that nothing failed: in safe mode a fault in the drawing
+        /// is swallowed into the status message.
+        /// </summary>
+        public static void Pinta_sin_fallo(DRAVEZA.Escena escena)
+        {
+            escena.Mensaje = "";
+            Campo<Control>(escena, "dibujo").Refresh();
+            Xunit.Assert.Equal("", escena.Mensaje);
+        }
+
         /// <summary>Closes the next modal message, as its OK button would.</summary>
         public static void Cerrar_aviso()
         {
