@@ -6,6 +6,7 @@ using MEC;
 using MOV;
 using STA;
 using SYN;
+using WSP;
 
 namespace Mecanismos
 {
@@ -17,7 +18,7 @@ namespace Mecanismos
     {
         /// <summary>
         /// The modules in the order of their sections in a file, which Mec.modulo_activo indexes:
-        /// 0 Geometry, 1 Kinematics, 2 Statics, 3 Synthesis.
+        /// 0 Geometry, 1 Kinematics, 2 Statics, 3 Synthesis; 4 Workspace has no section.
         /// </summary>
         public readonly Mec[] modulos;
         /// <summary>Modules whose data follow the model: after it changes they start anew.</summary>
@@ -28,8 +29,8 @@ namespace Mecanismos
 
         public Principal()
         {
-            modulos = new Mec[] { new Geo(), new Mov(), new Sta(), new Syn() };
-            dependientes = new Mec[] { modulos[1], modulos[2] };
+            modulos = new Mec[] { new Geo(), new Mov(), new Sta(), new Syn(), new Wsp() };
+            dependientes = new Mec[] { modulos[1], modulos[2], modulos[4] };
             Text = "Mechanisms";
             Width = 1100;
             Height = 800;

@@ -1,0 +1,156 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DRAVEZA;
+using MEC;
+using Mecanismos;
+using WSP;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The workspace module on a five-bar: point 2 (4, 3) is the platform, carried by two RRR legs
+    /// from the pivots (0, 0) and (8, 0), 3 and 4 long. It reaches the points between 1 and 7 from
+    /// both pivots.
+    /// </summary>
+    public class WspTests
+    {
+        static Wsp plataforma(Principal p)
+        {
+            p.abrir(MovTests.Datos("fivebar_geo.txt"));
+            p.mostrar(4);
+            Wsp w = (Wsp)p.activo;
+            GeoTests.Herramienta(w, "t_plataforma");
+            Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
+            Mec.selec_ent = 2;
+            Ui.Llamar(w, "dibujo_Mouse_Up");
+            return w;
+        }
+
+        static void calcular(Wsp w, int incremento, params string[] filas)
+        {
+            Ui.Campo<ComboBox>(w, "p_incremento").SelectedIndex = incremento;
+            ComboBox[] var = Ui.Campo<ComboBox[]>(w, "p_var");
+            TextBox[,] rango = Ui.Campo<TextBox[,]>(w, "p_rango");
+            for (int i = 0; i < 3; i++) {
+                string[] f = (i < filas.Length ? filas[i] : "Null 0 1 1").Split(' ');
+                var[i].SelectedItem = f[0];
+                for (int j = 0; j < 3; j++) rango[i, j].Text = f[j + 1];
+            }
+            Ui.Campo<NumericUpDown>(w, "p_refinado").Value = 10;
+            Ui.Campo<ToolStripButton>(w, "t_calcular").PerformClick();
+        }
+
+        static bool alcanzable(double x, double y)
+        {
+            double d1 = Math.Sqrt(x * x + y * y), d2 = Math.Sqrt((x - 8) * (x - 8) + y * y);
+            return d1 >= 1 && d1 <= 7 && d2 >= 1 && d2 <= 7;
+        }
+
+        [Fact]
+        public void Los_bordes_del_espacio_de_trabajo_estan_en_los_limites_de_las_patas()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                Wsp w = plataforma(p);
+                Assert.Equal(new[] { "RRR", "RRR" }, Workspace.plat.cadenas.Select(c => c.GetType().Name));
+                Assert.Equal(4, Workspace.plat.num_config_plat);
+                // At the pose the distal bars give det Jx = (4, 0) x (-1.12, 3.84); each leg's bars
+                // are square, so Jq = 1.
+                Assert.Contains("det Jx = 15.36", Ui.Campo<Label>(w, "p_indicadores").Text);
+                Assert.Contains("Jq = 1\n", Ui.Campo<Label>(w, "p_indicadores").Text);
+
+                calcular(w, 0, "X -8 16 0.5", "Y -8 8 0.5");
+                int alcanzables = 0;
+                for (double x = -8; x <= 16; x += 0.5)
+                    for (double y = -8; y <= 8; y += 0.5)
+                        if (alcanzable(x, y)) alcanzables++;
+                Workspace rejilla = (Workspace)Workspace.workspaces[0];
+                Assert.Equal(alcanzables, Ui.Campo<Array>(rejilla, "puntos").Length);
+                Assert.StartsWith("1. X Y (", (string)Ui.Campo<CheckedListBox>(w, "p_lista").Items[0]);
+                // The boundary found by bisection lies on the circles of the legs' reach.
+                int borde = 0;
+                foreach (cuad_seg s in Workspace.cur_nat)
+                    if (s.color[0] == System.Drawing.Color.Green)
+                        foreach (Vec v in s.coord) {
+                            borde++;
+                            double d1 = v.Radio, d2 = (v - Vec.coord(8, 0, 0)).Radio;
+                            Assert.True(new[] { d1 - 7, d1 - 1, d2 - 7, d2 - 1 }.Min(d => Math.Abs(d)) < 1e-2);
+                        }
+                Assert.True(borde > 100);
+                Assert.NotEmpty(Workspace.sup_nat);
+
+                // The flood fill from the pose reaches the same connected region.
+                calcular(w, 1, "X -8 16 0.5", "Y -8 8 0.5");
+                Assert.Equal(alcanzables, Ui.Campo<Array>(Workspace.workspaces[1], "puntos").Length);
+                // A hidden workspace is not drawn; a deleted one leaves the list.
+                CheckedListBox lista = Ui.Campo<CheckedListBox>(w, "p_lista");
+                lista.SetItemChecked(0, false);
+                lista.SetItemChecked(1, false);
+                Assert.Empty(Workspace.sup_nat);
+                lista.SelectedIndex = 1;
+                Ui.Campo<ToolStripButton>(w, "t_borrar").PerformClick();
+                Assert.Single(Workspace.workspaces);
+                lista.SetItemChecked(0, true);
+                Assert.NotEmpty(Workspace.sup_nat);
+
+                // Kinematics draws the boundary over the model.
+                p.mostrar(1);
+                Assert.NotEmpty(Workspace.cur_nat);
+                Ui.Pinta_sin_fallo(Ui.Campo<Escena>(p.activo, "dibujo"));
+                p.Close();
+            });
+        }
+
+        [Fact]
+        public void Modos_de_trabajo_seccion_camino_y_tres_variables()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                Wsp w = plataforma(p);
+                calcular(w, 0, "X -8 16 0.5", "Y -8 8 0.5");
+
+                // The next working mode moves the second leg's knee to its other branch.
+                Vec rodilla = Mec.puntos[3].coord;
+                Ui.Campo<ToolStripButton>(w, "t_modo").PerformClick();
+                Assert.True((Mec.puntos[3].coord - rodilla).Radio > 1);
+                Assert.Equal(3, (Mec.puntos[3].coord - Mec.puntos[4].coord).Radio, 9);
+                Assert.Equal(4, (Mec.puntos[3].coord - Mec.puntos[2].coord).Radio, 9);
+
+                // The vertical line through (6, 2) of the auxiliary space meets the workspace there.
+                TextBox[] punto = Ui.Campo<TextBox[]>(w, "p_punto");
+                punto[0].Text = "6";
+                punto[1].Text = "2";
+                Ui.Campo<ToolStripButton>(w, "t_corte").PerformClick();
+                Assert.NotEmpty(Workspace.pws_recta_vcal);
+                foreach (Pws s in Workspace.pws_recta_vcal)
+                    Assert.True((s.pos.coord - Vec.coord(6, 2, 0)).Radio < 1e-6);
+
+                // A path from the pose out of reach: the indicator is known until it leaves.
+                punto[0].Text = "4";
+                punto[1].Text = "-8";
+                Ui.Campo<ToolStripButton>(w, "t_camino").PerformClick();
+                var valores = Workspace.Camino_valores.Cast<Punto_graf>().ToList();
+                Assert.Equal(50, valores.Count);
+                Assert.False(double.IsNaN(valores[0].Y));
+                Assert.True(double.IsNaN(valores[49].Y));
+                foreach (string c in new[] { "p_malla", "p_color_sing_inv", "p_color_sing_dir", "p_indicador" })
+                    Ui.Campo<ComboBox>(w, c).SelectedIndex = Ui.Campo<ComboBox>(w, c).Items.Count - 1;
+                GeoTests.Herramienta(w, "t_acciona");
+                Ui.Pinta_sin_fallo(Ui.Campo<Escena>(w, "dibujo"));
+                Ui.Pinta_sin_fallo(Ui.Campo<Escena>(w, "aux"));
+
+                // With the orientation as a third variable the auxiliary space holds surfaces.
+                Ui.Campo<ComboBox[]>(w, "p_aux")[2].SelectedItem = "j";
+                calcular(w, 0, "X -8 16 1", "Y -8 8 1", "j -180 180 45");
+                Assert.Equal(2, Workspace.workspaces.Count);
+                Assert.True(Ui.Campo<CheckedListBox>(w, "p_lista").GetItemChecked(1));
+                Assert.NotEmpty(Workspace.sup_aux);
+                Assert.False(Ui.Campo<Escena>(w, "aux").Bidimensional);
+                Ui.Pinta_sin_fallo(Ui.Campo<Escena>(w, "aux"));
+                p.Close();
+            });
+        }
+    }
+}
