@@ -152,5 +152,36 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Un_cuerpo_sobre_tres_patas_y_su_seccion_con_un_accionamiento_constante()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("3rrr_geo.txt"));
+                p.mostrar(4);
+                Wsp w = (Wsp)p.activo;
+                GeoTests.Herramienta(w, "t_plataforma");
+                Mec.selec_tipo_ent = Tipo_ent_sel.Eleme;
+                Mec.selec_ent = 0;
+                Ui.Llamar(w, "dibujo_Mouse_Up");
+                Assert.Equal(3, Workspace.plat.cadenas.Length);
+                Assert.Equal(8, Workspace.plat.num_config_plat);
+                Assert.Equal(new[] { "A1", "A2", "A3" }, Workspace.plat.cadenas.Select(c => c.accionamiento.Etiqueta));
+
+                // The leg at the platform point, driven at its pivot (0, 0) at 70 degrees: the
+                // point stays 3 from the knee, sqrt(10) from the pivot.
+                calcular(w, 2, "X 70 0 0.5", "X 0 0 30");
+                Workspace s = (Workspace)Workspace.workspaces.Cast<object>().Single();
+                Assert.StartsWith("1. A1", (string)Ui.Campo<CheckedListBox>(w, "p_lista").Items[0]);
+                Vec rodilla = Math.Sqrt(10) * Vec.coord(Math.Cos(70 * Math.PI / 180), Math.Sin(70 * Math.PI / 180), 0);
+                Array puntos = Ui.Campo<Array>(s, "puntos");
+                Assert.NotEmpty(puntos);
+                foreach (Pws q in puntos) Assert.Equal(3, (q.pos.coord - rodilla).Radio, 6);
+                Assert.NotEmpty(Workspace.sup_nat);
+                Ui.Pinta_sin_fallo(Ui.Campo<Escena>(w, "dibujo"));
+                p.Close();
+            });
+        }
     }
 }

@@ -82,8 +82,9 @@ namespace WSP
             Pws.color_pata = new Color[this.cadenas.Length];
             for (int cadena = 0; cadena < this.cadenas.Length; cadena++)
             {
-                // Actuator ids are numbered from 1 in the order the chains were found.
-                this.cadenas[cadena].accionamiento.id = cadena+1;
+                // Actuator ids follow the order the chains were found; the label adds 1, so the
+                // first chain's actuator is A1, the auxiliary variable of its value.
+                this.cadenas[cadena].accionamiento.id = cadena;
                 Pws.color_pata[cadena] = Draveza.color_escala(cadena, 0, this.cadenas.Length);
             }
             Pws.color_modo_trabajo = new Color[this.num_config_plat]; // elijo colores de los num_configuraciones 

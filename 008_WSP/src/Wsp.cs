@@ -209,6 +209,8 @@ namespace WSP
                 Workspace.draveza_modo_trab[i] = true;
                 p_modos.Items.Add("Mode " + (i + 1), true);
             }
+            // Mono paints the last item added unchecked until the list is painted again.
+            p_modos.Invalidate();
             string cadenas = "";
             foreach (Cadena c in Workspace.plat.cadenas) cadenas += " " + c.GetType().Name;
             p_plataforma.Text = (elem < 0 ? "Point " + punto : "Body " + elem) + ", legs:" + cadenas;
@@ -248,6 +250,13 @@ namespace WSP
                 parametros[i, 0] = (string)p_var[i].SelectedItem;
                 for (int j = 0; j < 3; j++) parametros[i, j + 1] = p_rango[i, j].Text;
             }
+            // A constant-actuator section reads the first row as the actuator's value, its reach
+            // and step, and the second as the platform angle's step.
+            if (p_incremento.SelectedIndex == 2)
+            {
+                parametros[0, 0] = "A" + (Workspace.plat.Cadena_acc_cte + 1);
+                parametros[1, 0] = "j";
+            }
             Pos pos = Workspace.plat.pos;
             int modo = Workspace.plat.Config_actual, antes = Workspace.workspaces.Count;
             Cursor = Cursors.WaitCursor;
@@ -263,6 +272,7 @@ namespace WSP
             Workspace w = (Workspace)Workspace.workspaces[antes];
             // Numbered: Mono's list takes equal texts for one item.
             p_lista.Items.Add(++calculados + ". " + w.Nombre + " (" + w.size() + " %)", true);
+            p_lista.Invalidate();
             dibujo.Mensaje = "";
             actualizar();
         }
