@@ -183,5 +183,40 @@ namespace Tests
                 p.Close();
             });
         }
+
+        /// <summary>
+        /// A point on three pistons from (0, 0, 0), (4, 0, 0) and (0, 4, 0): det Jx = 16 z, so the
+        /// direct singularities lie in the plane of the pivots.
+        /// </summary>
+        [Fact]
+        public void Un_punto_sobre_tres_pistones_es_singular_en_el_plano_de_sus_apoyos()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("3ece_geo.txt"));
+                p.mostrar(4);
+                Wsp w = (Wsp)p.activo;
+                GeoTests.Herramienta(w, "t_plataforma");
+                Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
+                Mec.selec_ent = 0;
+                Ui.Llamar(w, "dibujo_Mouse_Up");
+                Assert.Equal(new[] { "ECE", "ECE", "ECE" }, Workspace.plat.cadenas.Select(c => c.GetType().Name));
+                Assert.Contains("det Jx = 32", Ui.Campo<Label>(w, "p_indicadores").Text);
+
+                Ui.Campo<ComboBox[]>(w, "p_aux")[2].SelectedItem = "Z";
+                calcular(w, 0, "X -1 3 1", "Y -1 3 1", "Z -1.5 2 0.5");
+                int singulares = 0;
+                foreach (object q in Ui.Campo<Array>(Workspace.workspaces[0], "puntos"))
+                    foreach (Pws s in Ui.Campo<Pws[]>(q, "sing_dir_pws"))
+                        if (s != null) {
+                            singulares++;
+                            Assert.Equal(0, s.pos.coord.z, 9);
+                        }
+                Assert.True(singulares > 0);
+                Assert.NotEmpty(Workspace.sup_aux);
+                Ui.Pinta_sin_fallo(Ui.Campo<Escena>(w, "aux"));
+                p.Close();
+            });
+        }
     }
 }
