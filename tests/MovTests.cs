@@ -364,5 +364,43 @@ namespace Tests
                 p.Close();
             });
         }
+
+        [Fact]
+        public void Biela_manivela_movida_por_el_giro_de_la_biela_en_la_deslizadera()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                GEO.Geo g = (GEO.Geo)p.activo;
+                // As above, with the crank off the perpendicular to the guide, where the coupler's
+                // angle is extreme and cannot drive.
+                GeoTests.puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(0.6, 0.8, 0) }, new Punto { coord = Vec.coord(-1, 0, 0) }, new Punto { coord = Vec.coord(6, 0, 0) });
+                GeoTests.Herramienta(g, "t_geom_elementos");
+                foreach (int i in new[] { 2, 3, 3 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
+                GeoTests.puntos(g, new Punto { coord = Vec.coord(3, 0, 0), Pto1 = 2, Pto2 = 3 });
+                GeoTests.Herramienta(g, "t_geom_cadena");
+                foreach (int i in new[] { 0, 1, 4 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
+                Ui.Llamar(g, "t_geom_auto_Click", null, null);
+                p.mostrar(1);
+                Mov m = (Mov)p.activo;
+                GeoTests.Herramienta(m, "t_acc_r_desl");
+                Assert.Equal(new[] { 4, 1 }, Acc_R_desl.Pseudobarras.Single());
+                GeoTests.pinchar(m, Tipo_ent_sel.Otro, 0);
+                Control_fun control = Ui.Campo<Control_fun>(m, "control_acc");
+                Ui.Campo<RadioButton>(control, "tipo_valores_ini_fin").Checked = true;
+                double final = Ui.Campo<NumBox>(control, "n_s0").Val + 0.1;
+                Ui.Campo<NumBox>(control, "n_s1").Val = final;
+                Ui.Llamar(control, "configurar_Click", null, null);
+                Assert.False(Ui.Campo<Control>(m, "mensaje_error").Visible);
+                Reproductor rep = Ui.Campo<Reproductor>(m, "reproductor");
+                double biela = (Mec.puntos[4].coord - Mec.puntos[1].coord).Radio;
+                rep.Pos = rep.Max;
+                // The coupler makes the final angle with the guide, its length and the crank's kept.
+                Assert.Equal(final, (Mec.puntos[1].coord - Mec.puntos[4].coord).Phi, 6);
+                Assert.Equal(0, Mec.puntos[4].coord.y, 6);
+                Assert.Equal(biela, (Mec.puntos[4].coord - Mec.puntos[1].coord).Radio, 6);
+                Assert.Equal(1, (Mec.puntos[1].coord - Mec.puntos[0].coord).Radio, 6);
+                p.Close();
+            });
+        }
     }
 }
