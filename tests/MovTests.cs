@@ -39,6 +39,20 @@ namespace Tests
                     double giro = (a - o1).Phi - (Math.PI / 2 + 2 * Math.PI * i / 120);
                     Assert.Equal(1, Math.Cos(giro), 9);
                 }
+
+                // The rocker's pivot moved during the analysis: the linkage closes on it, the
+                // crank at its angle.
+                Mov m = (Mov)p.activo;
+                rep.Pos = 0;
+                GeoTests.Herramienta(m, "t_edit_res");
+                GeoTests.pinchar(m, Tipo_ent_sel.Punto, 3);
+                Cpe.punto.coord = Vec.coord(4.5, 0.5, 0);
+                Ui.Llamar(m, "cpe_Procesar", Cpe.punto);
+                o2 = Mec.puntos[3].coord;
+                Assert.Equal(0, (o2 - Vec.coord(4.5, 0.5, 0)).Radio, 9);
+                Assert.Equal(a.x, Mec.puntos[1].coord.x, 6);
+                Assert.Equal(acoplador, (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio, 6);
+                Assert.Equal(balancin, (o2 - Mec.puntos[2].coord).Radio, 6);
                 p.Close();
             });
         }
@@ -399,6 +413,44 @@ namespace Tests
                 Assert.Equal(0, Mec.puntos[4].coord.y, 6);
                 Assert.Equal(biela, (Mec.puntos[4].coord - Mec.puntos[1].coord).Radio, 6);
                 Assert.Equal(1, (Mec.puntos[1].coord - Mec.puntos[0].coord).Radio, 6);
+                p.Close();
+            });
+        }
+
+        /// <summary>
+        /// In space, a bar on a cylindrical joint of the fixed vertical guide: its rotation about
+        /// the guide and the height of its end drive it.
+        /// </summary>
+        [Fact]
+        public void Barra_en_un_cilindro_girada_y_elevada()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(Datos("cilindro_geo.txt"));
+                p.mostrar(1);
+                Mov m = (Mov)p.activo;
+                Control_fun control = Ui.Campo<Control_fun>(m, "control_acc");
+                Action<double> ley = incremento => {
+                    Ui.Campo<RadioButton>(control, "tipo_valores_ini_fin").Checked = true;
+                    Ui.Campo<NumBox>(control, "n_s1").Val = Ui.Campo<NumBox>(control, "n_s0").Val + incremento;
+                    // The movement's time is the last law's: both last a second.
+                    Ui.Campo<NumBox>(control, "n_tiempo").Val = 1;
+                    Ui.Llamar(control, "configurar_Click", null, null);
+                };
+                GeoTests.Herramienta(m, "t_acc_cilind");
+                Assert.Equal(new[] { 3, 4 }, Acc_Cilind.Pseudobarras.Single());
+                GeoTests.pinchar(m, Tipo_ent_sel.Otro, 0);
+                GeoTests.Herramienta(m, "t_acc_coor_z");
+                GeoTests.pinchar(m, Tipo_ent_sel.Punto, 4);
+                ley(1);
+                GeoTests.Herramienta(m, "t_acc_modifi");
+                GeoTests.pinchar(m, Tipo_ent_sel.Otro, 0);
+                ley(Math.PI / 2);
+                Assert.False(Ui.Campo<Control>(m, "mensaje_error").Visible);
+                Reproductor rep = Ui.Campo<Reproductor>(m, "reproductor");
+                rep.Pos = rep.Max;
+                Assert.Equal(0, (Mec.puntos[4].coord - Vec.coord(0, 2, 3)).Radio, 6);
+                Assert.Equal(0, (Mec.puntos[3].coord - Vec.coord(0, 0, 3)).Radio, 6);
                 p.Close();
             });
         }
