@@ -238,6 +238,19 @@ namespace Tests
                 // The coupler translates at (-2 pi, 0) with its centre of mass accelerating at
                 // -2 pi^2 / 3 along x, so M * 2 pi = m * (-2 pi) * (-2 pi^2 / 3).
                 Assert.Equal(2 * 2 * Math.PI * Math.PI / 3, Math.Abs(motor.V.z), 4);
+                // The coupler's own inertia is m L^2 / 12 until one is given; a radius of
+                // gyration follows from it.
+                Assert.Equal(Mec.elemes[1].m * (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio * (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio / 12, Ui.Campo<NumBox>(s, "n_inercia").Val, 9);
+                Ui.Campo<RadioButton>(s, "r_g_custom").PerformClick();
+                NumBox inercia = Ui.Campo<NumBox>(s, "n_inercia");
+                inercia.Text = "5";
+                Ui.Llamar(inercia, "numbox_KeyDown", inercia, new KeyEventArgs(Keys.Return));
+                Assert.Equal(Math.Sqrt(5 / 2.0), Ui.Campo<NumBox>(s, "n_radio_giro").Val, 9);
+                // Its centre of mass moved onto the crank pin A, which moves on a circle at constant
+                // speed: its inertia force does no work, and the crank needs no moment.
+                Ui.Campo<Vector>(s, "cg").V = new Vec();
+                Ui.Llamar(s, "cg_Changed");
+                Assert.Equal(0, motor.V.z, 6);
                 p.Close();
             });
         }
@@ -277,6 +290,75 @@ namespace Tests
                 Ui.Llamar(g, "t_geom_auto_Click", null, null);
                 p.mostrar(2);
                 Assert.True(Ui.Campo<Label>(p.activo, "aviso_hiperstatico").Visible);
+                p.Close();
+
+                // A two-bar truss: a bar's length and a support edited in statics move its apex.
+                p = PrincipalTests.Abrir();
+                g = (Geo)p.activo;
+                GeoTests.puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(4, 0, 0) }, new Punto { coord = Vec.coord(2, 2, 0) });
+                GeoTests.Herramienta(g, "t_geom_cadena");
+                foreach (int i in new[] { 0, 2, 1 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
+                Ui.Llamar(g, "t_geom_auto_Click", null, null);
+                p.mostrar(2);
+                s = (Sta)p.activo;
+                Action barras = () => {
+                    double[] l = new[] { Mec.puntos[2].coord.Radio, (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio }.OrderBy(x => x).ToArray();
+                    Assert.Equal(Math.Sqrt(8), l[0], 6);
+                    Assert.Equal(3, l[1], 6);
+                };
+                GeoTests.Herramienta(s, "t_modif_res");
+                GeoTests.pinchar(s, Tipo_ent_sel.Otro, 0);
+                NumBox valor = Ui.Campo<NumBox>(s, "n_res");
+                Assert.Equal(Math.Sqrt(8), valor.Val, 9);
+                valor.Text = "3";
+                Ui.Llamar(valor, "numbox_KeyDown", valor, new KeyEventArgs(Keys.Return));
+                barras();
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 1);
+                Cpe.punto.coord = Vec.coord(4.5, 0, 0);
+                Ui.Llamar(s, "cpe_Procesar", Cpe.punto);
+                Assert.Equal(4.5, Mec.puntos[1].coord.x, 9);
+                barras();
+                p.Close();
+            });
+        }
+
+        /// <summary>
+        /// The five-bar's crank driven in Kinematics, at constant speed; the other leg starts with
+        /// a speed and moves under the dynamics, the crank's moment unknown.
+        /// </summary>
+        [Fact]
+        public void Dinamica_mixta_la_manivela_sigue_su_ley_y_el_resto_se_mueve_libre()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("fivebar_geo.txt"));
+                p.mostrar(1);
+                MOV.Mov m = (MOV.Mov)p.activo;
+                GeoTests.Herramienta(m, "t_acc_r_fijo");
+                Mec.selec_ent = Array.FindIndex(MOV.Acc_R_fijo.Pseudobarras, barra => barra[0] == 0 && barra[1] == 1);
+                Ui.Llamar(m, "dibujo_Mouse_Down", Mec.selec_ent);
+                p.mostrar(2);
+                Sta s = (Sta)p.activo;
+                Assert.Equal("Mixed dynamics", Ui.Campo<RadioButton>(s, "r_din").Text);
+                Assert.Equal("Set 1 initial velocity condition(s)", Ui.Campo<Label>(s, "label_info").Text);
+                GeoTests.Herramienta(s, "t_acc_r_fijo");
+                GeoTests.pinchar(s, Tipo_ent_sel.Eleme, 3);
+                NumBox vel = Ui.Campo<NumBox>(s, "n_vel_ini");
+                vel.Text = "1";
+                Ui.Llamar(vel, "numbox_KeyDown", vel, new KeyEventArgs(Keys.Return));
+                Assert.False(Ui.Campo<Label>(s, "label_info").Visible);
+                Reproductor rep = Ui.Campo<Reproductor>(s, "reproductor");
+                Assert.True(rep.Max > 10, rep.Max.ToString());
+                rep.Pos = 1;
+                double paso = (Mec.puntos[1].coord - Mec.puntos[0].coord).Phi - Math.PI / 2;
+                for (int k = 0; k <= rep.Max; k++) {
+                    rep.Pos = k;
+                    Assert.Equal(Math.PI / 2 + k * paso, (Mec.puntos[1].coord - Mec.puntos[0].coord).Phi, 6);
+                    Assert.Equal(4, (Mec.puntos[2].coord - Mec.puntos[1].coord).Radio, 4);
+                    Assert.Equal(4, (Mec.puntos[3].coord - Mec.puntos[2].coord).Radio, 4);
+                    Assert.Equal(3, (Mec.puntos[4].coord - Mec.puntos[3].coord).Radio, 4);
+                }
+                Assert.NotEqual(0, Sta.cargas.Single(c => c.incog).V.z);
                 p.Close();
             });
         }
