@@ -197,6 +197,16 @@ namespace Tests
                 Assert.Equal(0, motor.V.z, 6);
                 Ui.Campo<Reproductor>(s, "reproductor").Pos = 30;
                 Assert.True(Math.Abs(motor.V.z) > 0.1, motor.V.z.ToString());
+                // In dynamics, a point mass of 1 on the crank pin, turning at constant speed, asks
+                // its weight's lever moment more.
+                Ui.Campo<RadioButton>(s, "r_din").PerformClick();
+                motor = Sta.cargas.Single(c => c.incog);
+                double antes = motor.V.z, brazo = Mec.puntos[1].coord.x - Mec.puntos[0].coord.x;
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 1);
+                NumBox masa = Ui.Campo<NumBox>(s, "n_masa_punto");
+                masa.Text = "1";
+                Ui.Llamar(masa, "numbox_KeyDown", masa, new KeyEventArgs(Keys.Return));
+                Assert.Equal(9.81 * Math.Abs(brazo), Math.Abs(motor.V.z - antes), 6);
                 p.Close();
             });
         }
