@@ -61,12 +61,13 @@ namespace Tests
                 Assert.Contains("det Jx = 15.36", Ui.Campo<Label>(w, "p_indicadores").Text);
                 Assert.Contains("Jq = 1\n", Ui.Campo<Label>(w, "p_indicadores").Text);
 
-                calcular(w, 0, "X -8 16 0.5", "Y -8 8 0.5");
+                calcular(w, 1, "X -8 16 0.5", "Y -8 8 0.5");
                 int alcanzables = 0;
                 for (double x = -8; x <= 16; x += 0.5)
                     for (double y = -8; y <= 8; y += 0.5)
                         if (alcanzable(x, y)) alcanzables++;
                 Workspace rejilla = (Workspace)Workspace.workspaces[0];
+                Assert.Equal(Incrmento.Todo, rejilla.tipo_incremento);
                 Assert.Equal(alcanzables, Ui.Campo<Array>(rejilla, "puntos").Length);
                 Assert.StartsWith("1. X Y (", (string)Ui.Campo<CheckedListBox>(w, "p_lista").Items[0]);
                 // The boundary found by bisection lies on the circles of the legs' reach.
@@ -82,7 +83,8 @@ namespace Tests
                 Assert.NotEmpty(Workspace.sup_nat);
 
                 // The flood fill from the pose reaches the same connected region.
-                calcular(w, 1, "X -8 16 0.5", "Y -8 8 0.5");
+                calcular(w, 0, "X -8 16 0.5", "Y -8 8 0.5");
+                Assert.Equal(Incrmento.Onda, ((Workspace)Workspace.workspaces[1]).tipo_incremento);
                 Assert.Equal(alcanzables, Ui.Campo<Array>(Workspace.workspaces[1], "puntos").Length);
                 // A hidden workspace is not drawn; a deleted one leaves the list.
                 CheckedListBox lista = Ui.Campo<CheckedListBox>(w, "p_lista");
@@ -94,6 +96,13 @@ namespace Tests
                 Assert.Single(Workspace.workspaces);
                 lista.SetItemChecked(0, true);
                 Assert.NotEmpty(Workspace.sup_nat);
+
+                // A flood fill must start inside its ranges; a grid out of reach is empty.
+                calcular(w, 0, "X 10 16 0.5", "Y -8 8 0.5");
+                Assert.Single(Workspace.workspaces);
+                Assert.StartsWith("No workspace", Ui.Campo<Escena>(w, "dibujo").Mensaje);
+                calcular(w, 1, "X 20 24 1", "Y 20 24 1");
+                Assert.EndsWith("(empty)", (string)lista.Items[1]);
 
                 // Kinematics draws the boundary over the model.
                 p.mostrar(1);
@@ -109,7 +118,7 @@ namespace Tests
             Ui.Run(() => {
                 Principal p = PrincipalTests.Abrir();
                 Wsp w = plataforma(p);
-                calcular(w, 0, "X -8 16 0.5", "Y -8 8 0.5");
+                calcular(w, 1, "X -8 16 0.5", "Y -8 8 0.5");
 
                 // The next working mode moves the second leg's knee to its other branch.
                 Vec rodilla = Mec.puntos[3].coord;
@@ -143,7 +152,7 @@ namespace Tests
 
                 // With the orientation as a third variable the auxiliary space holds surfaces.
                 Ui.Campo<ComboBox[]>(w, "p_aux")[2].SelectedItem = "j";
-                calcular(w, 0, "X -8 16 1", "Y -8 8 1", "j -180 180 45");
+                calcular(w, 1, "X -8 16 1", "Y -8 8 1", "j -180 180 45");
                 Assert.Equal(2, Workspace.workspaces.Count);
                 Assert.True(Ui.Campo<CheckedListBox>(w, "p_lista").GetItemChecked(1));
                 Assert.NotEmpty(Workspace.sup_aux);
@@ -204,7 +213,7 @@ namespace Tests
                 Assert.Contains("det Jx = 32", Ui.Campo<Label>(w, "p_indicadores").Text);
 
                 Ui.Campo<ComboBox[]>(w, "p_aux")[2].SelectedItem = "Z";
-                calcular(w, 0, "X -1 3 1", "Y -1 3 1", "Z -1.5 2 0.5");
+                calcular(w, 1, "X -1 3 1", "Y -1 3 1", "Z -1.5 2 0.5");
                 int singulares = 0;
                 foreach (object q in Ui.Campo<Array>(Workspace.workspaces[0], "puntos"))
                     foreach (Pws s in Ui.Campo<Pws[]>(q, "sing_dir_pws"))

@@ -83,7 +83,7 @@ namespace WSP
             panel_superior.Controls.Add(panel);
             p_plataforma.AutoSize = p_indicadores.AutoSize = true;
             panel.Controls.Add(p_plataforma);
-            p_incremento = lista("Increment", "Grid", "Flood fill from the pose");
+            p_incremento = lista("Increment", "Flood fill from the pose", "Grid");
             panel.Controls.Add(new Label { Text = "Variable, min, max, step", AutoSize = true });
             string[,] inicial = { { "X", "-10", "10", "0.5" }, { "Y", "-10", "10", "0.5" }, { "Null", "0", "360", "10" } };
             for (int i = 0; i < 3; i++)
@@ -215,7 +215,7 @@ namespace WSP
             foreach (Cadena c in Workspace.plat.cadenas) cadenas += " " + c.GetType().Name;
             p_plataforma.Text = (elem < 0 ? "Point " + punto : "Body " + elem) + ", legs:" + cadenas;
             p_incremento.Items.Clear();
-            p_incremento.Items.AddRange(new[] { "Grid", "Flood fill from the pose" });
+            p_incremento.Items.AddRange(new[] { "Flood fill from the pose", "Grid" });
             // Only a planar platform with three legs, one of them at the platform point, has a
             // constant-actuator section.
             if (Workspace.plat.Cadena_acc_cte >= 0) p_incremento.Items.Add("Constant actuator");
@@ -270,8 +270,11 @@ namespace WSP
                 return;
             }
             Workspace w = (Workspace)Workspace.workspaces[antes];
-            // Numbered: Mono's list takes equal texts for one item.
-            p_lista.Items.Add(++calculados + ". " + w.Nombre + " (" + w.size() + " %)", true);
+            // The share of the sampled points shown; size() divides by their number, none when no
+            // pose was reached. Numbered: Mono's list takes equal texts for one item.
+            string parte;
+            try { parte = w.size() + " %"; } catch (DivideByZeroException) { parte = "empty"; }
+            p_lista.Items.Add(++calculados + ". " + w.Nombre + " (" + parte + ")", true);
             p_lista.Invalidate();
             dibujo.Mensaje = "";
             actualizar();
