@@ -61,6 +61,18 @@ namespace Tests
                 Assert.Contains("det Jx = 15.36", Ui.Campo<Label>(w, "p_indicadores").Text);
                 Assert.Contains("Jq = 1\n", Ui.Campo<Label>(w, "p_indicadores").Text);
 
+                // The legs' actuators as auxiliary axes: their angles at the pivots, a turn drawn
+                // as long as the model's axes.
+                ComboBox[] ejes = Ui.Campo<ComboBox[]>(w, "p_aux");
+                Assert.DoesNotContain("A3", ejes[0].Items.Cast<string>());
+                ejes[0].SelectedItem = "A1";
+                ejes[1].SelectedItem = "A2";
+                Vec a = Workspace.pws_actual.draveza_aux(Workspace.plat.Config_actual);
+                Assert.Equal(Cpe.long_ejes / 4, a.x, 5);
+                Assert.Equal(Math.Atan2(-0.84, -2.88) * Cpe.long_ejes / (2 * Math.PI), a.y, 5);
+                ejes[0].SelectedItem = "X";
+                ejes[1].SelectedItem = "Y";
+
                 calcular(w, 1, "X -8 16 0.5", "Y -8 8 0.5");
                 int alcanzables = 0;
                 for (double x = -8; x <= 16; x += 0.5)
@@ -96,6 +108,11 @@ namespace Tests
                 Assert.Single(Workspace.workspaces);
                 lista.SetItemChecked(0, true);
                 Assert.NotEmpty(Workspace.sup_nat);
+
+                // Neither assembly mode shown: nothing is drawn.
+                foreach (CheckBox c in Ui.Campo<CheckBox[]>(w, "p_ensam")) c.Checked = false;
+                Assert.Empty(Workspace.sup_nat);
+                foreach (CheckBox c in Ui.Campo<CheckBox[]>(w, "p_ensam")) c.Checked = true;
 
                 // A flood fill must start inside its ranges; a grid out of reach is empty.
                 calcular(w, 0, "X 10 16 0.5", "Y -8 8 0.5");

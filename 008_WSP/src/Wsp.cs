@@ -117,10 +117,11 @@ namespace WSP
                 ejes.Controls.Add(p_aux[i]);
             }
             panel.Controls.Add(ejes);
-            foreach (CheckBox c in p_ensam)
+            for (int i = 0; i < 2; i++)
             {
-                c.CheckedChanged += delegate { actualizar(); };
-                panel.Controls.Add(c);
+                int ensam = i;
+                p_ensam[i].CheckedChanged += delegate { Workspace.draveza_modo_ensam[ensam] = p_ensam[ensam].Checked; actualizar(); };
+                panel.Controls.Add(p_ensam[i]);
             }
             panel.Controls.Add(new Label { Text = "Working modes", AutoSize = true });
             panel.Controls.Add(p_modos);
@@ -137,7 +138,12 @@ namespace WSP
             panel.Controls.Add(new Label { Text = "Point in the auxiliary space", AutoSize = true });
             FlowLayoutPanel punto = new FlowLayoutPanel { AutoSize = true };
             for (int i = 0; i < 3; i++)
+            {
                 punto.Controls.Add(p_punto[i] = new TextBox { Text = "0", Width = 50 });
+                p_punto[i].TextChanged += delegate { actualizar(); };
+            }
+            p_grado.ValueChanged += delegate { actualizar(); };
+            p_num_puntos.ValueChanged += delegate { actualizar(); };
             panel.Controls.Add(punto);
             panel.Controls.Add(new Label { Text = "Path degree, points", AutoSize = true });
             panel.Controls.Add(p_grado);
@@ -211,6 +217,14 @@ namespace WSP
             }
             // Mono paints the last item added unchecked until the list is painted again.
             p_modos.Invalidate();
+            // The auxiliary axes offer the actuators of the legs found.
+            foreach (ComboBox c in p_aux)
+            {
+                object elegido = c.SelectedItem;
+                c.Items.Clear();
+                c.Items.AddRange(Array.FindAll(variables_aux, v => v[0] != 'A' || v[1] - '0' <= Workspace.plat.cadenas.Length));
+                c.SelectedItem = c.Items.Contains(elegido) ? elegido : "Null";
+            }
             string cadenas = "";
             foreach (Cadena c in Workspace.plat.cadenas) cadenas += " " + c.GetType().Name;
             p_plataforma.Text = (elem < 0 ? "Point " + punto : "Body " + elem) + ", legs:" + cadenas;
