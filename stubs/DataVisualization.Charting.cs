@@ -65,9 +65,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartDashStyle BorderDashStyle { get; set; }
         public ElementPosition InnerPlotPosition { get; } = new ElementPosition();
 
+        /// <summary>Rescales now and repaints, as new data repaint a chart.</summary>
         public void RecalculateAxesScale()
         {
-            if (chart != null) chart.actualizar();
+            if (chart == null) return;
+            chart.actualizar();
+            chart.Invalidate();
         }
     }
 
