@@ -287,20 +287,28 @@ namespace Tests
             });
         }
 
+        /// <summary>
+        /// A slider-crank built in Geometry: crank O-A, guide G1-G2 fixed, slider B (point 4) on
+        /// the guide at (3, 0), coupler A-B.
+        /// </summary>
+        static void biela_manivela(GEO.Geo g, Vec a)
+        {
+            GeoTests.puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = a }, new Punto { coord = Vec.coord(-1, 0, 0) }, new Punto { coord = Vec.coord(6, 0, 0) });
+            GeoTests.Herramienta(g, "t_geom_elementos");
+            foreach (int i in new[] { 2, 3, 3 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
+            GeoTests.puntos(g, new Punto { coord = Vec.coord(3, 0, 0), Pto1 = 2, Pto2 = 3 });
+            GeoTests.Herramienta(g, "t_geom_cadena");
+            foreach (int i in new[] { 0, 1, 4 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
+            Ui.Llamar(g, "t_geom_auto_Click", null, null);
+        }
+
         [Fact]
         public void Biela_manivela_movida_por_su_deslizadera()
         {
             Ui.Run(() => {
                 Principal p = PrincipalTests.Abrir();
                 GEO.Geo g = (GEO.Geo)p.activo;
-                // Crank O-A, guide G1-G2 fixed, slider B on the guide, coupler A-B.
-                GeoTests.puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(0, 1, 0) }, new Punto { coord = Vec.coord(-1, 0, 0) }, new Punto { coord = Vec.coord(6, 0, 0) });
-                GeoTests.Herramienta(g, "t_geom_elementos");
-                foreach (int i in new[] { 2, 3, 3 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
-                GeoTests.puntos(g, new Punto { coord = Vec.coord(3, 0, 0), Pto1 = 2, Pto2 = 3 });
-                GeoTests.Herramienta(g, "t_geom_cadena");
-                foreach (int i in new[] { 0, 1, 4 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
-                Ui.Llamar(g, "t_geom_auto_Click", null, null);
+                biela_manivela(g, Vec.coord(0, 1, 0));
                 Assert.Equal(Par.PR, Mec.puntos[4].par);
                 Assert.Equal("1", Ui.Campo<Label>(g, "p_prop_gdl").Text);
 
@@ -384,16 +392,9 @@ namespace Tests
         {
             Ui.Run(() => {
                 Principal p = PrincipalTests.Abrir();
-                GEO.Geo g = (GEO.Geo)p.activo;
-                // As above, with the crank off the perpendicular to the guide, where the coupler's
-                // angle is extreme and cannot drive.
-                GeoTests.puntos(g, new Punto { coord = Vec.coord(0, 0, 0) }, new Punto { coord = Vec.coord(0.6, 0.8, 0) }, new Punto { coord = Vec.coord(-1, 0, 0) }, new Punto { coord = Vec.coord(6, 0, 0) });
-                GeoTests.Herramienta(g, "t_geom_elementos");
-                foreach (int i in new[] { 2, 3, 3 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
-                GeoTests.puntos(g, new Punto { coord = Vec.coord(3, 0, 0), Pto1 = 2, Pto2 = 3 });
-                GeoTests.Herramienta(g, "t_geom_cadena");
-                foreach (int i in new[] { 0, 1, 4 }) GeoTests.pinchar(g, Tipo_ent_sel.Punto, i);
-                Ui.Llamar(g, "t_geom_auto_Click", null, null);
+                // The crank off the perpendicular to the guide, where the coupler's angle is extreme
+                // and cannot drive.
+                biela_manivela((GEO.Geo)p.activo, Vec.coord(0.6, 0.8, 0));
                 p.mostrar(1);
                 Mov m = (Mov)p.activo;
                 GeoTests.Herramienta(m, "t_acc_r_desl");

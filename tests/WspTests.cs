@@ -16,14 +16,15 @@ namespace Tests
     /// </summary>
     public class WspTests
     {
-        static Wsp plataforma(Principal p)
+        /// <summary>Opens a model, shows the workspace module and picks the platform in it.</summary>
+        static Wsp plataforma(Principal p, string archivo = "fivebar_geo.txt", Tipo_ent_sel tipo = Tipo_ent_sel.Punto, int id = 2)
         {
-            p.abrir(MovTests.Datos("fivebar_geo.txt"));
+            p.abrir(MovTests.Datos(archivo));
             p.mostrar(4);
             Wsp w = (Wsp)p.activo;
             GeoTests.Herramienta(w, "t_plataforma");
-            Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
-            Mec.selec_ent = 2;
+            Mec.selec_tipo_ent = tipo;
+            Mec.selec_ent = id;
             Ui.Llamar(w, "dibujo_Mouse_Up");
             return w;
         }
@@ -184,13 +185,7 @@ namespace Tests
         {
             Ui.Run(() => {
                 Principal p = PrincipalTests.Abrir();
-                p.abrir(MovTests.Datos("3rrr_geo.txt"));
-                p.mostrar(4);
-                Wsp w = (Wsp)p.activo;
-                GeoTests.Herramienta(w, "t_plataforma");
-                Mec.selec_tipo_ent = Tipo_ent_sel.Eleme;
-                Mec.selec_ent = 0;
-                Ui.Llamar(w, "dibujo_Mouse_Up");
+                Wsp w = plataforma(p, "3rrr_geo.txt", Tipo_ent_sel.Eleme, 0);
                 Assert.Equal(3, Workspace.plat.cadenas.Length);
                 Assert.Equal(8, Workspace.plat.num_config_plat);
                 Assert.Equal(new[] { "A1", "A2", "A3" }, Workspace.plat.cadenas.Select(c => c.accionamiento.Etiqueta));
@@ -219,13 +214,7 @@ namespace Tests
         {
             Ui.Run(() => {
                 Principal p = PrincipalTests.Abrir();
-                p.abrir(MovTests.Datos("3ece_geo.txt"));
-                p.mostrar(4);
-                Wsp w = (Wsp)p.activo;
-                GeoTests.Herramienta(w, "t_plataforma");
-                Mec.selec_tipo_ent = Tipo_ent_sel.Punto;
-                Mec.selec_ent = 0;
-                Ui.Llamar(w, "dibujo_Mouse_Up");
+                Wsp w = plataforma(p, "3ece_geo.txt", Tipo_ent_sel.Punto, 0);
                 Assert.Equal(new[] { "ECE", "ECE", "ECE" }, Workspace.plat.cadenas.Select(c => c.GetType().Name));
                 Assert.Contains("det Jx = 32", Ui.Campo<Label>(w, "p_indicadores").Text);
 
