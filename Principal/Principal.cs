@@ -75,20 +75,20 @@ namespace Mecanismos
 
         public void nuevo(bool plano)
         {
+            soltar();
             Mec.plano = plano;
             foreach (Mec m in modulos) m.nuevo();
-            activo = null;
             mostrar(0);
         }
 
         /// <summary>Reads the sections in the file's order; the last ones may be absent.</summary>
         public void abrir(string archivo)
         {
+            soltar();
             foreach (Mec m in modulos) m.nuevo();
             using (StreamReader sr = new StreamReader(archivo))
                 foreach (Mec m in modulos)
                     if (!sr.EndOfStream) m.abrir(sr);
-            activo = null;
             mostrar(Mec.modulo_activo);
         }
 
@@ -102,21 +102,28 @@ namespace Mecanismos
 
         public void mostrar(int i)
         {
-            if (activo != null)
-            {
-                activo.liberar(null, "");
-                activo.escena(false);
-                activo.Hide();
-                // Kinematics and statics keep data built on the model: a model changed in Geometry
-                // starts them anew. Synthesis writes its own linkage into the model.
-                if (activo is Geo && Mec.modificado || activo is Syn)
-                    foreach (Mec m in dependientes) m.nuevo();
-            }
+            Mec antes = soltar();
+            // Kinematics and statics keep data built on the model: a model changed in Geometry
+            // starts them anew. Synthesis writes its own linkage into the model.
+            if (antes is Geo && Mec.modificado || antes is Syn)
+                foreach (Mec m in dependientes) m.nuevo();
             activo = modulos[i];
             activo.Show();
             activo.BringToFront();
             activo.escena(true);
             activo.iniciar_modulo();
+        }
+
+        /// <summary>Releases the module shown, if any, and hides it; returns it.</summary>
+        Mec soltar()
+        {
+            Mec m = activo;
+            activo = null;
+            if (m == null) return null;
+            m.liberar(null, "");
+            m.escena(false);
+            m.Hide();
+            return m;
         }
     }
 }

@@ -18,8 +18,28 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartDashStyle LineDashStyle { get; set; }
     }
 
+    /// <summary>A part of the chart: a change to it repaints the chart, as the real chart does.</summary>
+    public class Parte
+    {
+        internal Chart chart;
+        internal void cambiar() { if (chart != null) chart.Invalidate(); }
+    }
+
+    /// <summary>The chart's parts of one kind; each part added belongs to the chart.</summary>
+    public class Partes<T> : Collection<T> where T : Parte
+    {
+        readonly Chart chart;
+        internal Partes(Chart chart) { this.chart = chart; }
+        protected override void InsertItem(int index, T item)
+        {
+            item.chart = chart;
+            base.InsertItem(index, item);
+        }
+    }
+
     public class Axis
     {
+        internal ChartArea area;
         double min = double.NaN, max = double.NaN, min_calc, max_calc;
         public Grid MajorGrid { get; } = new Grid();
         public Grid MinorGrid { get; } = new Grid();
@@ -27,8 +47,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public bool IsLabelAutoFit { get; set; }
         public bool IsMarginVisible { get; set; }
         /// <summary>NaN makes the limit automatic; it then reads as the last computed value.</summary>
-        public double Minimum { get { return double.IsNaN(min) ? min_calc : min; } set { min = value; } }
-        public double Maximum { get { return double.IsNaN(max) ? max_calc : max; } set { max = value; } }
+        public double Minimum { get { return double.IsNaN(min) ? min_calc : min; } set { min = value; area.cambiar(); } }
+        public double Maximum { get { return double.IsNaN(max) ? max_calc : max; } set { max = value; area.cambiar(); } }
 
         internal void aplicar(ZedGraph.Axis eje)
         {
@@ -56,9 +76,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public float X { get; set; }
     }
 
-    public class ChartArea
+    public class ChartArea : Parte
     {
-        internal Chart chart;
+        public ChartArea() { AxisX.area = AxisY.area = this; }
         public string Name { get; set; }
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
@@ -94,27 +114,33 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Color Color { get; set; }
     }
 
-    public class Series
+    public class Series : Parte
     {
+        Color color;
+        int ancho = 1;
+        MarkerStyle marca;
         public string Name { get; set; }
         public string ChartArea { get; set; }
         public SeriesChartType ChartType { get; set; }
-        public Color Color { get; set; }
-        public int BorderWidth { get; set; } = 1;
+        public Color Color { get { return color; } set { color = value; cambiar(); } }
+        public int BorderWidth { get { return ancho; } set { ancho = value; cambiar(); } }
         public Color MarkerBorderColor { get; set; }
         public Color MarkerColor { get; set; }
         public int MarkerSize { get; set; } = 5;
-        public MarkerStyle MarkerStyle { get; set; }
+        public MarkerStyle MarkerStyle { get { return marca; } set { marca = value; cambiar(); } }
         public DataPointCustomProperties EmptyPointStyle { get; } = new DataPointCustomProperties();
         public DataPointCollection Points { get; } = new DataPointCollection();
     }
 
-    public class Annotation
+    public class Annotation : Parte
     {
+        bool visible = true;
+        DataPoint ancla;
+        double y = double.NaN;
         public string Name { get; set; }
-        public bool Visible { get; set; } = true;
-        public DataPoint AnchorDataPoint { get; set; }
-        public double Y { get; set; } = double.NaN;
+        public bool Visible { get { return visible; } set { visible = value; cambiar(); } }
+        public DataPoint AnchorDataPoint { get { return ancla; } set { ancla = value; cambiar(); } }
+        public double Y { get { return y; } set { y = value; cambiar(); } }
         public string ClipToChartArea { get; set; }
         public Color LineColor { get; set; }
         public Color ForeColor { get; set; }
@@ -129,7 +155,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class TextAnnotation : Annotation
     {
-        public string Text { get; set; }
+        string texto;
+        public string Text { get { return texto; } set { texto = value; cambiar(); } }
     }
 
     public class Title
@@ -140,29 +167,20 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Font Font { get; set; }
     }
 
-    public class ChartAreaCollection : Collection<ChartArea>
-    {
-        readonly Chart chart;
-        internal ChartAreaCollection(Chart chart) { this.chart = chart; }
-        protected override void InsertItem(int index, ChartArea item)
-        {
-            item.chart = chart;
-            base.InsertItem(index, item);
-        }
-    }
-
     public class Chart : ZedGraphControl, ISupportInitialize
     {
         public Chart()
         {
-            ChartAreas = new ChartAreaCollection(this);
+            ChartAreas = new Partes<ChartArea>(this);
+            Series = new Partes<Series>(this);
+            Annotations = new Partes<Annotation>(this);
             GraphPane.Legend.IsVisible = false;
             GraphPane.XAxis.Title.IsVisible = GraphPane.YAxis.Title.IsVisible = false;
         }
 
-        public Collection<Series> Series { get; } = new Collection<Series>();
-        public ChartAreaCollection ChartAreas { get; }
-        public Collection<Annotation> Annotations { get; } = new Collection<Annotation>();
+        public Partes<Series> Series { get; }
+        public Partes<ChartArea> ChartAreas { get; }
+        public Partes<Annotation> Annotations { get; }
         public Collection<Title> Titles { get; } = new Collection<Title>();
 
         public void BeginInit() { }

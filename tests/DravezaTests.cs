@@ -51,6 +51,25 @@ namespace Tests
                 f.Close();
             });
         }
+
+        [Fact]
+        public void Un_minimo_tecleado_es_el_que_dibuja_el_grafico()
+        {
+            Ui.Run(() => {
+                Form f = new Form { ClientSize = new Size(500, 400) };
+                Graf g = new Graf { Dock = DockStyle.Fill };
+                f.Controls.Add(g);
+                f.Show();
+                g.Curva = new Pol(new double[] { 1, 0, 2 }).curva_graf(2, 20, false);
+                Ui.Esperar(100);
+                NumBox min = Ui.Campo<NumBox>(g, "n_min");
+                min.Val = 0.5;
+                Ui.Llamar(g, "n_min_Return", min);
+                Ui.Esperar(100);
+                Assert.Equal(0.5, Ui.Campo<Chart>(g, "grafico").GraphPane.YAxis.Scale.Min);
+                f.Close();
+            });
+        }
     }
 
     public class ReproductorTests

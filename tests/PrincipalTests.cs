@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -70,6 +71,38 @@ namespace Tests
             // Geometry, kinematics, statics and synthesis sections, in that order.
             Assert.Contains("Modulo activo: 1: nuevo orden", a[0]);
             Assert.Equal(a, b);
+        }
+
+        [Fact]
+        public void Abrir_con_una_herramienta_activa_deja_el_modelo_como_el_archivo()
+        {
+            string uno = Ui.Temporal("uno.txt"), dos = Ui.Temporal("dos.txt");
+            Ui.Run(() => {
+                Principal p = Abrir();
+                p.abrir(MovTests.Datos("fourbar_geo.txt"));
+                p.guardar(uno);
+                GeoTests.Herramienta(p.activo, "t_geom_puntos");
+                p.abrir(MovTests.Datos("fourbar_geo.txt"));
+                // The mouse moves over the opened model.
+                Ui.Llamar(p.activo, "dibujo_Mouse_Move", false);
+                p.guardar(dos);
+                p.Close();
+            });
+            Assert.Equal(File.ReadAllLines(uno), File.ReadAllLines(dos));
+        }
+
+        [Fact]
+        public void La_escena_de_cinematica_cabe_en_la_ventana()
+        {
+            Ui.Run(() => {
+                Principal p = Abrir();
+                p.abrir(MovTests.Datos("fourbar_mov.txt"));
+                Ui.Esperar(100);
+                Escena escena = Ui.Campo<Escena>(p.activo, "dibujo");
+                Rectangle r = p.RectangleToClient(escena.RectangleToScreen(escena.ClientRectangle));
+                Assert.True(p.ClientRectangle.Contains(r), r + " " + p.ClientRectangle);
+                p.Close();
+            });
         }
 
         [Fact]

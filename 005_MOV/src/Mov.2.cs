@@ -3141,7 +3141,7 @@ namespace MOV
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
+            this.AutoSize = false;
             this.ClientSize = new System.Drawing.Size(1062, 679);
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.Name = "Mov";

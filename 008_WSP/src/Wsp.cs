@@ -72,6 +72,9 @@ namespace WSP
             aux.Dibujar += aux_Dibujar;
             panel_grafico.Panel1.Controls.Add(aux);
             panel_grafico.Panel2.Controls.Add(grafico);
+            // The graph's control row needs this width.
+            panel2.FixedPanel = FixedPanel.Panel2;
+            panel2.SplitterDistance = panel2.Width - 540;
             dibujo.Dibujar += dibujo_Dibujar;
             dibujo.Seleccionar += dibujo_Seleccionar;
             dibujo.Mouse_Up += dibujo_Mouse_Up;
@@ -381,6 +384,8 @@ namespace WSP
             if (t_corte.Checked) Workspace.draveza_intersecciones_recta(radio);
             if (t_camino.Checked)
             {
+                // Raised over the workspaces' fill, as Kinematics raises its curves.
+                if (aux.Bidimensional) Draveza.Offset_z = radio;
                 Workspace.camino.dibujar_camino();
                 Workspace.camino.dibujar_selecionar_puntos_control(radio, -1, false);
             }
