@@ -58,6 +58,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Consultar_tras_una_herramienta_de_accionamiento_muestra_su_grafico_y_al_reves()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(Datos("fourbar_mov.txt"));
+                Mov m = (Mov)p.activo;
+                GeoTests.Herramienta(m, "t_acc_modifi");
+                GeoTests.Herramienta(m, "t_info");
+                Assert.True(Ui.Campo<Graf>(m, "grafico").Visible);
+                GeoTests.Herramienta(m, "t_acc_modifi");
+                Assert.True(Ui.Campo<Control_fun>(m, "control_acc").Visible);
+                p.Close();
+            });
+        }
+
+        [Fact]
         public void Movimiento_controlado_por_la_ley_del_accionamiento_en_Control_fun()
         {
             Ui.Run(() => {

@@ -53,6 +53,15 @@ namespace Tests
             return (Sta)p.activo;
         }
 
+        /// <summary>A click at the tool's place on its toolbar reaches that tool.</summary>
+        static void en_su_sitio(Mec m, string boton)
+        {
+            ToolStripItem b = Ui.Campo<ToolStripItem>(m, boton);
+            System.Drawing.Rectangle r = b.Bounds;
+            Assert.True(b.Owner.ClientRectangle.Contains(r), r.ToString());
+            Assert.Same(b, b.Owner.GetItemAt(r.X + r.Width / 2, r.Y + r.Height / 2));
+        }
+
         /// <summary>Gives the coupler a mass of 2 through the mass panel.</summary>
         static void masa_acoplador(Sta s)
         {
@@ -122,11 +131,13 @@ namespace Tests
             Ui.Run(() => {
                 Principal p = PrincipalTests.Abrir();
                 p.abrir(MovTests.Datos("fourbar_geo.txt"));
+                en_su_sitio(p.activo, "t_acc_borrar");
                 p.mostrar(2);
                 Sta s = (Sta)p.activo;
                 RadioButton din = Ui.Campo<RadioButton>(s, "r_din");
                 Assert.Equal("Direct dynamics", din.Text);
                 din.Checked = true;
+                en_su_sitio(s, "t_acc_r_fijo");
                 // The crank starts turning at 2 rad/s; the linkage then moves by itself.
                 GeoTests.Herramienta(s, "t_acc_r_fijo");
                 GeoTests.pinchar(s, Tipo_ent_sel.Eleme, 0);

@@ -226,7 +226,6 @@ namespace DRAVEZA {
             // 
             // c_phi
             // 
-            this.c_phi.AutoSize = true;
             this.c_phi.Dock = System.Windows.Forms.DockStyle.Top;
             this.c_phi.Location = new System.Drawing.Point(50, 2);
             this.c_phi.Margin = new System.Windows.Forms.Padding(3, 2, 3, 1);
@@ -249,7 +248,6 @@ namespace DRAVEZA {
             // 
             // c_theta
             // 
-            this.c_theta.AutoSize = true;
             this.c_theta.Dock = System.Windows.Forms.DockStyle.Top;
             this.c_theta.Location = new System.Drawing.Point(50, 25);
             this.c_theta.Margin = new System.Windows.Forms.Padding(3, 2, 3, 1);

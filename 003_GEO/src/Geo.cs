@@ -1978,7 +1978,6 @@ namespace GEO
             this.n_res_pasos.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.n_res_pasos.Val = 20.0;
             this.n_res_pasos.Return+=new Evento_NumBox_Validar(this.n_res_pasos_Return);
-            toolStripButton1.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolStripButton1.AutoToolTip = false;
             toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             toolStripButton1.Enabled = false;
@@ -2089,7 +2088,6 @@ namespace GEO
             this.n_factor_escala_base_movim.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.n_factor_escala_base_movim.Val = 0.0;
             this.n_factor_escala_base_movim.Return+=new Evento_NumBox_Validar(this.n_factor_escala_base_movim_Return);
-            separador_longitudes.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             separador_longitudes.Name = "separador_longitudes";
             separador_longitudes.Size = new System.Drawing.Size(28, 6);
             this.t_sep_rod.Name = "t_sep_rod";
@@ -2288,7 +2286,6 @@ namespace GEO
             this.t_geom_borrar.Size = new System.Drawing.Size(28, 28);
             this.t_geom_borrar.ToolTipText = "Delete";
             this.t_geom_borrar.Click += new System.EventHandler(this.t_geom_borrar_Click);
-            this.t_modif_res.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_modif_res.CheckOnClick = true;
             this.t_modif_res.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_modif_res.Image = Properties.Resources.SymbolHS;
@@ -2297,7 +2294,6 @@ namespace GEO
             this.t_modif_res.Size = new System.Drawing.Size(28, 28);
             this.t_modif_res.ToolTipText = "Edit constraint";
             this.t_modif_res.Click += new System.EventHandler(this.t_modif_res_Click);
-            this.t_acc_borrar.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_borrar.CheckOnClick = true;
             this.t_acc_borrar.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_borrar.Image = Properties.Resources.borrar;
@@ -2306,7 +2302,6 @@ namespace GEO
             this.t_acc_borrar.Size = new System.Drawing.Size(28, 28);
             this.t_acc_borrar.ToolTipText = "Delete actuator";
             this.t_acc_borrar.Click += new System.EventHandler(this.t_modif_res_Click);
-            this.t_acc_coor_z.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_coor_z.AutoSize = false;
             this.t_acc_coor_z.CheckOnClick = true;
             this.t_acc_coor_z.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
@@ -2319,7 +2314,6 @@ namespace GEO
             this.t_acc_coor_z.Text = "Z";
             this.t_acc_coor_z.ToolTipText = "Z coordinate constraint";
             this.t_acc_coor_z.Click += new System.EventHandler(this.t_acc_coord_Click);
-            this.t_acc_coor_y.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_coor_y.AutoSize = false;
             this.t_acc_coor_y.CheckOnClick = true;
             this.t_acc_coor_y.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
@@ -2332,7 +2326,6 @@ namespace GEO
             this.t_acc_coor_y.Text = "Y";
             this.t_acc_coor_y.ToolTipText = "Y coordinate constraint";
             this.t_acc_coor_y.Click += new System.EventHandler(this.t_acc_coord_Click);
-            this.t_acc_coor_x.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_coor_x.AutoSize = false;
             this.t_acc_coor_x.CheckOnClick = true;
             this.t_acc_coor_x.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
@@ -2345,7 +2338,6 @@ namespace GEO
             this.t_acc_coor_x.Text = "X";
             this.t_acc_coor_x.ToolTipText = "X coordinate constraint";
             this.t_acc_coor_x.Click += new System.EventHandler(this.t_acc_coord_Click);
-            this.t_acc_embolo.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_embolo.CheckOnClick = true;
             this.t_acc_embolo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_embolo.Image = Properties.Resources.embolo_plano;
@@ -2354,7 +2346,6 @@ namespace GEO
             this.t_acc_embolo.Size = new System.Drawing.Size(28, 28);
             this.t_acc_embolo.ToolTipText = "Distance constraint";
             this.t_acc_embolo.Click += new System.EventHandler(this.t_acc_embolo_Click);
-            this.t_acc_desliz.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_desliz.CheckOnClick = true;
             this.t_acc_desliz.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_desliz.Image = Properties.Resources.par_p_plano;
@@ -2363,7 +2354,6 @@ namespace GEO
             this.t_acc_desliz.Size = new System.Drawing.Size(28, 28);
             this.t_acc_desliz.ToolTipText = "Distance constraint";
             this.t_acc_desliz.Click += new System.EventHandler(this.t_acc_desliz_Click);
-            this.t_acc_r_desl.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_r_desl.CheckOnClick = true;
             this.t_acc_r_desl.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_r_desl.Image = Properties.Resources.r_desl;
@@ -2372,7 +2362,6 @@ namespace GEO
             this.t_acc_r_desl.Size = new System.Drawing.Size(28, 28);
             this.t_acc_r_desl.ToolTipText = "Relative angle constraint";
             this.t_acc_r_desl.Click += new System.EventHandler(this.t_acc_r_Click);
-            this.t_acc_r_flot.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_r_flot.CheckOnClick = true;
             this.t_acc_r_flot.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_r_flot.Image = Properties.Resources.par_r_plano;
@@ -2381,7 +2370,6 @@ namespace GEO
             this.t_acc_r_flot.Size = new System.Drawing.Size(28, 28);
             this.t_acc_r_flot.ToolTipText = "Relative angle constraint";
             this.t_acc_r_flot.Click += new System.EventHandler(this.t_acc_r_Click);
-            this.t_acc_r_fijo.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_r_fijo.CheckOnClick = true;
             this.t_acc_r_fijo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_r_fijo.Image = Properties.Resources.r_fijo;

@@ -1656,6 +1656,8 @@ namespace MOV
             tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
             tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             tableLayoutPanel3.Size = new System.Drawing.Size(189, 182);
+            // Room for the labels as they wrap under Mono, whose preferred height is that of one line.
+            tableLayoutPanel3.MinimumSize = new System.Drawing.Size(0, 205);
             tableLayoutPanel3.TabIndex = 0;
             // 
             // label_auto_max

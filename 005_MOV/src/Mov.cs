@@ -167,6 +167,8 @@ namespace MOV
         reproductor.Pos = reproductor.Min = Seq.movimientos[Seq.movimientos.Length - 1].paso_ini;
         if (r_mov_contr.Checked) control_acc.resetear();
         if (r_mov_auto.Checked) Alg.actualizar_nudos(false);
+        // Mono leaves the other panel collapsed where Windows shows it.
+        panel_grafico.Panel1Collapsed = false;
         panel_grafico.Panel2Collapsed = true;
         // The function editor panel is shown only in controlled mode.
         panel2.Panel2Collapsed = !r_mov_contr.Checked;
@@ -200,6 +202,7 @@ namespace MOV
 
     void p_grafico_CheckedChanged(object sender, EventArgs e)
     {
+      panel_grafico.Panel2Collapsed = false;
       panel_grafico.Panel1Collapsed = true;
       panel2.Panel2Collapsed = !p_grafico.Checked;
       p_info_componente.Visible = p_info_eje.Visible = p_grafico.Checked;

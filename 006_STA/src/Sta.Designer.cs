@@ -2729,7 +2729,6 @@ namespace STA
             // 
             // toolStripButton1
             // 
-            toolStripButton1.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolStripButton1.AutoToolTip = false;
             toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             toolStripButton1.Enabled = false;
@@ -3262,7 +3261,6 @@ namespace STA
             // 
             // t_acc_modifi
             // 
-            this.t_acc_modifi.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_modifi.CheckOnClick = true;
             this.t_acc_modifi.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_modifi.Image = global::STA.Properties.Resources.SymbolHS;
@@ -3274,7 +3272,6 @@ namespace STA
             // 
             // t_acc_borrar
             // 
-            this.t_acc_borrar.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_borrar.CheckOnClick = true;
             this.t_acc_borrar.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_borrar.Image = global::STA.Properties.Resources.borrar;
@@ -3286,13 +3283,11 @@ namespace STA
             // 
             // sep_cond_ini
             // 
-            this.sep_cond_ini.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.sep_cond_ini.Name = "sep_cond_ini";
             this.sep_cond_ini.Size = new System.Drawing.Size(28, 6);
             // 
             // t_acc_coor_y
             // 
-            this.t_acc_coor_y.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_coor_y.AutoSize = false;
             this.t_acc_coor_y.CheckOnClick = true;
             this.t_acc_coor_y.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
@@ -3308,7 +3303,6 @@ namespace STA
             // 
             // t_acc_coor_x
             // 
-            this.t_acc_coor_x.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_coor_x.AutoSize = false;
             this.t_acc_coor_x.CheckOnClick = true;
             this.t_acc_coor_x.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
@@ -3324,7 +3318,6 @@ namespace STA
             // 
             // t_acc_embolo
             // 
-            this.t_acc_embolo.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_embolo.CheckOnClick = true;
             this.t_acc_embolo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_embolo.Image = global::STA.Properties.Resources.embolo;
@@ -3336,7 +3329,6 @@ namespace STA
             // 
             // t_acc_desliz
             // 
-            this.t_acc_desliz.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_desliz.CheckOnClick = true;
             this.t_acc_desliz.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_desliz.Image = global::STA.Properties.Resources.par_cilindrico;
@@ -3348,7 +3340,6 @@ namespace STA
             // 
             // t_acc_r_desl
             // 
-            this.t_acc_r_desl.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_r_desl.CheckOnClick = true;
             this.t_acc_r_desl.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_r_desl.Image = global::STA.Properties.Resources.r_desl;
@@ -3360,7 +3351,6 @@ namespace STA
             // 
             // t_acc_r_flot
             // 
-            this.t_acc_r_flot.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_r_flot.CheckOnClick = true;
             this.t_acc_r_flot.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_r_flot.Image = global::STA.Properties.Resources.r_flot;
@@ -3372,7 +3362,6 @@ namespace STA
             // 
             // t_acc_r_fijo
             // 
-            this.t_acc_r_fijo.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.t_acc_r_fijo.CheckOnClick = true;
             this.t_acc_r_fijo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.t_acc_r_fijo.Image = global::STA.Properties.Resources.r_fijo;

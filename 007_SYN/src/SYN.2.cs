@@ -1037,7 +1037,6 @@ namespace SYN {
 			// ver_cce
 			// 
 			this.ver_cce.AutoSize = true;
-			tableLayoutPanel8.SetColumnSpan(this.ver_cce, 2);
 			this.ver_cce.Dock = System.Windows.Forms.DockStyle.Top;
 			this.ver_cce.Location = new System.Drawing.Point(3, 3);
 			this.ver_cce.Name = "ver_cce";
@@ -1050,7 +1049,6 @@ namespace SYN {
 			// ver_ccce
 			// 
 			this.ver_ccce.AutoSize = true;
-			tableLayoutPanel8.SetColumnSpan(this.ver_ccce, 2);
 			this.ver_ccce.Dock = System.Windows.Forms.DockStyle.Top;
 			this.ver_ccce.Location = new System.Drawing.Point(3, 26);
 			this.ver_ccce.Name = "ver_ccce";
