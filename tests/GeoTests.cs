@@ -277,6 +277,30 @@ namespace Tests
         }
 
         [Fact]
+        public void Editar_una_de_dos_restricciones_de_coordenada_deja_la_otra()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(MovTests.Datos("fivebar_geo.txt"));
+                Geo g = (Geo)p.activo;
+                Herramienta(g, "t_acc_coor_x");
+                pinchar(g, Tipo_ent_sel.Punto, 2);
+                Herramienta(g, "t_acc_coor_y");
+                pinchar(g, Tipo_ent_sel.Punto, 2);
+                Vec antes = Mec.puntos[2].coord;
+                Herramienta(g, "t_modif_res");
+                pinchar(g, Tipo_ent_sel.Otro, MOV.Alg.restricciones_mec.Length);
+                NumBox valor = Ui.Campo<NumBox>(g, "n_res");
+                valor.Text = (antes.x - 0.01).ToString();
+                Ui.Llamar(valor, "numbox_KeyDown", valor, new KeyEventArgs(Keys.Return));
+                Assert.Equal(System.Drawing.Color.PaleGreen, Ui.Campo<Control>(g, "panel_edit_res").BackColor);
+                Assert.Equal(antes.x - 0.01, Mec.puntos[2].coord.x, 6);
+                Assert.Equal(antes.y, Mec.puntos[2].coord.y, 6);
+                p.Close();
+            });
+        }
+
+        [Fact]
         public void Modificar_coordenadas_solidarias_y_copia_y_doble_deslizadera()
         {
             Ui.Run(() => {

@@ -229,6 +229,26 @@ namespace Tests
         }
 
         [Fact]
+        public void El_grafico_del_CIR_del_acoplador_deja_un_hueco_donde_se_traslada()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(Datos("fourbar_mov.txt"));
+                Mov m = (Mov)p.activo;
+                GeoTests.Herramienta(m, "t_info");
+                Ui.Campo<ComboBox>(m, "p_info_entidad").SelectedIndex = 1;
+                Ui.Campo<ComboBox>(m, "p_info_parametro").SelectedIndex = 3;
+                // At step 0 the crank and the rocker stand upright: the coupler translates.
+                GeoTests.pinchar(m, Tipo_ent_sel.Eleme, 1);
+                var puntos = Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(Ui.Campo<Graf>(m, "grafico"), "grafico").Series[0].Points;
+                Assert.Equal(121, puntos.Count);
+                Assert.True(puntos[0].IsEmpty);
+                Assert.False(puntos[10].IsEmpty);
+                p.Close();
+            });
+        }
+
+        [Fact]
         public void Un_punto_del_acoplador_llevado_a_la_circunferencia_de_inflexion_o_de_Bresse()
         {
             Ui.Run(() => {

@@ -130,20 +130,7 @@ namespace Tests
         {
             Ui.Run(() => {
                 Principal p = PrincipalTests.Abrir();
-                p.abrir(MovTests.Datos("fourbar_geo.txt"));
-                en_su_sitio(p.activo, "t_acc_borrar");
-                p.mostrar(2);
-                Sta s = (Sta)p.activo;
-                RadioButton din = Ui.Campo<RadioButton>(s, "r_din");
-                Assert.Equal("Direct dynamics", din.Text);
-                din.Checked = true;
-                en_su_sitio(s, "t_acc_r_fijo");
-                // The crank starts turning at 2 rad/s; the linkage then moves by itself.
-                GeoTests.Herramienta(s, "t_acc_r_fijo");
-                GeoTests.pinchar(s, Tipo_ent_sel.Eleme, 0);
-                NumBox vel = Ui.Campo<NumBox>(s, "n_vel_ini");
-                vel.Text = "2";
-                Ui.Llamar(vel, "numbox_KeyDown", vel, new KeyEventArgs(Keys.Return));
+                Sta s = dinamica_directa(p);
                 Reproductor rep = Ui.Campo<Reproductor>(s, "reproductor");
                 Assert.True(rep.Max > 10, rep.Max.ToString());
                 Vec o1 = Mec.puntos[0].coord, o2 = Mec.puntos[3].coord;
@@ -157,6 +144,47 @@ namespace Tests
                 // The iterations and errors of each step are plotted.
                 Assert.True(Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(Ui.Campo<Graf>(s, "graf_ite"), "grafico").Series[0].Points.Count > 10);
                 Assert.True(Ui.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(Ui.Campo<Graf>(s, "graf_err"), "grafico").Series[0].Points.Count > 10);
+                p.Close();
+            });
+        }
+
+        /// <summary>
+        /// The sample four-bar in direct dynamics, its crank started at 2 rad/s through the
+        /// initial-velocity tool at its place on the toolbar.
+        /// </summary>
+        static Sta dinamica_directa(Principal p)
+        {
+            p.abrir(MovTests.Datos("fourbar_geo.txt"));
+            en_su_sitio(p.activo, "t_acc_borrar");
+            p.mostrar(2);
+            Sta s = (Sta)p.activo;
+            RadioButton din = Ui.Campo<RadioButton>(s, "r_din");
+            Assert.Equal("Direct dynamics", din.Text);
+            din.Checked = true;
+            en_su_sitio(s, "t_acc_r_fijo");
+            GeoTests.Herramienta(s, "t_acc_r_fijo");
+            GeoTests.pinchar(s, Tipo_ent_sel.Eleme, 0);
+            NumBox vel = Ui.Campo<NumBox>(s, "n_vel_ini");
+            vel.Text = "2";
+            Ui.Llamar(vel, "numbox_KeyDown", vel, new KeyEventArgs(Keys.Return));
+            return s;
+        }
+
+        [Fact]
+        public void Abrir_un_archivo_de_dinamica_desde_dinamica_en_un_paso_posterior()
+        {
+            string archivo = Ui.Temporal("dinamica.txt");
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                Reproductor rep = Ui.Campo<Reproductor>(dinamica_directa(p), "reproductor");
+                rep.Pos = 20;
+                Vec a20 = Mec.puntos[1].coord;
+                p.guardar(archivo);
+                p.abrir(archivo);
+                // The file opens at the step it was saved at, the linkage with it.
+                rep = Ui.Campo<Reproductor>(p.activo, "reproductor");
+                Assert.Equal(20, rep.Pos);
+                Assert.Equal(0, (Mec.puntos[1].coord - a20).Radio, 6);
                 p.Close();
             });
         }

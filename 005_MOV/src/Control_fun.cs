@@ -110,6 +110,8 @@ namespace MOV
             // The type test is exact, so a subclass of Pol or Sin selects no motion type.
             if (fun.GetType() == typeof(Pol))
             {
+                // A sinusoidal law chosen afterwards starts from the law's start value.
+                n_s0_sin.Val = n_media.Val = fun.valor(0);
                 if (((Pol)fun).Grado == 0)
                 {
                     tipo_bloqueado.Checked = true;

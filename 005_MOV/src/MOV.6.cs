@@ -608,8 +608,9 @@ namespace MOV
                     // opposite senses (negative dot product) the sign flips, so a vector passing
                     // through zero gives a curve crossing the axis instead of bouncing off it. For
                     // (1,0,0) then (-2,0,0) the dot product is -2, mult becomes -1 and the value
-                    // plotted is -2.
-                    if (Math.Sign(vec_prev * Ori_prev) == -1)
+                    // plotted is -2. An undefined vector (NaN, as the ICR of a translating element)
+                    // is left as a gap.
+                    if (vec_prev * Ori_prev < 0)
                     {
                         mult *= -1;
                     }

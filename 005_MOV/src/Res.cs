@@ -117,8 +117,8 @@ namespace MOV
     {
         int direc;
         public Res_Dir(int nudo, int direcccion) {
-            // long_ejes serves only to scale Error.
-            ab = new Rel[]{new Rel(nudo)}; direc = direcccion; r2 = Cpe.long_ejes;
+            // long_ejes serves only to scale Error. The target starts at the current coordinate.
+            ab = new Rel[]{new Rel(nudo)}; direc = direcccion; r2 = Cpe.long_ejes; valor = Valor;
         }
 
         double valor;

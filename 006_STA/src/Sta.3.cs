@@ -806,6 +806,11 @@ namespace STA
             Fuerza.escala = 0;
             Mapa = -1;
             Auto = true;
+            // The player starts again at the first step; the steps of the old model are gone, so
+            // none is shown until the module starts.
+            reproductor.ValChanged -= reproductor_ValChanged;
+            reproductor.Pos = 0;
+            reproductor.ValChanged += reproductor_ValChanged;
 
             solidos = new ArrayList(); 
             solidos_puntos = new ArrayList();

@@ -539,8 +539,8 @@ namespace SYN
             if (p_grashof.Text == "Coupler" || p_grashof.Text == "All")
             {
                 // For "Coupler" and "All" the crank circles are intersected around the shifted O2.
-                // The branch flag differs between the two cases.
-                bool c1 = p_grashof.Text == "Coupler";
+                // The side of that line that A1 lies on fixes the assembly branch, as above.
+                bool c1 = (Vec.crsP(O2 - (A2 - A1) - O1, A1 - O1) > 0);
                 double lam = Lambda;
                 for (int i = 1; i < n; i++)
                 {
