@@ -180,18 +180,20 @@ namespace Tests
             Ui.Run(() => {
                 Principal p;
                 Syn s = abrir(out p, 0, 0);
-                string[] campos = { "n_r1", "n_r2", "n_l", "n_f" };
-                double[] valores = { 0.3, 0.35, 0.3, 0.1 };
-                for (int i = 0; i < 4; i++) {
+                // The default linkage is drawn to the axes' length; R2 keeps its default.
+                double k = (A2 - O2).Radio / 0.35;
+                string[] campos = { "n_r1", "n_l", "n_f" };
+                double[] valores = { 0.3, 0.3, 0.1 };
+                for (int i = 0; i < 3; i++) {
                     NumBox n = Ui.Campo<NumBox>(s, campos[i]);
-                    n.Text = valores[i].ToString();
+                    n.Text = (valores[i] * k).ToString();
                     Ui.Llamar(n, "numbox_KeyDown", n, new KeyEventArgs(Keys.Return));
                 }
                 Assert.Equal("All", Ui.Campo<Label>(s, "p_grashof").Text);
                 Vec a1 = A1;
                 Ui.Campo<Reproductor>(s, "reproductor").Pos = 1;
                 double paso = (A1 - a1).Radio, incr = Ui.Campo<NumBox>(s, "n_incr").Val;
-                Assert.True(paso < 2 * 0.3 * incr, paso + " " + incr);
+                Assert.True(paso < 2 * 0.3 * k * incr, paso + " " + incr);
                 p.Close();
             });
         }
