@@ -104,9 +104,11 @@ namespace Mecanismos
         {
             Mec antes = soltar();
             // Kinematics and statics keep data built on the model: a model changed in Geometry
-            // starts them anew. Synthesis writes its own linkage into the model.
+            // starts them anew. Synthesis writes its own linkage into the model. Statics is also
+            // built on the drives of Kinematics: a change there starts it anew.
             if (antes is Geo && Mec.modificado || antes is Syn)
                 foreach (Mec m in dependientes) m.nuevo();
+            if (antes is Mov && Mec.modificado) modulos[2].nuevo();
             activo = modulos[i];
             activo.Show();
             activo.BringToFront();

@@ -56,6 +56,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
             eje.Scale.MaxAuto = double.IsNaN(max);
             if (!eje.Scale.MinAuto) eje.Scale.Min = min;
             if (!eje.Scale.MaxAuto) eje.Scale.Max = max;
+            // The labels show the values themselves, with no power of ten taken out into a title.
+            eje.Scale.MagAuto = false;
             eje.MajorGrid.IsVisible = eje.MinorGrid.IsVisible = true;
             eje.MajorGrid.Color = MajorGrid.LineColor;
             eje.MinorGrid.Color = MinorGrid.LineColor;

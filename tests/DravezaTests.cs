@@ -70,6 +70,21 @@ namespace Tests
                 f.Close();
             });
         }
+
+        [Fact]
+        public void Las_etiquetas_de_valores_grandes_no_sacan_una_potencia_de_diez()
+        {
+            Ui.Run(() => {
+                Form f = new Form { ClientSize = new Size(500, 400) };
+                Graf g = new Graf { Dock = DockStyle.Fill };
+                f.Controls.Add(g);
+                f.Show();
+                g.Curva = new Pol(new double[] { 0, 0, 250000 }).curva_graf(2, 20, false);
+                Ui.Esperar(100);
+                Assert.Equal(0, Ui.Campo<Chart>(g, "grafico").GraphPane.YAxis.Scale.Mag);
+                f.Close();
+            });
+        }
     }
 
     public class ReproductorTests

@@ -156,6 +156,12 @@ namespace Tests
         {
             p.abrir(MovTests.Datos("fourbar_geo.txt"));
             en_su_sitio(p.activo, "t_acc_borrar");
+            return velocidad_inicial(p);
+        }
+
+        /// <summary>Direct dynamics shown, the crank started at 2 rad/s.</summary>
+        static Sta velocidad_inicial(Principal p)
+        {
             p.mostrar(2);
             Sta s = (Sta)p.activo;
             RadioButton din = Ui.Campo<RadioButton>(s, "r_din");
@@ -187,6 +193,43 @@ namespace Tests
                 Assert.Equal(0, (Mec.puntos[1].coord - a20).Radio, 6);
                 p.Close();
             });
+        }
+
+        [Fact]
+        public void Dinamica_directa_tras_borrar_en_cinematica_el_accionamiento_con_que_se_abrio_la_estatica()
+        {
+            Ui.Run(() => {
+                Principal p;
+                estatica(out p);
+                p.mostrar(1);
+                GeoTests.Herramienta(p.activo, "t_acc_borrar");
+                GeoTests.pinchar(p.activo, Tipo_ent_sel.Eleme, 0);
+                Sta s = velocidad_inicial(p);
+                masa_acoplador(s);
+                Reproductor rep = Ui.Campo<Reproductor>(s, "reproductor");
+                rep.Pos = 50;
+                Assert.Equal(50, MOV.Mov.paso);
+                p.Close();
+            });
+        }
+
+        [Fact]
+        public void Un_archivo_de_dinamica_con_cinematica_calculada_abre_con_su_simulacion()
+        {
+            string leido = MovTests.Datos("fourbar_dynamics_step20.txt"), archivo = Ui.Temporal("dinamica.txt");
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                p.abrir(leido);
+                Reproductor rep = Ui.Campo<Reproductor>(p.activo, "reproductor");
+                Assert.Equal(20, rep.Pos);
+                Assert.Equal(200, rep.Max);
+                // The crank pin where the file's Geometry has it, saved at step 20.
+                Assert.Equal(0, (Mec.puntos[1].coord - Vec.coord(-0.578100427499939, 0.815965621655954, 0)).Radio, 9);
+                p.guardar(archivo);
+                p.Close();
+            });
+            Func<string, string[]> pasos = f => System.IO.File.ReadAllLines(f).Where(l => l.StartsWith("Pasos") || l.StartsWith("Posición")).ToArray();
+            Assert.Equal(pasos(leido), pasos(archivo));
         }
 
         [Fact]

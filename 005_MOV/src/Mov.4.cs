@@ -170,7 +170,9 @@ namespace MOV
                     if (sub.Length > 6)
                     {
                         double[] p = new double[]{Convert.ToDouble(sub[1]), Convert.ToDouble(sub[2]), Convert.ToDouble(sub[3]), Convert.ToDouble(sub[4]), Convert.ToDouble(sub[5]), Convert.ToDouble(sub[6])};
-                        Seq.movimientos[i].param = p; Alg.Parametros = p;
+                        // A zero first parameter means no algorithm settings are stored (a direct
+                        // dynamics run writes none), so the algorithm keeps its own.
+                        Seq.movimientos[i].param = p; if (p[0] != 0) Alg.Parametros = p;
                     }
                     else {
                         // Lines with only five parameters are padded with 1 as the sixth, so param
