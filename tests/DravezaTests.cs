@@ -10,16 +10,24 @@ namespace Tests
 {
     public class GrafTests
     {
+        /// <summary>A graph filling the shown window, drawing the curve.</summary>
+        static Graf en_ventana(Form f, ArrayList curva)
+        {
+            f.ClientSize = new Size(500, 400);
+            Graf g = new Graf { Dock = DockStyle.Fill };
+            f.Controls.Add(g);
+            f.Show();
+            g.Curva = curva;
+            return g;
+        }
+
         [Fact]
         public void Dibuja_la_curva_de_una_funcion_con_rango_marca_grosor_color_y_tabla()
         {
             Ui.Run(() => {
-                Form f = new Form { ClientSize = new Size(500, 400) };
-                Graf g = new Graf { Dock = DockStyle.Fill };
-                f.Controls.Add(g);
-                f.Show();
+                Form f = new Form();
                 ArrayList curva = new Pol(new double[] { 1, 0, 2 }).curva_graf(2, 20, false);
-                g.Curva = curva;
+                Graf g = en_ventana(f, curva);
                 Chart grafico = Ui.Campo<Chart>(g, "grafico");
                 NumBox min = Ui.Campo<NumBox>(g, "n_min"), max = Ui.Campo<NumBox>(g, "n_max");
                 Assert.Equal(21, grafico.Series[0].Points.Count);
@@ -56,11 +64,8 @@ namespace Tests
         public void Un_minimo_tecleado_es_el_que_dibuja_el_grafico()
         {
             Ui.Run(() => {
-                Form f = new Form { ClientSize = new Size(500, 400) };
-                Graf g = new Graf { Dock = DockStyle.Fill };
-                f.Controls.Add(g);
-                f.Show();
-                g.Curva = new Pol(new double[] { 1, 0, 2 }).curva_graf(2, 20, false);
+                Form f = new Form();
+                Graf g = en_ventana(f, new Pol(new double[] { 1, 0, 2 }).curva_graf(2, 20, false));
                 Ui.Esperar(100);
                 NumBox min = Ui.Campo<NumBox>(g, "n_min");
                 min.Val = 0.5;
@@ -75,11 +80,8 @@ namespace Tests
         public void Las_etiquetas_de_valores_grandes_no_sacan_una_potencia_de_diez()
         {
             Ui.Run(() => {
-                Form f = new Form { ClientSize = new Size(500, 400) };
-                Graf g = new Graf { Dock = DockStyle.Fill };
-                f.Controls.Add(g);
-                f.Show();
-                g.Curva = new Pol(new double[] { 0, 0, 250000 }).curva_graf(2, 20, false);
+                Form f = new Form();
+                Graf g = en_ventana(f, new Pol(new double[] { 0, 0, 250000 }).curva_graf(2, 20, false));
                 Ui.Esperar(100);
                 Assert.Equal(0, Ui.Campo<Chart>(g, "grafico").GraphPane.YAxis.Scale.Mag);
                 f.Close();
