@@ -24,6 +24,8 @@ namespace Mecanismos
         /// <summary>Modules whose data follow the model: after it changes they start anew.</summary>
         readonly Mec[] dependientes;
         public Mec activo;
+        /// <summary>The drives of Kinematics when the module shown was started.</summary>
+        Acc[] accionamientos;
         readonly MenuStrip menu = new MenuStrip();
         readonly ToolStripMenuItem m_rejilla, m_esfericas;
 
@@ -105,15 +107,17 @@ namespace Mecanismos
             Mec antes = soltar();
             // Kinematics and statics keep data built on the model: a model changed in Geometry
             // starts them anew. Synthesis writes its own linkage into the model. Statics is also
-            // built on the drives of Kinematics: a change there starts it anew.
+            // built on the drives of Kinematics: drives added, deleted or changed there replace
+            // their array, and start it anew.
             if (antes is Geo && Mec.modificado || antes is Syn)
                 foreach (Mec m in dependientes) m.nuevo();
-            if (antes is Mov && Mec.modificado) modulos[2].nuevo();
+            if (antes is Mov && Seq.Accionamientos_din != accionamientos) modulos[2].nuevo();
             activo = modulos[i];
             activo.Show();
             activo.BringToFront();
             activo.escena(true);
             activo.iniciar_modulo();
+            accionamientos = Seq.Accionamientos_din;
         }
 
         /// <summary>Releases the module shown, if any, and hides it; returns it.</summary>

@@ -214,6 +214,25 @@ namespace Tests
         }
 
         [Fact]
+        public void Las_cargas_de_la_estatica_siguen_tras_mover_el_reproductor_de_la_cinematica()
+        {
+            Ui.Run(() => {
+                Principal p;
+                Sta s = estatica(out p);
+                Ui.Campo<RadioButton>(s, "r_sta").PerformClick();
+                GeoTests.Herramienta(s, "t_fuerza");
+                GeoTests.pinchar(s, Tipo_ent_sel.Punto, 2);
+                p.mostrar(1);
+                Ui.Campo<Reproductor>(p.activo, "reproductor").Pos = 30;
+                p.mostrar(2);
+                Assert.True(Ui.Campo<RadioButton>(s, "r_sta").Checked);
+                Assert.Equal(new[] { "Moment", "Fuerza" }, Sta.cargas.Select(c => c.GetType().Name).ToArray());
+                Assert.NotEqual(0, Sta.cargas[0].V.z, 6);
+                p.Close();
+            });
+        }
+
+        [Fact]
         public void Un_archivo_de_dinamica_con_cinematica_calculada_abre_con_su_simulacion()
         {
             string leido = MovTests.Datos("fourbar_dynamics_step20.txt"), archivo = Ui.Temporal("dinamica.txt");
