@@ -46,6 +46,8 @@ namespace CaptSolvono
 
 		void sacarfoto()
 		{
+			if(foto != null)
+				foto.Dispose();
 			foto = new System.Drawing.Bitmap(control.Size.Width,
 				control.Size.Height);
 			// Passing Location into PointToScreen and then subtracting it leaves the screen point
@@ -195,6 +197,12 @@ namespace CaptSolvono
 		{
 			if( disposing )
 			{
+				if(start != null && start.Checked)
+				{
+					timer.Enabled=false;
+					aviManager.Close();
+					start.Checked=false;
+				}
 				if(components != null)
 				{
 					components.Dispose();
