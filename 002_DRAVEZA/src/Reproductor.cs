@@ -699,9 +699,10 @@ namespace DRAVEZA
         /// <param name="transportar">Los puntos son tratados como punto a transportar / vectores a girar</param>
         public Vec coord_locales(Vec[] rt, bool transportar)
         {
-            if (transportar) rt[0] = this - rt[0];
-            else rt[0] = this;
-            return coord(rt[0] * rt[1], rt[0] * rt[2], rt[0] * rt[3]);
+            Vec r;
+            if (transportar) r = this - rt[0];
+            else r = this;
+            return coord(r * rt[1], r * rt[2], r * rt[3]);
         }
         /// <summary>
         /// Calcula las coordenadas de los vectores en absolutos respecto de sus locales.
