@@ -115,6 +115,16 @@ namespace Tests
                 Ui.Campo<RadioButton>(control, "tipo_sinusoidal").Checked = true;
                 Ui.Llamar(control, "configurar_Click", null, null);
                 Assert.IsType<Sin>(Seq.movimientos[0].accionamientos[0].fun_pos);
+
+                // The crank left standing still: a drive picked in a new movement still turns it
+                // a whole turn.
+                Ui.Campo<RadioButton>(control, "tipo_bloqueado").Checked = true;
+                Ui.Llamar(control, "configurar_Click", null, null);
+                Ui.Llamar(m, "t_nuevo_mov_Click", null, null);
+                GeoTests.Herramienta(m, "t_acc_r_fijo");
+                Mec.selec_ent = Array.FindIndex(Acc_R_fijo.Pseudobarras, barra => barra[0] == 0 && barra[1] == 1);
+                Ui.Llamar(m, "dibujo_Mouse_Down", Mec.selec_ent);
+                Assert.Equal(2 * Math.PI, Ui.Campo<NumBox>(control, "n_s_incr").Val, 9);
                 p.Close();
             });
         }

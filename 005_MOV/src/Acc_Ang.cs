@@ -104,7 +104,7 @@ namespace MOV
                         d -= Mov_Ele.elems[Elem_referen][Seq.Num_pasos - 1].omega.z;
                 }
                 // One full turn in the current direction of motion, e.g. d = -0.3 gives -2π.
-                return 2 * Math.PI * Math.Sign(d);
+                return 2 * Math.PI * (d < 0 ? -1 : 1);
             }
         }
 
