@@ -123,6 +123,7 @@ namespace MOV
                     n_s0.Val = fun.valor(0);
                     n_s1.Val = fun.valor(Tiempo);
                     n_s_incr.Val = n_s1.Val - n_s0.Val;
+                    n_v_est.Val = Math.Abs(n_s_incr.Val) / Tiempo;
                 }
                 if (((Pol)fun).Grado > 1)
                 {
