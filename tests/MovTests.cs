@@ -498,6 +498,21 @@ namespace Tests
                 rep.Pos = rep.Max;
                 Assert.Equal(0, (Mec.puntos[4].coord - Vec.coord(0, 2, 3)).Radio, 6);
                 Assert.Equal(0, (Mec.puntos[3].coord - Vec.coord(0, 0, 3)).Radio, 6);
+
+                // Position analysis: the bar turned to -0.3 from its reference shows that value,
+                // with its side, when it is picked again.
+                Ui.Campo<RadioButton>(m, "r_mov_posi").PerformClick();
+                GeoTests.Herramienta(m, "t_acc_cilind");
+                GeoTests.pinchar(m, Tipo_ent_sel.Otro, 0);
+                GeoTests.Herramienta(m, "t_acc_coor_z");
+                GeoTests.pinchar(m, Tipo_ent_sel.Punto, 4);
+                GeoTests.Herramienta(m, "t_edit_res");
+                NumBox giro = Ui.Campo<NumBox>(m, "n_res");
+                GeoTests.pinchar(m, Tipo_ent_sel.Otro, Alg.restricciones_mec.Length);
+                giro.AnimarValor = -0.3;
+                Assert.Equal(0, (Mec.puntos[4].coord - Vec.coord(2 * Math.Cos(0.3), -2 * Math.Sin(0.3), 2)).Radio, 6);
+                GeoTests.pinchar(m, Tipo_ent_sel.Otro, Alg.restricciones_mec.Length);
+                Assert.Equal(-0.3, giro.Val, 6);
                 p.Close();
             });
         }

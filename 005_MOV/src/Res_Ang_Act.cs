@@ -43,7 +43,7 @@ namespace MOV
         {
             get
             {
-                return Math.Atan2((this.a / this.c / (this.b / this.c)).Radio, (this.a / this.c) * (this.b / this.c));
+                return Math.Atan2((((this.a / this.c) / (this.b / this.c)) * this.c) / this.c.Radio, (this.a / this.c) * (this.b / this.c));
             }
             set
             {
