@@ -362,7 +362,7 @@ namespace WSP
             // The plane passes through the fixed pivot with its normal at guide angle + radio[0] +
             // 90 degrees, so the piston meets the guide at the stored angle.
             coord_punto_config[0] = Vec.interseccion_recta_plano(coord_punto_union[0], coord_punto_union[1], coord_punto_fijo[0], Vec.coord_esf((coord_punto_union[1]-coord_punto_union[0]).Phi+radio[0] + Math.PI / 2d, Math.PI / 2d,1d));
-            if (accionamiento.tipo == Tipo_acc.Embolo)
+            if (accionamiento.tipo != Tipo_acc.Embolo)
                 coord_aux = Vec.coord_esf((coord_punto_config[0] - coord_punto_fijo[0]).Phi, Math.PI / 2d, 1d);
 
             // Always true, since a line-plane intersection is taken to exist here.
@@ -439,7 +439,7 @@ namespace WSP
             // the guide slider n2 is driven.
             if (Accionamiento.movimientos.Length != 0)
                 foreach (Accionamiento acc_aux in Accionamiento.movimientos[Accionamiento.movimientos.Length - 1].accionamientos)
-                    if (acc_aux.entidad == e1)
+                    if (acc_aux.entidad == e1 && acc_aux.tipo == Tipo_acc.Embolo)
                     {
                         accionamiento.entidad = e1;
                         accionamiento.tipo = Tipo_acc.Embolo;
