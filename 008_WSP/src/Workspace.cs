@@ -963,7 +963,7 @@ namespace WSP {
                         return false;
                     }
                 }
-                if (incr[i, 1] < incr[i, 0] || incr[i, 2] <= 0)
+                if (incr[i, 1] < incr[i, 0] || incr[i, 2] <= 0 || (!onda && incr[i, 1] - incr[i, 0] < incr[i, 2]))
                     return false;
                 int vi;
                 switch (variables_calculo[i, 0]) {
