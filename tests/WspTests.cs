@@ -206,6 +206,24 @@ namespace Tests
         }
 
         /// <summary>
+        /// The five-bar's platform with its second leg a piston from a slider on a fixed guide
+        /// (points 3 and 4); the labels are on, and the slider, point 5, has no element of its
+        /// number.
+        /// </summary>
+        [Fact]
+        public void Una_pata_de_piston_sobre_una_corredera_se_dibuja_con_su_etiqueta()
+        {
+            Ui.Run(() => {
+                Principal p = PrincipalTests.Abrir();
+                Wsp w = plataforma(p, "ppr_geo.txt");
+                Assert.Equal(new[] { "RRR", "PPR" }, Workspace.plat.cadenas.Select(c => c.GetType().Name));
+                GeoTests.Herramienta(w, "t_acciona");
+                Ui.Pinta_sin_fallo(Ui.Campo<Escena>(w, "dibujo"));
+                p.Close();
+            });
+        }
+
+        /// <summary>
         /// A point on three pistons from (0, 0, 0), (4, 0, 0) and (0, 4, 0): det Jx = 16 z, so the
         /// direct singularities lie in the plane of the pivots.
         /// </summary>

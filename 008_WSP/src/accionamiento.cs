@@ -407,9 +407,12 @@ namespace WSP
             if (this.tipo == Tipo_acc.Embolo
                 || this.tipo == Tipo_acc.Deslizadera)
             {
-                // For a slider, entidad is a point id but is used here as an element index, so the
-                // label position differs from the one dibujar uses.
-                origen = MEC.Mec.puntos[MEC.Mec.elemes[entidad].ptos[0]].coord;
+                // For a slider, entidad is a point id, so the label uses the same origin as
+                // dibujar.
+                if (this.tipo == Tipo_acc.Deslizadera)
+                    origen = MEC.Mec.puntos[MEC.Mec.puntos[entidad].Pto1].coord;
+                else
+                    origen = MEC.Mec.puntos[MEC.Mec.elemes[entidad].ptos[0]].coord;
             }
             else
             {
