@@ -354,10 +354,10 @@ namespace WSP
             double incr_arco)
         {
             // Truncating gives a whole number of points; the step is then widened so they close
-            // the circle exactly. A radius below incr_arco/(2π) gives aux = 0 and a division by
-            // zero.
+            // the circle exactly. A radius below incr_arco/(2π) gives aux = 0, and only the start
+            // point is returned.
             int aux = (int)(2 * Math.PI * radio / incr_arco);
-            incr_arco = 2 * Math.PI / aux;
+            if (aux > 0) incr_arco = 2 * Math.PI / aux;
             Vec[] res = new Vec[aux + 1];
             for (int i = 0; i < res.Length; i++)
             {
@@ -381,13 +381,13 @@ namespace WSP
         protected Vec[] recta_discret(Vec punto_1, Vec punto_2, double incr)
         {
             punto_2 -= punto_1;
-            // If the segment is shorter than incr, aux is 0 and 1.0/aux is infinite, so points
-            // after the first are not finite.
+            // If the segment is shorter than incr, aux is 0 and only the start point is
+            // returned.
             int aux = (int)(punto_2.Radio / incr);
             Vec[] res = new Vec[aux + 1];
             for (int i = 0; i < res.Length; i++)
             {
-                res[i] =  punto_1 +  1.0 / aux * (i) * punto_2;
+                res[i] = i == 0 ? punto_1 : punto_1 +  1.0 / aux * (i) * punto_2;
             }
             return res;
         }
