@@ -52,7 +52,7 @@ namespace WSP
                 {
                     int elem_2 = Mec.puntos[aux].Elementos[0];
                     if (elem_2 == elem_1) elem_2 = Mec.puntos[aux].Elementos[1];
-                    if(Mec.elemes[elem_1].ptos.Length == 2)
+                    if(Mec.elemes[elem_2].ptos.Length == 2)
                     {
                         int aux_2 = Mec.elemes[elem_2].ptos[0];
                         if (aux_2 == aux) aux_2 = Mec.elemes[elem_2].ptos[1];
@@ -215,7 +215,7 @@ namespace WSP
                 {
                     int elem_2 = Mec.puntos[aux].Elementos[0];
                     if (elem_2 == elem_1) elem_2 = Mec.puntos[aux].Elementos[1];
-                    if (Mec.elemes[elem_1].ptos.Length == 2)
+                    if (Mec.elemes[elem_2].ptos.Length == 2)
                     {
                         int aux_2 = Mec.elemes[elem_2].ptos[0];
                         if (aux_2 == aux) aux_2 = Mec.elemes[elem_2].ptos[1];
