@@ -16,7 +16,7 @@ namespace WSP
             this.punto_union = n1;
             this.coord_punto_fijo = new Vec[1];
             this.coord_punto_fijo[0] = Mec.puntos[n2].coord;
-            // If any actuator of the last motion already sits on the fixed point, the chain is
+            // If a rotary actuator of the last motion already sits on the fixed point, the chain is
             // driven by rotation there; otherwise by the piston.
             if (Accionamiento.movimientos.Length!=0)
             {
@@ -24,7 +24,7 @@ namespace WSP
                     Accionamiento.movimientos[Accionamiento.movimientos.Length
                     - 1].accionamientos)
                 {
-                    if(aux.entidad == n2)
+                    if(aux.entidad == n2 && aux.tipo == Tipo_acc.Rotacion)
                     {
                         accionamiento.entidad = n2;
                         accionamiento.tipo = Tipo_acc.Rotacion;

@@ -23,7 +23,7 @@ namespace WSP
                     Accionamiento.movimientos[Accionamiento.movimientos.Length
                     - 1].accionamientos)
                 {
-                    if (aux.entidad == n2)
+                    if (aux.entidad == n2 && aux.tipo == Tipo_acc.Rotacion)
                     {
                         accionamiento.entidad = n2;
                         accionamiento.tipo = Tipo_acc.Rotacion;
