@@ -633,11 +633,11 @@ namespace MOV
                 if (p_info_componente.SelectedIndex == 4)
                 {
                     // Phi and Theta come in radians and are plotted in degrees.
-                    valor = vec_prev.Phi * 180 / Math.PI;
+                    valor = vec_prev.Phi * Ang.RaG;
                 }
                 if (p_info_componente.SelectedIndex == 5)
                 {
-                    valor = vec_prev.Theta * 180 / Math.PI;
+                    valor = vec_prev.Theta * Ang.RaG;
                 }
                 #endregion
 

@@ -1007,7 +1007,7 @@ namespace WSP {
                 var_acc=Convert.ToDouble(variables_calculo[0, 1]);
                 max_acc=Convert.ToDouble(variables_calculo[0, 2]);
                 incr_acc=Convert.ToDouble(variables_calculo[0, 3]);
-                incr_phi=Convert.ToDouble(variables_calculo[1, 3])*Math.PI/180.0;
+                incr_phi=Convert.ToDouble(variables_calculo[1, 3])*to_rad;
             }
             catch {
                 return false;
