@@ -55,8 +55,8 @@ namespace DRAVEZA {
             serie_nuevo.BorderWidth= grosor;
             serie_nuevo.Color= color;
             serie_nuevo.MarkerBorderColor= color;
-            llenar_curva( serie_nuevo, valores );
             grafico.Series.Add( serie_nuevo );
+            llenar_curva( serie_nuevo, valores );
         }
 
         private void dar_formato_curva( Series serie ) {

@@ -74,7 +74,7 @@ namespace DRAVEZA {
                 n_rho.Val = value.Radio;
                 n_phi.Val = value.Phi;
                 // The theta box shows elevation above the XY plane, π/2 minus Theta; n_esf_Return
-                // adds π/2 back, so both boxes round-trip the same vector.
+                // takes it from π/2 again, so both boxes round-trip the same vector.
                 n_theta.Val = Math.PI / 2.0 - value.Theta;
 
                 // When the other two components are zero, the remaining one is flagged no_nulo, so
@@ -156,7 +156,7 @@ namespace DRAVEZA {
         }
 
         private void n_esf_Return(NumBox sender) {
-            V = Vec.coord_esf(n_phi.Val, n_theta.Val + Math.PI / 2.0, n_rho.Val);
+            V = Vec.coord_esf(n_phi.Val, Math.PI / 2.0 - n_theta.Val, n_rho.Val);
             Changed();
         }
 

@@ -557,7 +557,7 @@ namespace SYN
                 bool ab = true;
                 double cr, cl;
                 double dist = 0;
-                double senW = Math.Sin(incr);
+                double senW = Math.Sin(Math.Abs(incr));
 
                 incr = Math.Abs(incr);
 

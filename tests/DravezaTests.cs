@@ -56,6 +56,9 @@ namespace Tests
                 g.Refresh();
                 Assert.Single(grafico.GraphPane.CurveList);
                 Assert.Equal(21, grafico.GraphPane.CurveList[0].Points.Count);
+                // A second curve above the first widens the automatic range to hold it.
+                g.add_curva(new Pol(new double[] { 40, 0, 2 }).curva_graf(2, 20, false), 1, Color.Red);
+                Assert.True(max.Val >= 48, max.Val.ToString());
                 f.Close();
             });
         }
@@ -184,6 +187,23 @@ namespace Tests
                 Assert.True(Ui.Campo<NumBox>(v, "n_z").Visible);
                 v.Plano = false;
                 Assert.True(Ui.Campo<NumBox>(v, "n_x").Visible);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void Un_retorno_en_las_esfericas_conserva_el_vector()
+        {
+            Ui.Run(() => {
+                Form f = new Form();
+                Vector v = new Vector();
+                f.Controls.Add(v);
+                f.Show();
+                v.Changed += () => { };
+                v.V = Vec.coord(1, 2, 3);
+                Ui.Llamar(v, "n_esf_Return", Ui.Campo<NumBox>(v, "n_theta"));
+                Assert.Equal(3, v.V.z, 9);
+                Assert.Equal(2, v.V.y, 9);
                 f.Close();
             });
         }

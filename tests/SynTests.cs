@@ -199,6 +199,26 @@ namespace Tests
         }
 
         [Fact]
+        public void Un_balancin_de_manivelas_paralelas_en_sentido_negativo_mueve_la_manivela_corta()
+        {
+            Ui.Run(() => {
+                Principal p;
+                Syn s = abrir(out p, 0, 0);
+                // Cranks of 2 and 2.5 start parallel; 1 + 2.5 > 1.118 + 2, so neither turns fully.
+                Vec[] coords = { Vec.coord(0, 0, 0), Vec.coord(1, 0, 0), Vec.coord(0, 2, 0), Vec.coord(1, 2.5, 0) };
+                for (int i = 0; i < 4; i++) Mec.puntos[i].coord = coords[i];
+                RadioButton neg = Ui.Campo<RadioButton>(s, "p_incr_neg");
+                neg.Checked = true;
+                Ui.Llamar(s, "p_sign_incr_Click", neg, EventArgs.Empty);
+                Assert.Equal("None", Ui.Campo<Label>(s, "p_grashof").Text);
+                // Parallel cranks have no instant centre, so the shorter crank drives the first step.
+                Vec a1 = (Vec)Ui.Campo<ArrayList>(s, "tray_a1")[1];
+                Assert.True((a1 - rot(A1, -Ui.Campo<NumBox>(s, "n_incr").Val)).Radio < tol, a1.x + " " + a1.y);
+                p.Close();
+            });
+        }
+
+        [Fact]
         public void Guardar_y_abrir_devuelven_el_mismo_mecanismo()
         {
             string archivo = Ui.Temporal("sintesis.txt");
